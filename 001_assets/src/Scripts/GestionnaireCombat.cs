@@ -1,0 +1,9 @@
+using System.Xml.XPath;
+using UnityEngine;
+
+public class GestionnaireCombat
+{
+    public GestionnaireCombat()
+    {
+    }
+}

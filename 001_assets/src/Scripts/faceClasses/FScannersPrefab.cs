@@ -1,0 +1,7 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public class FScannersPrefab : FContentPrefab
+{
+	public List<ScannerObject> scannersListe;
+}

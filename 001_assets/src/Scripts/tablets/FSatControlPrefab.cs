@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class FSatControlPrefab : FContentPrefab
+{
+	public GameObject satCadreSelection;
+}

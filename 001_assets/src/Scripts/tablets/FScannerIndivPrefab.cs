@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class FScannerIndivPrefab : FContentPrefab
+{
+	GameObject sbcharge;
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class FXanaCodePrefab : FContentPrefab
+{
+	ActionsXanaCode axc;
+	public Animator anm;
+
+	public void setAction(ActionsXanaCode aa)
+	{
+		axc = aa;
+	}
+
+	public void callEndAnim()
+	{
+		axc.fermer();
+	}
+
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class ActionsSatPlanif : ActionsF
+{
+    public FSatPlanifPrefab graph;
+
+    public int selectMeteoreID;
+
+    public ActionsSatPlanif(string REFfcp = "", float crdX = 0f, float crdY = 0f, string Nfenetre = "unnamed", bool LYOKOCONNECTneed = false, int sizeX = 0, int sizeY = 0) : base(REFfcp, crdX, crdY, Nfenetre, LYOKOCONNECTneed, sizeX, sizeY)
+    {
+
+    }
+
+    public override void initialisation(FContentPrefab fenetreGameObject)
+    {
+        graph = fenetreGameObject.GetComponent<FSatPlanifPrefab>();
+    }
+}

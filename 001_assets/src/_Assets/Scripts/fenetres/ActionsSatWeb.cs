@@ -1,0 +1,66 @@
+using UnityEngine;
+
+public class ActionsSatWeb : ActionsF
+{
+	public FSatWebPrefab graph;
+
+    public int positionID;
+
+    public ActionsSatWeb(string REFfcp = "", float crdX = 0f, float crdY = 0f, string Nfenetre = "unnamed", bool LYOKOCONNECTneed = false, int sizeX = 0, int sizeY = 0) : base(REFfcp, crdX, crdY, Nfenetre, LYOKOCONNECTneed, sizeX, sizeY)
+	{
+	}
+
+	public override void initialisation(FContentPrefab fenetreGameObject)
+	{
+		graph = fenetreGameObject.GetComponent<FSatWebPrefab>();
+	}
+
+	public override void onOpenStarted()
+	{
+		positionID = 0;
+	}
+
+	public override void onOpenFinished()
+	{
+		GameScene.gProcedures.spiraleWeb.initialiser();
+	}
+
+	public override void onCloseFinished()
+	{
+		positionID = 0;
+		GameScene.gProcedures.spiraleWeb.stopper();
+	}
+
+	public void ouvrirControleSatellite()
+	{
+		if (etat == 1u)
+		{
+			if (positionID == 2)
+			{
+				ActionsF.satControl.ouvrir();
+				GameScene.gProcedures.spiraleWeb.terminer();
+				fermer();
+			}
+		}
+		else
+		{
+			GameScene.gProcedures.msg_pas_init_sansNom();
+		}
+	}
+
+	public void up()
+	{
+		if (etat != 0u && positionID > 0)
+		{
+			positionID--;
+		}
+	}
+
+	public void down()
+	{
+		if (etat != 0u && positionID < 2)
+		{
+			positionID++;
+		}
+	}
+}

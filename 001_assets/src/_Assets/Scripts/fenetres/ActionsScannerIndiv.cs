@@ -1,0 +1,46 @@
+using UnityEngine;
+
+public class ActionsScannerIndiv : ActionsF
+{
+    public FScannerIndivPrefab graph;
+
+    public ActionsScannerIndiv(string REFfcp = "", float crdX = 0f, float crdY = 0f, string Nfenetre = "unnamed", bool LYOKOCONNECTneed = false, int sizeX = 0, int sizeY = 0) : base(REFfcp, crdX, crdY, Nfenetre, LYOKOCONNECTneed, sizeX, sizeY)
+    {
+    }
+
+    public override void initialisation(FContentPrefab fenetreGameObject)
+    {
+        graph = fenetreGameObject.GetComponent<FScannerIndivPrefab>();
+    }
+
+    public override void onOpenStarted()
+    {
+        barrescannanimvide();
+    }
+
+    public override void onOpenFinished()
+    {
+        barrescannanim();
+    }
+
+    public void barrescannanim()
+    {
+        if (etat == 1u)
+        {
+        }
+    }
+
+    public void barrescannanimplein()
+    {
+        if (etat == 1u)
+        {
+        }
+    }
+
+    public void barrescannanimvide()
+    {
+        if (etat == 1u)
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class ActionsTemplate : ActionsF {
+	#region actions
+	public ActionsTemplate():base(){}
+	#endregion
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class CacheTerritoire : MonoBehaviour {
+    public void Start()
+    {
+
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+// This class is currently unused.
+public class CombatGraph : MonoBehaviour {
+	
+	public void Start()
+	{
+		
+	}
+}

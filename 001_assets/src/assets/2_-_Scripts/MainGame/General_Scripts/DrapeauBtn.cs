@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// This class is currently unused.
+public class DrapeauBtn : MonoBehaviour {
+	
+}

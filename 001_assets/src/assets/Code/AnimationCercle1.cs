@@ -1,0 +1,7 @@
+using UnityEngine.UI;
+using UnityEngine;
+
+public class AnimationCercle1 : MonoBehaviour {
+
+
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+using DG.Tweening;
+
+public class BarrehauteT : MonoBehaviour
+{
+    public void Start()
+    {
+       
+	}
+}

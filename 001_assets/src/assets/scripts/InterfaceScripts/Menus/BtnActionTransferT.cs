@@ -1,0 +1,27 @@
+using UnityEngine;
+
+using UnityEngine.UI;
+
+public class BtnTransf : MonoBehaviour 
+{
+
+
+	public void Activer()
+	{	
+		switch(name)
+		{
+		case "barreTransfert_btn":
+			BarreTransfert.transfbtn1();
+			break;
+		case "barreTransfert_btn1":
+			BarreTransfert.transfbtn2();
+			break;
+		case "barreTransfert_btn2":
+			BarreTransfert.transfbtn3();
+			break;
+		case "barreTransfert_btn3":
+			BarreTransfert.transfbtn4();
+			break;
+		}
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class FCarthageInterfacePrefab : FContentPrefab
+{
+    GameObject barreRose;
+    GameObject barreMasque;
+
+}

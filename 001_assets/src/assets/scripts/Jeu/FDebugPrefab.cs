@@ -1,0 +1,8 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class FDebugPrefab : FContentPrefab 
+{
+    public Text texte;
+    public void Start(){}
+}

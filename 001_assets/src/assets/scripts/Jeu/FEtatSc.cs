@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class FEtatSc : FContentPrefab {
+
+	public FEtatSc () {
+	}
+
+	public void Start () {
+	}
+}

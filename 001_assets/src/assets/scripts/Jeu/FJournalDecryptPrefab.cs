@@ -1,0 +1,21 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+using Edelweiss.Coroutine;
+
+public class FJournalDecryptPrefab : FContentPrefab {
+    public SafeCoroutine coroutineTIMERdecryptage;
+
+    public void startTimer()
+    {
+    }
+
+    public IEnumerator TIMERdecryptageTick()
+    {
+        if (!VarG.modePause)
+        {
+            ActionsF.journalDecrypt.onDecryptTime();
+        }
+        yield return new WaitForSeconds(0.5f);
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class Clamp : MonoBehaviour {
+    public bool isOpen;
+    public void fermer() {
+
+    }
+}

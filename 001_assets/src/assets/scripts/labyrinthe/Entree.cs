@@ -1,0 +1,12 @@
+using UnityEngine;
+
+using System.Collections.Generic;
+
+public class Entree : MonoBehaviour {
+    public static List<Entree> liste = new List<Entree>();
+    public Entree() {
+        liste.AddMany(new Entree[]{ this });
+    }
+    public void checkVisible() {
+    }
+}

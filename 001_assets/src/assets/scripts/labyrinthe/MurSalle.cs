@@ -1,0 +1,24 @@
+using UnityEngine;
+using System.Collections.Generic;
+using Edelweiss.Coroutine;
+using System.Collections;
+
+public class MurSalle : MonoBehaviour {
+    public static List<MurSalle> liste = new List<MurSalle>();
+    public bool isOpen = false;
+    public MurSalle() {
+        liste.AddMany(new MurSalle[] { this });
+    }
+    public void ouvrir() {
+        this.StartSafeCoroutine(tick());
+    }
+
+    public IEnumerator tick() {
+        do {
+            yield return new WaitForFixedUpdate();
+        } while (!VarG.modePause);
+    }
+
+    public void fermer() {
+    }
+}

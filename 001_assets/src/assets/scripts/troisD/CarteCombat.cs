@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class CarteCombat : MonoBehaviour {
+
+    public CarteGraph carteface;
+    public CarteGraphDos cartedos;
+}
