@@ -74,7 +74,7 @@ public class BattleGuide
         ModeDefense = linkedGuide.ModeDefense;
         ATT = linkedGuide.ATT;
         DEF = linkedGuide.DEF;
-        if (lg.lgType == LgTypes.lyokoGuerrier)
+        if (lg.lgType == LgTypes.LyokoGuerrier)
         {
             adnState = LyokoGuerrier.getByName(nom).get_ADN_state();
         }
@@ -145,7 +145,7 @@ public class BattleGuide
                 cg.regainAP.SetActive(true);
             }
 
-            if (linkedGuide.lgType == LgTypes.lyokoGuerrier && linkedGuide.hasComCarte())
+            if (linkedGuide.lgType == LgTypes.LyokoGuerrier && linkedGuide.hasComCarte())
             {
                 if (linkedGuide.PV > this.PV)
                 {
@@ -203,7 +203,7 @@ public class BattleGuide
         Debug.Log("eliminerFromBattle : " + nom);
         if (doExists())
         {
-            if (lgType == LgTypes.lyokoGuerrier)
+            if (lgType == LgTypes.LyokoGuerrier)
             {
                 LyokoGuerrier.getByName(nom).setInDevirt(false, false, false, false);
             }

@@ -404,7 +404,7 @@ public class ActionsCommandes : ActionsF
           case "yumi.devirt":
             if (ActionsF.transition.etat == 1U)
             {
-              LyokoGuerrier.getByName(cmd.Substring(0, cmd.Length - 7)).setInDevirt(transfemission: false, omess: false, noAnimDevirt: true);
+              LyokoGuerrier.getByName(cmd.Substring(0, cmd.Length - 7)).setInDevirt(fromFrontiere: false, useCodeEarth: false, devirtManuelle: true);
               break;
             }
             GameScene.gProcedures.transition.msg_pas_init();

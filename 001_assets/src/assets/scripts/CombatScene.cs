@@ -504,7 +504,7 @@ public class CombatScene : MonoBehaviour
 
             if (battleG_Attaquants == JeremieBattleGuides)
             {
-                if (currentBattleGuide.lgType == LgTypes.Guerrier)
+                if (currentBattleGuide.lgType == LgTypes.LyokoGuerrier)
                 {
                     LyokoGuerrier.getByName(currentBattleGuide.nom).razAttaqueSpeciale();
                 }

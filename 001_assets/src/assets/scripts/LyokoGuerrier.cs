@@ -225,13 +225,13 @@ public class LyokoGuerrier
 			controleXana = false;
 			if (isVirt())
 			{
-				getGuide().camp = Camps.humains;
+				getGuide().camp = 1;
 			}
 		}
 		else if (isVirt())
 		{
 			controleXana = true;
-			getGuide().camp = Camps.xana;
+			getGuide().camp = 0;
 		}
 		if (isVirt())
 		{
@@ -652,10 +652,10 @@ public class LyokoGuerrier
 		getByName(nom).frontiereProfil.raz();
 		if (devirtManuelle)
 		{
-			ActionsF.transition.execution(maj: false);
+			ActionsF.transition.execution(withErrorMessage: false);
 			if (ActionsF.transition.caseAffichee != 6)
 			{
-				ActionsF.transition.casevirt(6, anim: false);
+				ActionsF.transition.casevirt(6, boutonouauto: false);
 			}
 			ActionsF.transition.devirt_ajout(nom, false);
 		}

@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using DG.Tweening;
+using System.Timers;
 using System.Collections.Generic;
 
 public class Territoire : MonoBehaviour {

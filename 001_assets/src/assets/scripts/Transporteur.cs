@@ -43,7 +43,7 @@ public class Transporteur {
 						}
 						if (LGTertrouve == true) {
 							Transporteur.actif = true;			
-							ActionsF.transporteur.envoyer (VarG.carthage, territoire);
+							ActionsF.transporteur.envoyer (VarG.carthage, territoire, false);
 						} else {
 							MSG.aff ("transpImpoCarthage");
 							ActionsAnomalie.executionMultiple("transpInutile");

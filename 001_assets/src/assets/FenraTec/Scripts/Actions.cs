@@ -660,7 +660,7 @@ public class ActionsF {
 
     /// <summary> instance de ActionsFlecheLaser </summary>
     public static ActionsFlecheLaser flecheLaser = new ActionsFlecheLaser(
-        "FFlecheLaserPrefab"
+        "FFlechelaserPrefab"
         , 70
         , 50
         , "flazer"  //excep

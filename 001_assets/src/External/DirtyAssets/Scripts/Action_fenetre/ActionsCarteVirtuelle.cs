@@ -332,7 +332,7 @@ public class ActionsCarteVirtuelle : ActionsF
         FXtarget.FX_at(camStrategicRTS.CameraTarget.gameObject.GetComponent<LyokoElement>());
     }
 
-    public void locstart(CRDManager CRDv, bool secondaryLGfromVirt)
+    public void locstart(CRDManager CRDv, bool secondaryLGfromVirt = false)
     {
         acceleratedLoc = false;
         if (!secondaryLGfromVirt)

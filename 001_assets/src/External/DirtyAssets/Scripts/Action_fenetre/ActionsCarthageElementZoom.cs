@@ -46,7 +46,7 @@ public class ActionsCarthageElementZoom : ActionsF
         }
         else
         {
-            MSG.affDEJAouvert();
+            MSG.affDEJAouvert(MSG.getWName("elementzoom"));
         }
     }
 

@@ -32,7 +32,7 @@ public class BtnCom : MonoBehaviour
         }
     }
 
-	public void setName(string n, bool crossON)
+	public void setName(string n, bool crossON = false)
     {
         txt.text = n;
         if (cross != null)

@@ -1,0 +1,1 @@
+public enum BattletxtType { attackName, victoire, defaite, egalite, combat }

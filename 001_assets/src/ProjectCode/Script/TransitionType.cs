@@ -1,0 +1,1 @@
+public enum TransitionType {initMenu, menuToGame, gameToMenu, gameToResultWin, gameToResultGameOver}

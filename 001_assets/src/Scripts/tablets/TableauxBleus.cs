@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// Les tableaux bleus de la transition (animés par leur Animator)
+public class TableauxBleus : MonoBehaviour
+{
+}

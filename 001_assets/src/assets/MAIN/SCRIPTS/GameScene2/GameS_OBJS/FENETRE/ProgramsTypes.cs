@@ -1,0 +1,1 @@
+public enum ProgramsTypes { nothing, mataelita, firewall, reboot, diffvirt, cloneaelita }

@@ -1,0 +1,1 @@
+public enum ActionTour { codeLyoko, codeEarth, codeTower, destroySector, retrieveData }

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// William xanatifié : ajouté à la scène par GameScene, rien ne l'appelle encore
+public class DarkWilliamFonctions : MonoBehaviour
+{
+}

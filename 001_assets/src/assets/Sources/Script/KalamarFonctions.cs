@@ -1,0 +1,16 @@
+using UnityEngine;
+
+// Le kalamar : créature unique de XANA
+public class KalamarFonctions : MonoBehaviour
+{
+	public bool uniqueCree;
+
+	public void RAZ(bool devirtualiserKalamar)
+	{
+		uniqueCree = false;
+		if (devirtualiserKalamar && LyokoGuide.getByName("koalamar") != null)
+		{
+			LyokoGuide.getByName("koalamar").devirtualiser();
+		}
+	}
+}

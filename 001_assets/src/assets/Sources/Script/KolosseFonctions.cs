@@ -1,0 +1,16 @@
+using UnityEngine;
+
+// Le kolosse : créature unique de XANA
+public class KolosseFonctions : MonoBehaviour
+{
+	public bool uniqueCree;
+
+	public void RAZ(bool devirtualiserKolosse)
+	{
+		uniqueCree = false;
+		if (devirtualiserKolosse && LyokoGuide.getByName("kolosse") != null)
+		{
+			LyokoGuide.getByName("kolosse").devirtualiser();
+		}
+	}
+}

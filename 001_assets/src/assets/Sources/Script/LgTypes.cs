@@ -1,0 +1,1 @@
+public enum LgTypes { LyokoGuerrier, Monstre, Overv }

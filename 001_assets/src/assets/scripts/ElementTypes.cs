@@ -1,0 +1,1 @@
+public enum ElementTypes { Tour, LyokoGuide, Limite }

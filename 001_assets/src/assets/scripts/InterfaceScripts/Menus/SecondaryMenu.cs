@@ -1,0 +1,1 @@
+public enum SecondaryMenu { actions, emplacements, emplacement, lyokowarriors, monsters, overvehicules, cibleAllies, cibleEnnemis, strategies }

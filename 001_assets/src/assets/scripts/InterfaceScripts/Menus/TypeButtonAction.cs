@@ -1,0 +1,1 @@
+public enum TypeButtonAction { nothing, entrerTour, sortirTour, codeLyoko, codeEarth, changeSector, destroySector, retrieveData, monterOverV }

@@ -1,0 +1,1 @@
+public enum ConfigConsoleType { nothing, rvlp, lyoko, inhib }

@@ -1,0 +1,115 @@
+// The start: does the Unity player's part. It registers a builder for each scene the game loads, loads the first
+// scene, runs the frame loop and reads the user's input lines from standard input (see README).
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+public static class Program
+{
+    public static int Main()
+    {
+        Scenes.Register();
+        Engine.LoadNow("MenuScene");
+        Engine.Frame();
+        string line;
+        while (!Application.quitRequested && (line = Console.ReadLine()) != null)
+            if (!Run(line.Trim())) break;
+        return 0;
+    }
+
+    /// <summary>Runs one input line and the frames after it; false on "quit".</summary>
+    public static bool Run(string line)
+    {
+        if (line.Length == 0 || line.StartsWith("#")) return true;
+        string[] parts = line.Split(new[] { ' ' }, 2);
+        string rest = parts.Length > 1 ? parts[1] : "";
+        switch (parts[0])
+        {
+            case "quit":
+                return false;
+            case "wait":
+                int frames = (int)Math.Round(float.Parse(rest, CultureInfo.InvariantCulture) / Time.unscaledDeltaTime);
+                for (int i = 0; i < frames; i++) Step();
+                return true;
+            case "key":
+                Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), rest, true));
+                break;
+            case "type":
+                Input.inputString = rest;
+                InputField field = InputField.Focused();
+                if (field != null) field.Type(rest); else Console.WriteLine("(no input field has the focus)");
+                break;
+            case "click":
+                GameObject target = GameObject.Find(rest);
+                if (target != null) EventSystem.Click(target); else Console.WriteLine("(nothing at " + rest + ")");
+                break;
+            case "call":
+                Call(rest);
+                break;
+            case "show":
+                Console.Write(Show(rest));
+                break;
+            default:
+                Console.WriteLine("(unknown input line: " + line + ")");
+                return true;
+        }
+        Step();
+        return true;
+    }
+
+    static void Step()
+    {
+        Engine.Frame();
+        Input.EndFrame();
+    }
+
+    // call PATH Component.Method [ARG]: an inspector-wired handler or an animation event.
+    static void Call(string rest)
+    {
+        string[] p = rest.Split(new[] { ' ' }, 3);
+        GameObject go = p.Length >= 2 ? GameObject.Find(p[0]) : null;
+        if (go == null) { Console.WriteLine("(nothing at " + p[0] + ")"); return; }
+        string[] cm = p[1].Split('.');
+        Component c = go.GetComponents<Component>().FirstOrDefault(x => x.GetType().Name == cm[0]);
+        MethodInfo m = c?.GetType().GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
+            .FirstOrDefault(x => x.Name == cm[1] && x.GetParameters().Length <= (p.Length > 2 ? 1 : 0) + x.GetParameters().Count(a => a.IsOptional));
+        if (m == null) { Console.WriteLine("(no " + p[1] + " on " + p[0] + ")"); return; }
+        object[] args = m.GetParameters().Select((a, i) => i == 0 && p.Length > 2 ? Arg(p[2], a.ParameterType) : a.DefaultValue).ToArray();
+        try { m.Invoke(c, args); }
+        catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
+    }
+
+    static object Arg(string value, Type type)
+    {
+        if (type.IsEnum) return Enum.Parse(type, value, true);
+        return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
+    }
+
+    /// <summary>The screen, as text: the active, enabled texts under PATH (or in the whole scene), in hierarchy order.</summary>
+    public static string Show(string path)
+    {
+        var sb = new StringBuilder();
+        var roots = path.Length > 0 ? new[] { GameObject.Find(path) }.Where(g => g != null)
+                                     : Engine.Roots();
+        foreach (GameObject root in roots) Show(root.transform, "", sb);
+        return sb.ToString();
+    }
+
+    static void Show(Transform t, string prefix, StringBuilder sb)
+    {
+        if (!t.gameObject.activeInHierarchy || t.gameObject.GetComponents<CanvasGroup>().Any(g => g.alpha <= 0f)) return;
+        string path = prefix.Length == 0 ? t.name : prefix + "/" + t.name;
+        foreach (Component c in t.gameObject.GetComponents<Component>())
+        {
+            string text = c is Text tx && tx.enabled ? tx.text : c is InputField f && f.enabled ? f.text + (f.isFocused ? "|" : "") : null;
+            if (!string.IsNullOrEmpty(text)) sb.Append(path).Append(": ").Append(text.Replace("\n", "\n    ")).Append('\n');
+        }
+        foreach (Transform child in t) Show(child, path, sb);
+    }
+}

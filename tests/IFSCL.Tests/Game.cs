@@ -1,0 +1,33 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+
+// Runs the game as a user does: the player program, fed input lines, in its own process and home folder.
+public sealed class Game
+{
+    public readonly string Home = Path.Combine(Path.GetTempPath(), "ifscl-" + Guid.NewGuid().ToString("N"));
+
+    public string Run(params string[] lines)
+    {
+        string player = Path.Combine(AppContext.BaseDirectory, "Player.dll");
+        var info = new ProcessStartInfo("dotnet", "\"" + player + "\"")
+        {
+            RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false
+        };
+        info.Environment["HOME"] = Home;
+        using (Process p = Process.Start(info))
+        {
+            var output = p.StandardOutput.ReadToEndAsync();
+            p.StandardInput.Write(string.Join("\n", lines) + "\n");
+            p.StandardInput.Close();
+            p.WaitForExit(600000);
+            return output.Result;
+        }
+    }
+
+    public string SaveFile(string name)
+    {
+        return Directory.GetFiles(Home, name, SearchOption.AllDirectories).Single();
+    }
+}
