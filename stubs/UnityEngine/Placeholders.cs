@@ -61,7 +61,8 @@ namespace UnityEngine
 
         internal static Type GameType(string className)
         {
-            return AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(className)).FirstOrDefault(t => t != null && typeof(Component).IsAssignableFrom(t));
+            return AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes())
+                .FirstOrDefault(t => t.Name == className && typeof(Component).IsAssignableFrom(t));
         }
 
         internal static GameObject Prefab(string path, string name)
@@ -118,7 +119,7 @@ namespace UnityEngine
                 object value = f.GetValue(c);
                 if (typeof(Object).IsAssignableFrom(ft))
                 {
-                    Component own = c.gameObjectRef.components.FirstOrDefault(o => o != c && ft.IsInstanceOfType(o) && !(o is Transform));
+                    Component own = Own(c, ft);
                     if (!Object.Alive(value as Object) && (own != null || !ft.IsAbstract)) f.SetValue(c, own ?? Blank(c.gameObjectRef, f.Name, ft));
                 }
                 else if (ft.IsArray && typeof(Object).IsAssignableFrom(ft.GetElementType()) || ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && typeof(Object).IsAssignableFrom(ft.GetGenericArguments()[0]))
@@ -137,6 +138,15 @@ namespace UnityEngine
                     else if (value == null || ((IList)value).Count == 0) f.SetValue(c, list);
                 }
             }
+        }
+
+        // A component the object itself, or one of the objects it sits in, carries: a prefab's reference points at it.
+        static Component Own(Component c, Type type)
+        {
+            for (Transform t = c.transform; t != null; t = t.parentRef)
+                foreach (Component o in t.gameObject.components)
+                    if (o != c && type.IsInstanceOfType(o) && !(o is Transform)) return o;
+            return null;
         }
 
         static Object Blank(GameObject parent, string name, Type type)

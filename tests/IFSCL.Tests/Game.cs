@@ -11,9 +11,10 @@ public sealed class Game
     public string Run(params string[] lines)
     {
         string player = Path.Combine(AppContext.BaseDirectory, "Player.dll");
+        Directory.CreateDirectory(Path.Combine(Home, "Documents"));
         var info = new ProcessStartInfo("dotnet", "\"" + player + "\"")
         {
-            RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false
+            RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false, WorkingDirectory = Home
         };
         info.Environment["HOME"] = Home;
         using (Process p = Process.Start(info))

@@ -67,18 +67,18 @@ public class Xana : Camps
 		if (heros.Count > 0)
 		{
 			LyokoGuide cible = heros[Random.Range(0, heros.Count)];
-			if (!VarG.meduseFonction.uniqueCree && chance(SavedPreferences.xanaScyphozoaUse))
+			if (creatureDisponible(VarG.meduseFonction, VarG.meduseFonction.uniqueCree, SavedPreferences.xanaScyphozoaUse))
 			{
 				detruireTerritoire_Par_Xanatification = chance(SavedPreferences.xanaSectorAttacks);
 				VarG.meduseFonction.forceXanatification = SavedPreferences.xanaAdnAttacks.currentValue == 0;
 				VarG.meduseFonction.forceVolMemoireAdn = !VarG.meduseFonction.forceXanatification && chance(SavedPreferences.xanaAdnAttacks);
 				harceler(LyokoGuide.create("meduse", CRDManager.c(cible)), cible);
 			}
-			else if (!VarG.gardienFonction.uniqueCree && chance(SavedPreferences.xanaGuardianUse))
+			else if (creatureDisponible(VarG.gardienFonction, VarG.gardienFonction.uniqueCree, SavedPreferences.xanaGuardianUse))
 			{
 				harceler(LyokoGuide.create("gardien", CRDManager.c(cible)), cible);
 			}
-			else if (!VarG.kolosseFonction.uniqueCree && chance(SavedPreferences.xanaKolossusUse))
+			else if (creatureDisponible(VarG.kolosseFonction, VarG.kolosseFonction.uniqueCree, SavedPreferences.xanaKolossusUse))
 			{
 				harceler(LyokoGuide.create("kolosse", CRDManager.c(cible)), cible);
 			}
@@ -337,6 +337,14 @@ public class Xana : Camps
 			if (terr.listeTours.Contains(t)) territoireTour = terr;
 		}
 		return CRDManager.c(territoireTour, "tour" + (t.ID_de_secteur + 1));
+	}
+
+	// une créature unique sort si elle n'est pas déjà sur Lyoko, au plus "niveau" fois par partie
+	bool creatureDisponible(CreatureUnique creature, bool dejaCree, LevelPreference niveau)
+	{
+		if (dejaCree || creature.compteur >= niveau.currentValue || !chance(niveau)) return false;
+		creature.compteur++;
+		return true;
 	}
 
 	string monstreAuHasard()

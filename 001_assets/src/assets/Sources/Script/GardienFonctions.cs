@@ -1,7 +1,7 @@
 using UnityEngine;
 
 // Le gardien ne combat pas : il emprisonne un Lyokoguerrier (paralysé, PV limités) jusqu'à sa destruction
-public class GardienFonctions : MonoBehaviour
+public class GardienFonctions : CreatureUnique
 {
 	public bool uniqueCree;
 	public bool utilisePouvoir;

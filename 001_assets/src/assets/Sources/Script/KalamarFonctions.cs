@@ -1,7 +1,7 @@
 using UnityEngine;
 
 // Le kalamar : créature unique de XANA
-public class KalamarFonctions : MonoBehaviour
+public class KalamarFonctions : CreatureUnique
 {
 	public bool uniqueCree;
 

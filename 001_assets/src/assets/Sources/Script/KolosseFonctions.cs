@@ -1,7 +1,7 @@
 using UnityEngine;
 
 // Le kolosse : créature unique de XANA
-public class KolosseFonctions : MonoBehaviour
+public class KolosseFonctions : CreatureUnique
 {
 	public bool uniqueCree;
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 // La méduse ne combat pas : elle saisit un Lyokoguerrier pour lui voler sa mémoire ADN (mode 0) ou le xanatifier (mode 1)
-public class MeduseFonctions : MonoBehaviour
+public class MeduseFonctions : CreatureUnique
 {
 	public bool uniqueCree;
 	public LyokoGuerrier LGunderControl;
