@@ -52,6 +52,9 @@ public static class Program
             case "call":
                 Call(rest);
                 break;
+            case "set":
+                Set(rest);
+                break;
             case "show":
                 Console.Write(Show(rest));
                 break;
@@ -83,6 +86,16 @@ public static class Program
         object[] args = m.GetParameters().Select((a, i) => i == 0 && p.Length > 2 ? Arg(p[2], a.ParameterType) : a.DefaultValue).ToArray();
         try { m.Invoke(c, args); }
         catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
+    }
+
+    // set CLASS.FIELD VALUE: a static the author sets in code before a build (VarG.debug), set before the game reads it.
+    static void Set(string rest)
+    {
+        string[] p = rest.Split(' ');
+        int dot = p[0].LastIndexOf('.');
+        FieldInfo f = typeof(VarG).Assembly.GetType(p[0].Substring(0, Math.Max(dot, 0)))?.GetField(p[0].Substring(dot + 1), BindingFlags.Public | BindingFlags.Static);
+        if (f == null || p.Length < 2) { Console.WriteLine("(no static " + p[0] + ")"); return; }
+        f.SetValue(null, Arg(p[1], f.FieldType));
     }
 
     static object Arg(string value, Type type)

@@ -13,6 +13,7 @@ public static class Scenes
     {
         Engine.RegisterScene("MenuScene", MenuScene);
         Engine.RegisterScene("GameScene", GameScene);
+        Engine.RegisterScene("Results", Results);
     }
 
     static GameObject Make(string name, Transform parent, params Type[] components)
@@ -40,7 +41,7 @@ public static class Scenes
         Transform canvas = Make("Canvas", null, typeof(Canvas)).transform;
         MenuBase menu = Make("MenuBase", canvas, typeof(MenuBase)).GetComponent<MenuBase>();
         menu.listeButtonLines = Lines(menu.transform, Enumerable.Range(0, 14).Concat(Enumerable.Range(20, 7)));
-        menu.filtreChargementLOAD = Make("FiltreChargement", canvas, typeof(FiltreChargement)).GetComponent<FiltreChargement>();
+        menu.filtreChargementLOAD = Make("FiltreChargement", canvas, typeof(Animator), typeof(FiltreChargement)).GetComponent<FiltreChargement>();
         menu.filtreTransitionLoad = Make("FiltreTransition", canvas, typeof(FiltreTransition)).GetComponent<FiltreTransition>();
         foreach (ButtonOtherGame link in new[] { menu.graphInsideOGLoad.gameNews, menu.graphInsideOGLoad.gameSocial, menu.graphInsideOGLoad.gameTrailer })
             link.gameObject.AddComponent<Button>().onClick.AddListener(link.OnPointerClick);
@@ -54,7 +55,7 @@ public static class Scenes
         Make("VarG", null, typeof(VarG));
         Make("BanqueSonore", null, typeof(BanqueSonore));
         Transform canvas = Make("Canvas", null, typeof(Canvas)).transform;
-        var filtreChargement = Make("FiltreChargement", canvas, typeof(FiltreChargement)).GetComponent<FiltreChargement>();
+        var filtreChargement = Make("FiltreChargement", canvas, typeof(Animator), typeof(FiltreChargement)).GetComponent<FiltreChargement>();
         var filtreTransition = Make("FiltreTransition", canvas, typeof(FiltreTransition)).GetComponent<FiltreTransition>();
         filtreTransition.gameObject.SetActive(false);
 
@@ -117,8 +118,19 @@ public static class Scenes
         game.BGtexteLoad = bgTexte;
         game.filtreChargementLOAD = filtreChargement;
         game.filtreTransitionLoad = filtreTransition;
+        UnityEngine.Object.DestroyImmediate(game.menuPause.gameObject); // the blank one would take MenuBase.Instance
         game.menuPause = menuPause;
         game.mainCam.gameObject.AddComponent<Animator>();
         game.mainCam.gameObject.AddComponent<AnimationEvents>();
+    }
+
+    // The end of a game (GameScene.filtreEndTransition): no script of the game belongs to it; its button leads back to the menu.
+    static void Results()
+    {
+        Transform canvas = Make("Canvas", null, typeof(Canvas)).transform;
+        Button menu = Make("menu", canvas, typeof(Text), typeof(Button)).GetComponent<Button>();
+        menu.GetComponent<Text>().text = "menu";
+        menu.onClick.AddListener(() => Application.LoadLevel("MenuScene"));
+        Make("EventSystem", null, typeof(UnityEngine.EventSystems.EventSystem));
     }
 }

@@ -35,14 +35,18 @@ namespace UnityEngine
             loaded[key] = asset;
             return asset;
         }
-        public static T[] LoadAll<T>(string path) where T : Object { return new T[0]; }
+        // a sprite sheet: its sprites, named as data/prefabs.txt lists them ("sheet <path> <names>")
+        public static T[] LoadAll<T>(string path) where T : Object
+        {
+            return (Placeholders.Data("sheet", path) ?? new List<string>()).Select(n => Load<T>(path + "/" + n)).ToArray();
+        }
     }
 
     public static class Placeholders
     {
         static Dictionary<string, List<string>> data;
 
-        static List<string> Data(string kind, string key)
+        internal static List<string> Data(string kind, string key)
         {
             if (data == null)
             {
@@ -70,7 +74,11 @@ namespace UnityEngine
             var go = new GameObject(name, typeof(RectTransform)) { scene = Engine.AssetScene };
             List<string> components = Data("prefab", path);
             IEnumerable<Type> types = components != null ? components.Select(GameType) : new[] { GameType(name) };
-            return Carry(go, types.Where(t => t != null));
+            Carry(go, types.Where(t => t != null));
+            // the prefab's named children that carry components ("child <path>/<name> <components>")
+            foreach (string key in data.Keys.Where(k => k.StartsWith("child " + path + "/")).ToList())
+                Make(key.Substring(path.Length + 7), go.transformRef, data[key].Select(GameType).Where(t => t != null).ToArray());
+            return go;
         }
 
         // The components first, then their references: a reference to a component the object carries points at it.
@@ -128,7 +136,7 @@ namespace UnityEngine
                     List<string> size = Data("list", f.DeclaringType.Name + "." + f.Name);
                     int count = size != null ? int.Parse(size[0]) : 0;
                     var list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(element));
-                    for (int i = 0; i < count; i++) list.Add(element.IsAbstract ? null : Blank(c.gameObjectRef, f.Name + i, element));
+                    for (int i = 0; i < count; i++) list.Add(element.IsAbstract ? null : Blank(c.gameObjectRef, size.Count > i + 1 ? size[i + 1] : f.Name + i, element));
                     if (ft.IsArray)
                     {
                         Array array = Array.CreateInstance(element, count);

@@ -469,8 +469,8 @@ public class GameScene : MonoBehaviour
         {
             Camps.xana.init(3000, 0, "xana", colorParameters.towerXana, colorParameters.towerSuperSXana);
             Camps.jeremie.init(1700, 1, "jeremie", colorParameters.towerJeremie, colorParameters.towerSuperSJeremie);
-            Camps.neutre.init(9999, 2, "neutre", colorParameters.towerNeutre, colorParameters.towerSuperSNeutre);
-            Camps.hopper.init(5000, 3, "hopper", colorParameters.towerHopper, colorParameters.towerSuperSHopper);
+            Camps.hopper.init(5000, 2, "hopper", colorParameters.towerHopper, colorParameters.towerSuperSHopper);
+            Camps.neutre.init(9999, 3, "neutre", colorParameters.towerNeutre, colorParameters.towerSuperSNeutre);
 
         }
 
@@ -483,12 +483,14 @@ public class GameScene : MonoBehaviour
         VarG.MV_replika_carthage = new MondeVirtuel("carthage unique", 0);
 
         VarG.montagne = GameObject.Find("GetTerritoireMontagne").GetComponent<Territoire>().initialisation("montagne", 0, VarG.MV_lyoko);
-        VarG.desert = GameObject.Find("GetTerritoireDesert").GetComponent<Territoire>().initialisation("desert", 0, VarG.MV_lyoko);
-        VarG.foret = GameObject.Find("GetTerritoireForet").GetComponent<Territoire>().initialisation("foret", 0, VarG.MV_lyoko);
-        VarG.banquise = GameObject.Find("GetTerritoireBanquise").GetComponent<Territoire>().initialisation("banquise", 0, VarG.MV_lyoko);
-        VarG.carthage = GameObject.Find("GetTerritoireCarthage").GetComponent<Territoire>().initialisation("carthage", 0, VarG.MV_lyoko);
+        VarG.desert = GameObject.Find("GetTerritoireDesert").GetComponent<Territoire>().initialisation("desert", 1, VarG.MV_lyoko);
+        VarG.foret = GameObject.Find("GetTerritoireForet").GetComponent<Territoire>().initialisation("foret", 2, VarG.MV_lyoko);
+        VarG.banquise = GameObject.Find("GetTerritoireBanquise").GetComponent<Territoire>().initialisation("banquise", 3, VarG.MV_lyoko);
+        VarG.carthage = GameObject.Find("GetTerritoireCarthage").GetComponent<Territoire>().initialisation("carthage", 4, VarG.MV_lyoko);
 
         VarG.montagne.create(true);
+        if (SavedPreferences.lyokoOnStartup.currentValue == 1)
+            VarG.MV_lyoko.recreer(true);
 
         if (VarG.debug)
         {

@@ -78,7 +78,8 @@ public class Xana : Camps
 			{
 				harceler(LyokoGuide.create("gardien", CRDManager.c(cible)), cible);
 			}
-			else if (creatureDisponible(VarG.kolosseFonction, VarG.kolosseFonction.uniqueCree, SavedPreferences.xanaKolossusUse))
+			// le kolosse : uniquement sur les Réplikas
+			else if (cible.territoire.getMondeVName() != VarG.MV_lyoko.nom && creatureDisponible(VarG.kolosseFonction, VarG.kolosseFonction.uniqueCree, SavedPreferences.xanaKolossusUse))
 			{
 				harceler(LyokoGuide.create("kolosse", CRDManager.c(cible)), cible);
 			}

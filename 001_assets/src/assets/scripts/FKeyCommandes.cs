@@ -28,7 +28,9 @@ public class FKeyCommandes {
         F10command = new FKeyCommandes("F10command", "legend");
     }
 
+    //la touche garde sa commande aux parties suivantes
     public static void SetValue(int touche, string commande) {
         liste[touche - 1].nom = commande;
+        XMLHandler.sauvegarderPreferences();
     }
 }

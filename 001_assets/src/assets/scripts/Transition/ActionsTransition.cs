@@ -685,7 +685,7 @@ public class ActionsTransition : ActionsF {
                 GameScene.gVirtData.tour = null;
             }
             else {
-                GameScene.gVirtData.tour = Tour.getByID(int.Parse(a) - 1);
+                GameScene.gVirtData.tour = GameScene.gVirtData.territoire.listeTours[int.Parse(a) - 1];
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonConfirmSector);
                 MSG.aff2(MSG.getWord("tour") + " " + a + " " + MSG.getWord("selected"));
             }

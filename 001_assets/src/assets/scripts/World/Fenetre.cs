@@ -348,6 +348,7 @@ public class Fenetre : MonoBehaviour{
             fixCS_tailleAndReduc(true);
 
             content.RendreInvisible();
+            ranger();
 
             //spécial actionsTransition
             if(actionLink is ActionsTransition){
@@ -453,6 +454,7 @@ public class Fenetre : MonoBehaviour{
     }
     public void deranger(){
         audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonSqueeze);
+        listeFminimized.Remove(this);
     }
     private void augmentationBarre(){
         
@@ -805,6 +807,7 @@ public class Fenetre : MonoBehaviour{
                 deactivateFollowMAJ = false;
             }
             minimized = false;
+            listeFminimized.Remove(this);
             actionLink.etat = 0;
         }
     }

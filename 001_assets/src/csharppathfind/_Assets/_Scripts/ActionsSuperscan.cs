@@ -323,6 +323,7 @@ public class ActionsSuperscan : ActionsF {
             {
                 Debug.Log("superscan: aucune tour repérée");IDUniv_tour_aff = -1;
                 graph.recherche_en_cours = false;
+                terminer_animchiffres();
                 fermer();
 
                 break;

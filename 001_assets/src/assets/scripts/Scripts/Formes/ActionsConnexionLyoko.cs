@@ -23,6 +23,7 @@ public class ActionsConnexionLyoko : ActionsF {
 		graph = fenetreGameObject.GetComponent <FConnexionLyokoPrefab>();
 
 		energieProfile = new EnergieNeeder ("co.lyoko", 0);
+		autoConnexion = SavedPreferences.autoConnexionLyoko.currentValue == 1;
 
 		graph.grille = GameObject.Find ("grillesConnexion3D");
 		graph.camGrille = GameObject.Find ("Camera_GrilleConnexion").GetComponent <Camera>();

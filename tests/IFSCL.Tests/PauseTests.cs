@@ -1,0 +1,32 @@
+using System.IO;
+using Xunit;
+
+// Job 16: pause, the pause menu and the top bar.
+public class PauseTests
+{
+    const string Console = "show Canvas/fenetresContainer/Fenetre_console";
+
+    [Fact]
+    public void EscapePausesTheGameAndTheBackLineResumesIt()
+    {
+        string screen = new Game().Run("click line2", "wait 15", "key Escape", "type energystat", "key Return", "wait 1",
+            "show Canvas/MenuPause", Console, "click Canvas/MenuPause/line22", "show Canvas/MenuPause", "key Return", "wait 1", Console);
+        Assert.Contains("MenuPause/line1: quit current game_\nMenuPause/line22: back to the game_\nFenetre_console", screen);
+        Assert.Contains("FCommandesPrefab(Clone)/commandes: energystat|", screen);
+        Assert.Contains("FCommandesPrefab(Clone)/dernierecmd: energystat", screen);
+        Assert.Equal(2, screen.Split("MenuPause/line22").Length);
+    }
+
+    [Fact]
+    public void TheTopBarTakesAScreenshotAndPausesAndQuittingLeadsBackToTheMenu()
+    {
+        var game = new Game();
+        string screen = game.Run("click line2", "wait 15", "click Canvas/InterfaceBoutonsHaut/screen", "click Canvas/InterfaceBoutonsHaut/menu",
+            "click Canvas/MenuPause/line1", "wait 3", "show", "click Canvas/menu", "wait 2", "show Canvas/MenuBase", "click line2", "wait 15", Console);
+        Assert.Matches(@"SCREENSHOTS[/\\]IFSCL301_.+\.png$", game.SaveFile("IFSCL301_*.png"));
+        Assert.Contains("RAZ CALL", screen);
+        Assert.Contains("Canvas/menu: menu\n", screen);
+        Assert.Contains("MenuBase/line2: quick game_", screen);
+        Assert.Contains("Fenetre_console/FCommandesPrefab(Clone)/aff: - Interface´s initialization completed\n", screen);
+    }
+}
