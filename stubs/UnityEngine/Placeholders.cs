@@ -74,11 +74,11 @@ namespace UnityEngine
             var go = new GameObject(name, typeof(RectTransform)) { scene = Engine.AssetScene };
             List<string> components = Data("prefab", path);
             IEnumerable<Type> types = components != null ? components.Select(GameType) : new[] { GameType(name) };
-            Carry(go, types.Where(t => t != null));
-            // the prefab's named children that carry components ("child <path>/<name> <components>")
+            // the prefab's named children that carry components ("child <path>/<name> <components>"); a reference
+            // field of the same name then points at its child
             foreach (string key in data.Keys.Where(k => k.StartsWith("child " + path + "/")).ToList())
                 Make(key.Substring(path.Length + 7), go.transformRef, data[key].Select(GameType).Where(t => t != null).ToArray());
-            return go;
+            return Carry(go, types.Where(t => t != null));
         }
 
         // The components first, then their references: a reference to a component the object carries points at it.
@@ -165,6 +165,9 @@ namespace UnityEngine
                 asset.name = name;
                 return asset;
             }
+            Transform named = parent.transformRef.children.FirstOrDefault(t => t.name == name);
+            if (named != null && (type == typeof(GameObject) || named.gameObject.GetComponent(type) != null))
+                return type == typeof(GameObject) ? (Object)named.gameObject : named.gameObject.GetComponent(type);
             var child = new GameObject(name, type == typeof(Transform) ? typeof(Transform) : typeof(RectTransform)) { blank = true };
             child.transform.SetParent(parent.transformRef, false);
             if (type == typeof(GameObject)) return child;

@@ -35,13 +35,13 @@ public class EnergyTests
     }
 
     [Fact]
-    public void AProgramIsRefusedBelowItsCost()
+    public void TheCoolingGivesItsBonusAndAProgramIsRefusedBelowItsCost()
     {
         var lines = new List<string>(Cmd("lyokoconnect")) { "wait 1" };
         lines.AddRange(Cmd("climsc"));
         lines.Add("wait 2");
-        lines.AddRange(Cmd("climsc.off"));
-        lines.AddRange(new[] { "wait 2", Energie });
+        foreach (string c in new[] { "climsc.off", "climsc.on", "climsc.off" })
+            lines.AddRange(Cmd(c).Concat(new[] { "wait 2", Energie }));
         // a connection cut before it completes keeps its 25 until the next disconnection
         for (int i = 0; i < 60; i++) lines.AddRange(Cmd("lyokoconnect.on").Concat(Cmd("lyokoconnect.off")));
         lines.Add(Energie);
@@ -49,7 +49,7 @@ public class EnergyTests
         lines.AddRange(new[] { "wait 1", Energie });
         string screen = new Game().Run(Lines(lines.ToArray()));
         int[] e = Figures(screen);
-        Assert.Equal(new[] { e[0], e[0] - 400, 0, 0 }, e);
+        Assert.Equal(new[] { e[0], e[0] - 400, e[0], e[0] - 400, 0, 0 }, e);
         Assert.Contains("- not enough energy\n    - not enough energy\n    - lyoko connection enabled", screen);
     }
 

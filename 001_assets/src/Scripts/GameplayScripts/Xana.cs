@@ -151,13 +151,13 @@ public class Xana : Camps
 		}
 	}
 
-	// typeSecteur 99 : n'importe quel territoire
+	// typeSecteur 99 : n'importe quel territoire de surface
 	public void activerTourRandom(int typeSecteur = 99, bool avecMessage = false, bool immediat = false)
 	{
 		List<Tour> tours = new List<Tour>();
 		foreach (Tour t in Tour.liste)
 		{
-			if (Tour.listeDispo.Contains(t) && t.activation == "lyoko" && !t.isKo() && (typeSecteur == 99 || t.type_secteur == typeSecteur))
+			if (Tour.listeDispo.Contains(t) && t.activation == "lyoko" && !t.isKo() && (typeSecteur == 99 ? t.type_secteur <= 3 : t.type_secteur == typeSecteur))
 			{
 				tours.Add(t);
 			}

@@ -378,7 +378,7 @@ public class OtherCommands : MonoBehaviour
                 }
                 else { affErreur(); }
                 break;
-            case "hopperEncrypt":
+            case "hopperencrypt":
                 if (VarG.debug) { ActionsF.hopperEncrypt.execution(true); }
                 else { affErreur(); }
                 break;

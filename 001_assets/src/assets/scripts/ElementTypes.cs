@@ -1,1 +1,1 @@
-public enum ElementTypes { Tour, LyokoGuide, Limite }
+public enum ElementTypes { LyokoGuide, Tour, Limite }

@@ -8,6 +8,8 @@ public class FJournalDecryptPrefab : FContentPrefab {
 
     public void startTimer()
     {
+        coroutineTIMERdecryptage = this.StartSafeCoroutine(boucle());
+        IEnumerator boucle() { while (true) yield return TIMERdecryptageTick(); }
     }
 
     public IEnumerator TIMERdecryptageTick()

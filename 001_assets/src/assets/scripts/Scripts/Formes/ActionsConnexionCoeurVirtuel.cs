@@ -22,6 +22,7 @@ public class ActionsConnexionCoeurVirtuel : ActionsF {
 		graph = fenetreGameObject.GetComponent <FConnexionCoeurVirtuelPrefab>();
 
 		energieProfile = new EnergieNeeder ("co.virtual", 0);
+		autoConnexion = SavedPreferences.autoConnexionCoeurVirtuel.currentValue == 1;
 	}
 
 	public void majT () {

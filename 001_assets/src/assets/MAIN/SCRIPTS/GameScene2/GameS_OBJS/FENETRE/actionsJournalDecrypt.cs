@@ -59,7 +59,7 @@ public class ActionsJournalDecrypt : ActionsF {
 	public void maj () {
 		if (decryptageTaux >= 100) {
 			check100();
-			graph.coroutineTIMERdecryptage.Stop();
+			graph.coroutineTIMERdecryptage?.Stop();
 		}
 	}
 

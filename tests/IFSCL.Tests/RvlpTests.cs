@@ -1,0 +1,42 @@
+using System.Linq;
+using System.Text.RegularExpressions;
+using Xunit;
+
+// Job 14: the return to the past.
+public class RvlpTests
+{
+    static string[] Cmd(params string[] cmds) { return cmds.SelectMany(c => new[] { "type " + c, "key Return", "wait 1" }).ToArray(); }
+    const string Console = "show Canvas/fenetresContainer/Fenetre_console";
+
+    [Fact]
+    public void AReturnToThePastDevirtualisesAelitaAndRefundsItsEnergy()
+    {
+        string[] virt = new[] { "click line2", "wait 15" }.Concat(Cmd("lyokoconnect", "lyokoconnect.on")).Concat(new[] { "wait 5" })
+            .Concat(Cmd("transf", "aelita.transf", "link")).Concat(new[] { "wait 2" }).Concat(Cmd("aelita.scan")).Concat(new[] { "wait 3" })
+            .Concat(Cmd("virt.desert.3", "virt.exe")).Concat(new[] { "wait 6", Console }).ToArray();
+        string screen = new Game().Run(virt.Concat(Cmd("rvlp")).Concat(new[] { "wait 3" }).Concat(Cmd("rvlp.10", "rvlp.exe"))
+            .Concat(new[] { "wait 2", "show Canvas/fenetresContainer" , "wait 16", "show Canvas/fenetresContainer" }).Concat(Cmd("vmap.aelita"))
+            .Concat(new[] { "wait 2", Console }).ToArray());
+        int[] e = Regex.Matches(screen, @"remaining energy : (\d+)").Select(m => int.Parse(m.Groups[1].Value)).ToArray();
+        Assert.Equal(new[] { e[0], e[0] - 150, e[0], e[0] }, e);
+        Assert.Contains("Fenetre_virtualmap/txtf: virtual map desert", screen);
+        Assert.Matches(@"Fenetre_rvlp/FRvlpPrefab\(Clone\)/decomptesec: 0[6-8]", screen);
+        string after = screen.Substring(screen.LastIndexOf("RAZbyRVLP"));
+        Assert.DoesNotContain("Fenetre_virtualmap", after);
+        Assert.DoesNotContain("Fenetre_rvlp", after);
+        Assert.Contains("FCommandesPrefab(Clone)/commandes: |", after);
+        Assert.Contains("- proc. unavailable\n    - reset current scans\n    - reset transfers saved", after);
+    }
+
+    [Fact]
+    public void TheRefusalsOfTheCodeConsole()
+    {
+        string[] lines = new[] { "click line2", "wait 15" }.Concat(Cmd("rvlp.exe", "rvlp")).Concat(new[] { "wait 3" })
+            .Concat(Cmd("rvlp.3", "rvlp.100", "rvlp.exe", "rvlp")).Concat(new[] { "wait 1", "show Canvas/fenetresContainer" }).ToArray();
+        string screen = new Game().Run(lines);
+        Assert.Contains("- retour temporel : proc. cancelled\n    - retour temporel : proc. not initialized\n    - incorrect value\n    - incorrect value\n"
+            + "    - retour temporel : proc. initialized\n    - retour temporel : proc. not initialized", screen);
+        Assert.DoesNotContain("Fenetre_consolecode", screen);
+        Assert.DoesNotContain("Fenetre_rvlp", screen);
+    }
+}

@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+// Job 8: transfer, scan, virtualise and devirtualise the Lyoko warriors.
+public class VirtualisationTests
+{
+    internal static string[] Cmd(params string[] cmds)
+    {
+        return cmds.SelectMany(c => c.StartsWith("wait") || c.StartsWith("show") ? new[] { c } : new[] { "type " + c, "key Return", "wait 1" }).ToArray();
+    }
+
+    // a quick game, the Lyoko connection made, the transfer bar taken by the warriors, then the link window opened
+    internal static string[] Linked(params string[] warriors)
+    {
+        var lines = new List<string> { "click line2", "wait 15" };
+        lines.AddRange(Cmd("lyokoconnect", "lyokoconnect.on", "wait 5", "transf"));
+        lines.AddRange(Cmd(warriors.Select(w => w + ".transf").ToArray()));
+        lines.AddRange(Cmd("link", "wait 2"));
+        return lines.ToArray();
+    }
+
+    [Fact]
+    public void AelitaIsScannedVirtualisedAtADesertTowerAndComesBack()
+    {
+        string output = new Game().Run(Linked("aelita").Concat(Cmd(
+            "aelita.scan", "wait 3", "virt.desert.3", "virt.exe", "wait 8", "show Canvas/fenetresContainer",
+            "aelita.scan", "aelita.devirt", "devirt.exe", "wait 4", "show Canvas/fenetresContainer/Fenetre_transition",
+            "show Canvas/fenetresContainer/Fenetre_console/FCommandesPrefab(Clone)/aff")).ToArray());
+        Assert.Contains("fenetresContainer/Fenetre_transition/FTransitionPrefab(Clone)/transfcases0/txtC: aelita", output);
+        Assert.Contains("Fenetre_virtualmap/txtf: virtual map desert", output);
+        Assert.Contains("Fenetre_com/txtf: com. aelita", output);
+        Assert.DoesNotContain("\nFenetre_transition/FTransitionPrefab(Clone)/transfcases0/txtC: aelita", output);
+        Assert.Contains("aff: - devirt : aelita\n    - aelita already scanned and virtualized\n    - localization completed\n" +
+            "    - virt : proc. completed\n    - tower 3 selected\n    - sector desert selected", output);
+    }
+
+    [Fact]
+    public void AWarriorLandsBesideAnotherAndGoesToTheFrontierWithoutAFreeScanner()
+    {
+        string output = new Game().Run(Linked("aelita", "odd").Concat(Cmd(
+            "aelita.scan", "wait 3", "virt.banquise.-50.30", "show Canvas/fenetresContainer/Fenetre_transition/FTransitionPrefab(Clone)/virtFond",
+            "virt.exe", "wait 8", "odd.scan", "wait 3", "virt.aelita", "virt.exe", "wait 6",
+            "scanners", "scanners.all", "scanners.off", "odd.devirt", "show Canvas/fenetresContainer")).ToArray());
+        Assert.Contains("virtFond/nomCRD2: ice -50 30", output);
+        Assert.Contains("fenetresContainer/Fenetre_virtualmap/txtf: virtual map ice", output);
+        Assert.Contains("- scanner unavailable: Lyokowarrior in frontier\n", output);
+        Assert.Contains("fenetresContainer/Fenetre_anomaly/txtf: anomaly", output);
+        Assert.Contains("FTransitionPrefab(Clone)/transfcases1/txtC: odd", output);
+    }
+
+    [Fact]
+    public void RefusalsWithoutConnectionScanOrVirtualisedWarrior()
+    {
+        string output = new Game().Run(new[] { "click line2", "wait 15" }.Concat(Cmd(
+            "link", "lyokoconnect", "lyokoconnect.on", "wait 5", "link", "wait 2", "virt.zzz.3", "virt.desert.3", "virt.exe",
+            "show Canvas/fenetresContainer", "devirt.exe", "wait 4",
+            "show Canvas/fenetresContainer/Fenetre_console/FCommandesPrefab(Clone)/aff")).ToArray());
+        Assert.Contains("aff: - virt. unavailable: no scan set\n    - tower 3 selected\n    - sector desert selected\n" +
+            "    - virt : proc. initialized\n    - unknown command\n    - link : proc. initialized\n", output);
+        Assert.Contains("- lyoko connexion needed\n", output);
+        Assert.Contains("fenetresContainer/Fenetre_anomaly/txtf: anomaly", output);
+        Assert.DoesNotContain("devirt : ", output);
+    }
+}
