@@ -546,6 +546,7 @@ public class GameScene : MonoBehaviour
                 ActionsF.connexionCoeurVirtuel.fastconnexion();
             }
 
+            LyokoGuerrier.codeTerreObligatoire = SavedPreferences.aelitaOnLyoko.currentValue == 1;
             if (LyokoGuerrier.codeTerreObligatoire == true)
             {
                 VarG.aelita.virtDirecteAuPif();

@@ -852,7 +852,7 @@ public class LyokoGuerrier
 		Territoire hasardTerritoire = Territoire.getHasardTerritoire(true, true);
 		Tour tour = hasardTerritoire.listeTours[Random.Range(0, hasardTerritoire.listeTours.Count)];
 		Debug.Log("virtDirecteAuPif" + hasardTerritoire.Nom + "_" + tour.ID_universel);
-		LyokoGuide.create("aelita", CRDManager.c(hasardTerritoire.Nom, "tour" + tour.ID_de_secteur), 0);
+		LyokoGuide.create("aelita", CRDManager.c(hasardTerritoire.Nom, "tour" + (tour.ID_de_secteur + 1)), 0);
 		VarG.aelita.getGuide().proximité_tour_entrable = true;
 		VarG.aelita.getGuide().id_UNIV_tourEntrable = tour.ID_universel;
 		VarG.aelita.getGuide().majIDtower();
