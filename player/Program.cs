@@ -1,6 +1,7 @@
 // The start: does the Unity player's part. It registers a builder for each scene the game loads, loads the first
 // scene, runs the frame loop and reads the user's input lines from standard input (see README).
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -46,7 +47,7 @@ public static class Program
                 if (field != null) field.Type(rest); else Console.WriteLine("(no input field has the focus)");
                 break;
             case "click":
-                GameObject target = GameObject.Find(rest);
+                GameObject target = At(rest);
                 if (target != null) EventSystem.Click(target); else Console.WriteLine("(nothing at " + rest + ")");
                 break;
             case "call":
@@ -76,7 +77,7 @@ public static class Program
     static void Call(string rest)
     {
         string[] p = rest.Split(new[] { ' ' }, 3);
-        GameObject go = p.Length >= 2 ? GameObject.Find(p[0]) : null;
+        GameObject go = p.Length >= 2 ? At(p[0]) : null;
         if (go == null) { Console.WriteLine("(nothing at " + p[0] + ")"); return; }
         string[] cm = p[1].Split('.');
         Component c = go.GetComponents<Component>().FirstOrDefault(x => x.GetType().Name == cm[0]);
@@ -86,6 +87,21 @@ public static class Program
         object[] args = m.GetParameters().Select((a, i) => i == 0 && p.Length > 2 ? Arg(p[2], a.ParameterType) : a.DefaultValue).ToArray();
         try { m.Invoke(c, args); }
         catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
+    }
+
+    // The object a pointer reaches at PATH: where several active objects share the path, the one drawn last (on top);
+    // a part written NAME#N picks the N-th active object of that name, in drawing order (as show lists them).
+    static GameObject At(string path)
+    {
+        string[] parts = path.Trim('/').Split('/');
+        if (parts.Length == 1) return GameObject.Find(path);
+        IEnumerable<Transform> found = Engine.Roots().Where(g => g.name == parts[0]).Select(g => g.transform);
+        foreach (string[] part in parts.Skip(1).Select(p => p.Split('#')))
+        {
+            found = found.SelectMany(t => t.Cast<Transform>().Where(c => c.name == part[0]));
+            if (part.Length > 1) found = found.Where(t => t.gameObject.activeInHierarchy).Skip(int.Parse(part[1]) - 1).Take(1);
+        }
+        return found.Select(t => t.gameObject).LastOrDefault(g => g.activeInHierarchy);
     }
 
     // set CLASS.FIELD VALUE: a static the author sets in code before a build (VarG.debug), set before the game reads it.
@@ -108,7 +124,7 @@ public static class Program
     public static string Show(string path)
     {
         var sb = new StringBuilder();
-        var roots = path.Length > 0 ? new[] { GameObject.Find(path) }.Where(g => g != null)
+        var roots = path.Length > 0 ? new[] { At(path) }.Where(g => g != null)
                                      : Engine.Roots();
         foreach (GameObject root in roots) Show(root.transform, "", sb);
         return sb.ToString();

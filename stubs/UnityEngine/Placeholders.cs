@@ -5,6 +5,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -45,6 +46,7 @@ namespace UnityEngine
     public static class Placeholders
     {
         static Dictionary<string, List<string>> data;
+        static readonly List<Transform> nested = new List<Transform>();
 
         internal static List<string> Data(string kind, string key)
         {
@@ -75,9 +77,14 @@ namespace UnityEngine
             List<string> components = Data("prefab", path);
             IEnumerable<Type> types = components != null ? components.Select(GameType) : new[] { GameType(name) };
             // the prefab's named children that carry components ("child <path>/<name> <components>"); a reference
-            // field of the same name then points at its child
+            // field of the same name then points at its child; "<path>/<parent>/<name>": a child inside another
             foreach (string key in data.Keys.Where(k => k.StartsWith("child " + path + "/")).ToList())
-                Make(key.Substring(path.Length + 7), go.transformRef, data[key].Select(GameType).Where(t => t != null).ToArray());
+            {
+                string[] names = key.Substring(path.Length + 7).Split('/');
+                Transform under = names.Length == 1 ? go.transformRef : go.transformRef.Find(names[0]) ?? Make(names[0], go.transformRef).transformRef;
+                GameObject child = Make(names.Last(), under, data[key].Select(GameType).Where(t => t != null).ToArray());
+                if (names.Length > 1) nested.Add(child.transformRef);
+            }
             return Carry(go, types.Where(t => t != null));
         }
 
@@ -123,6 +130,9 @@ namespace UnityEngine
             foreach (FieldInfo f in Fields(type, typeof(MonoBehaviour)).Where(Serialized))
             {
                 if (Data("empty", f.DeclaringType.Name + "." + f.Name) != null) continue;
+                // a value the prefab's inspector set on the named objects ("value <Class.field> <object name>=<value>...")
+                string set = Data("value", f.DeclaringType.Name + "." + f.Name)?.FirstOrDefault(v => v.StartsWith(c.name + "="));
+                if (set != null) { string v = set.Substring(c.name.Length + 1); f.SetValue(c, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, v) : Convert.ChangeType(v, f.FieldType, CultureInfo.InvariantCulture)); continue; }
                 Type ft = f.FieldType;
                 object value = f.GetValue(c);
                 if (typeof(Object).IsAssignableFrom(ft))
@@ -165,7 +175,8 @@ namespace UnityEngine
                 asset.name = name;
                 return asset;
             }
-            Transform named = parent.transformRef.children.FirstOrDefault(t => t.name == name);
+            Transform named = parent.transformRef.children.FirstOrDefault(t => t.name == name)
+                ?? nested.FirstOrDefault(t => t.name == name && t.parentRef.parentRef == parent.transformRef);
             if (named != null && (type == typeof(GameObject) || named.gameObject.GetComponent(type) != null))
                 return type == typeof(GameObject) ? (Object)named.gameObject : named.gameObject.GetComponent(type);
             var child = new GameObject(name, type == typeof(Transform) ? typeof(Transform) : typeof(RectTransform)) { blank = true };

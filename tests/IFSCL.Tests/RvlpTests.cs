@@ -15,7 +15,7 @@ public class RvlpTests
             .Concat(Cmd("transf", "aelita.transf", "link")).Concat(new[] { "wait 2" }).Concat(Cmd("aelita.scan")).Concat(new[] { "wait 3" })
             .Concat(Cmd("virt.desert.3", "virt.exe")).Concat(new[] { "wait 6", Console }).ToArray();
         string screen = new Game().Run(virt.Concat(Cmd("rvlp")).Concat(new[] { "wait 3" }).Concat(Cmd("rvlp.10", "rvlp.exe"))
-            .Concat(new[] { "wait 2", "show Canvas/fenetresContainer" , "wait 16", "show Canvas/fenetresContainer" }).Concat(Cmd("vmap.aelita"))
+            .Concat(new[] { "wait 2", "show Canvas/fenetresContainer", "wait 16", "show Canvas/fenetresContainer" }).Concat(Cmd("vmap.aelita"))
             .Concat(new[] { "wait 2", Console }).ToArray());
         int[] e = Regex.Matches(screen, @"remaining energy : (\d+)").Select(m => int.Parse(m.Groups[1].Value)).ToArray();
         Assert.Equal(new[] { e[0], e[0] - 150, e[0], e[0] }, e);
@@ -29,14 +29,20 @@ public class RvlpTests
     }
 
     [Fact]
-    public void TheRefusalsOfTheCodeConsole()
+    public void TheRefusals()
     {
+        // a connection cut before it completes keeps its 25: Jeremie's energy drained under the 150 of a return
+        string[] drain = Cmd("climsc", "climsc.off", "lyokoconnect").Concat(Enumerable.Repeat(new[] { "type lyokoconnect.on", "key Return",
+            "type lyokoconnect.off", "key Return" }, 18).SelectMany(l => l)).ToArray();
         string[] lines = new[] { "click line2", "wait 15" }.Concat(Cmd("rvlp.exe", "rvlp")).Concat(new[] { "wait 3" })
-            .Concat(Cmd("rvlp.3", "rvlp.100", "rvlp.exe", "rvlp")).Concat(new[] { "wait 1", "show Canvas/fenetresContainer" }).ToArray();
-        string screen = new Game().Run(lines);
+            .Concat(Cmd("rvlp.3", "rvlp.100", "rvlp.exe", "rvlp")).Concat(new[] { "show Canvas/fenetresContainer" })
+            .Concat(drain).Concat(Cmd("rvlp")).Concat(new[] { "wait 3" }).Concat(Cmd("rvlp.10", "rvlp.exe"))
+            .Concat(new[] { "wait 3", "show Canvas/fenetresContainer" }).ToArray();
+        string[] shows = new Game().Run(lines).Split("fenetresContainer/Fenetre_console/txtf");
         Assert.Contains("- retour temporel : proc. cancelled\n    - retour temporel : proc. not initialized\n    - incorrect value\n    - incorrect value\n"
-            + "    - retour temporel : proc. initialized\n    - retour temporel : proc. not initialized", screen);
-        Assert.DoesNotContain("Fenetre_consolecode", screen);
-        Assert.DoesNotContain("Fenetre_rvlp", screen);
+            + "    - retour temporel : proc. initialized\n    - retour temporel : proc. not initialized", shows[1]);
+        Assert.DoesNotContain("Fenetre_consolecode", shows[1]);
+        Assert.Contains("- retour temporel : proc. completed\n    - not enough energy\n    - retour temporel : proc. initialized", shows[2]);
+        Assert.DoesNotContain("Fenetre_rvlp", shows[2]);
     }
 }

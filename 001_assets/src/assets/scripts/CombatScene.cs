@@ -981,6 +981,11 @@ public class CombatScene : MonoBehaviour
             {
                 b.razAfterBattle();
             }
+            foreach (LyokoGuide a in JeremieGuides_rajout) { a.terminer_combat(); }
+            foreach (LyokoGuide a in XanaGuides_rajout) { a.terminer_combat(); }
+            JeremieGuides_rajout.Clear();
+            XanaGuides_rajout.Clear();
+            actionCombat.recyclable = true;
             combatEnCours = false;
 
             T_waitRetournement.Stop();

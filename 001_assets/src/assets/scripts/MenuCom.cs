@@ -367,7 +367,7 @@ public class MenuCom : MonoBehaviour
                                 }
                             }
                         }
-                        if (acc.chosenSMenu == SecondaryMenu.emplacements)
+                        if (acc.chosenSMenu == SecondaryMenu.emplacement)
                         {
                             for (int i = 0; i < btnList.Count; i++)
                             {

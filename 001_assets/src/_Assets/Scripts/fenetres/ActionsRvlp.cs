@@ -182,6 +182,7 @@ public class ActionsRvlp : ActionsF
         }else
         {
             MSG.aff("pasAssezEnergie");
+            fermer();
         }
     }
 

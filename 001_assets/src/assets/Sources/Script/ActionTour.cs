@@ -1,1 +1,1 @@
-public enum ActionTour { codeLyoko, codeEarth, codeTower, destroySector, retrieveData }
+public enum ActionTour { codeLyoko, codeEarth, destroySector, retrieveData }

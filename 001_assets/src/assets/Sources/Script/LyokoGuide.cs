@@ -431,6 +431,7 @@ public class LyokoGuide : LyokoElement
                         }
                     }
                 }
+                majIDtower();
 
                 foreach (LyokoGuide lgTest in liste){
                     if (lgTest.territoire==this.territoire && Vector3.Distance(this.transform.position, lgTest.transform.position) < 12){
@@ -1181,7 +1182,7 @@ public class LyokoGuide : LyokoElement
         if (_tour.isKo()){
             MSG.aff("agirTourImpoIsKo");
         }else{
-		    if(code == ActionTour.codeTower){
+		    if(code == ActionTour.retrieveData){
 				this.isRetrievingData = true;
                 if (ActionsF.transition.etat != 1U){
                     ActionsF.transition.execution(true);

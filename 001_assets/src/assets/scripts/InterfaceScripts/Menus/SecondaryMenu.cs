@@ -1,1 +1,1 @@
-public enum SecondaryMenu { actions, emplacements, emplacement, lyokowarriors, monsters, overvehicules, cibleAllies, cibleEnnemis, strategies }
+public enum SecondaryMenu { actions, emplacement, lyokowarriors, monsters, overvehicules, cibleAllies, cibleEnnemis, strategies }

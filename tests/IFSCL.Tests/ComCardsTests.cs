@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using Xunit;
+using static CombatTests;
+
+// Job 11: the communication cards give orders to the virtualised warriors.
+public class ComCardsTests
+{
+    static string Btn(string menu, int n) { return "call " + Card + "/" + menu + "/btnList" + n + " BtnCom.Btn"; }
+
+    [Fact]
+    public void AelitaOrderedToTheXanaTowerEntersItAndCodeLyokoDeactivatesIt()
+    {
+        List<string> lines = AelitaAtIce(7);
+        lines.AddRange(new[] { "show " + Card, Btn("menuPrincipal", 0), "wait 0.5", "show " + Card, Btn("menuSecondaireD", 7), "wait 0.5",
+            "show " + Card, "wait 4", "type vmap.crd.print", "key Return", Btn("menuPrincipal", 4), "wait 0.5", "show " + Card,
+            Btn("menuSecondaire", 0), "wait 0.5", "show " + Card, "wait 1", "show " + Card, Btn("menuSecondaire", 2), "wait 1", "show Canvas/fenetresContainer" });
+        // XANA without monsters: nothing stands in her way
+        string output = XanaPrefs("0", "0").Run(lines.ToArray());
+        Assert.Contains("menuPrincipal/btnList0/txt: locations\nFComCartePrefab(Clone)/menuPrincipal/btnList1/txt: lyokowarriors\n", output);
+        Assert.Contains("menuSecondaireD/btnList7/txt: tower 8\n", output);
+        Assert.Contains("menuSecondaireD/btnList10/txt: sector's end\n", output);
+        Assert.Contains("menuPrincipal/btnList0/txt: tower 8\n", output);
+        // the map follows her to ice tower 8, at (-19, -57) in the sector at x 3000
+        Assert.Matches(@"- coordinates 298[01] -5[78]\n", output);
+        Assert.Contains("menuSecondaire/btnList0/txt: enter (tower)\n", output);
+        Assert.Contains("bloc/blocTXT:  ... \n", output);
+        Assert.Contains("btnList0/txt: get out (tower)\nFComCartePrefab(Clone)/menuSecondaire/btnList1/txt: retrieve data\n" +
+            "FComCartePrefab(Clone)/menuSecondaire/btnList2/txt: code lyoko\n", output);
+        Assert.Contains("aff: - aelita has deactivated the tower 8\n", output);
+        Assert.Contains("DESACTIVE tour37\n", output);
+        Assert.DoesNotContain("controle : xana", output.Substring(output.IndexOf("DESACTIVE")));
+    }
+
+    [Fact]
+    public void AWarriorHeldByTheGuardianShowsItInsteadOfTheMenus()
+    {
+        List<string> lines = AelitaAtIce(7, "wait 20");
+        lines.Add("show " + Card);
+        // XANA without monsters but sending its guardian whenever it can
+        string output = XanaPrefs("0", "4").Run(lines.ToArray());
+        Assert.Contains("gardien:s'est fait ordonné d'harceleraelita", output);
+        // the text is the card's first line: no menu above it
+        Assert.Matches(@"\n[^F].*\nFComCartePrefab\(Clone\)/bloc/blocTXT: aelita paralyzed\n", output);
+    }
+}
