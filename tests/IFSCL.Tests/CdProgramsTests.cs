@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using Xunit;
+using static CombatTests;
+using static VirtualisationTests;
 
 // Job 15: the CD programs: the firewall, the reboot, the materialisation test.
 public class CdProgramsTests
@@ -20,7 +22,12 @@ public class CdProgramsTests
 
     static string Run(params IEnumerable<string>[] parts)
     {
-        return new Game().Run(new[] { "click line2", "wait 15" }.Concat(parts.SelectMany(p => p)).ToArray());
+        return Run(new Game(), parts);
+    }
+
+    static string Run(Game game, params IEnumerable<string>[] parts)
+    {
+        return game.Run(new[] { "click line2", "wait 15" }.Concat(parts.SelectMany(p => p)).ToArray());
     }
 
     [Fact]
@@ -51,5 +58,25 @@ public class CdProgramsTests
         Assert.Contains("- cd prog : proc. not initialized", screen);
         Assert.Contains("- unavailable: the cdprog materialization program isn´t launched", screen);
         Assert.Contains("aff: - unavailable: program already launched", screen);
+    }
+
+    [Fact]
+    public void AelitaInAPassageTowerIsMaterialised()
+    {
+        // "aelita on lyoko": the game starts with her inside a random tower, here desert tower 10, a passage tower
+        string screen = Run(Prefs("aelitaOnLyoko", "1"), Cdprog(), Cmd("link", "matertest", "matertest.exe"), new[] { "wait 8", Aff });
+        Assert.Contains("virtDirecteAuPifdesert_19\n", screen);
+        Assert.Contains("aff: - devirt rapide : aelita\n", screen);
+    }
+
+    [Fact]
+    public void AelitaInATowerThatIsNoPassageStaysOnLyoko()
+    {
+        // she enters desert tower 3 through her card's actions; XANA's DNA attacks left out
+        string screen = XanaPrefs("0", "0").Run(Linked("aelita").Concat(VirtualisationTests.Cmd("aelita.scan", "wait 3", "virt.desert.3", "virt.exe", "wait 8"))
+            .Concat(new[] { "menuPrincipal/btnList4", "menuSecondaire/btnList0" }.SelectMany(b => new[] { "call " + Card + "/" + b + " BtnCom.Btn", "wait 1" }))
+            .Concat(VirtualisationTests.Cmd("cdprog", "wait 2", "matertest", "matertest.exe", "wait 8", Aff, "show " + Card)).ToArray());
+        Assert.DoesNotContain("devirt rapide", screen);
+        Assert.Contains("FComCartePrefab(Clone)/menuSecondaire/btnList0/txt: get out (tower)\n", screen);
     }
 }

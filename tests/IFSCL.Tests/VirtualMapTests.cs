@@ -27,12 +27,13 @@ public class VirtualMapTests
     }
 
     [Fact]
-    public void AWarriorNotVirtualisedOrCoordinatesOutsideASectorViewAreRefused()
+    public void AWarriorNotVirtualisedAnUnavailableSectorOrCoordinatesOutsideASectorViewAreRefused()
     {
-        string output = new Game().Run(new[] { "click line2", "wait 15" }.Concat(Cmd(
-            "lyokoconnect", "lyokoconnect.on", "wait 5", "vmap.crd", "vmap", "vmap.odd", "wait 4", Map, "vmap.crd",
+        // Lyoko not created at start (lyokoOnStartup 0): the desert is unavailable
+        string output = Prefs("lyokoOnStartup", "0").Run(new[] { "click line2", "wait 15" }.Concat(Cmd(
+            "lyokoconnect", "lyokoconnect.on", "wait 5", "vmap.crd", "vmap", "vmap.odd", "wait 4", Map, "vmap.desert.3", "wait 4", "vmap.crd",
             "show Canvas/fenetresContainer")).ToArray());
-        Assert.Contains("aff: - proc. unavailable\n    - localization unavailable\n    - proc. unavailable\n" +
+        Assert.Contains("aff: - proc. unavailable\n    - localization unavailable\n    - localization unavailable\n    - proc. unavailable\n" +
             "    - lyoko connection completed\n", output);
         Assert.Contains("Fenetre_virtualmap/FCarteVirtuellePrefab(Clone)/rawLocator/crdX: 0000\n", output);
         Assert.Contains("\nfenetresContainer/Fenetre_anomaly/txtf: anomaly", output);

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 // Job 8: transfer, scan, virtualise and devirtualise the Lyoko warriors.
@@ -8,6 +10,16 @@ public class VirtualisationTests
     internal static string[] Cmd(params string[] cmds)
     {
         return cmds.SelectMany(c => c.StartsWith("wait") || c.StartsWith("show") ? new[] { c } : new[] { "type " + c, "key Return", "wait 1" }).ToArray();
+    }
+
+    // a game whose saved preferences.xml (the user's file, edited between two starts) holds VALUE for PREF
+    internal static Game Prefs(string pref, string value)
+    {
+        var game = new Game();
+        game.Run();
+        string file = game.SaveFile("preferences.xml");
+        File.WriteAllText(file, Regex.Replace(File.ReadAllText(file), "<" + pref + @">\d", "<" + pref + ">" + value));
+        return game;
     }
 
     // a quick game, the Lyoko connection made, the transfer bar taken by the warriors, then the link window opened
@@ -50,14 +62,15 @@ public class VirtualisationTests
     }
 
     [Fact]
-    public void RefusalsWithoutConnectionScanOrVirtualisedWarrior()
+    public void RefusalsWithoutConnectionScanSectorOrVirtualisedWarrior()
     {
-        string output = new Game().Run(new[] { "click line2", "wait 15" }.Concat(Cmd(
-            "link", "lyokoconnect", "lyokoconnect.on", "wait 5", "link", "wait 2", "virt.zzz.3", "virt.desert.3", "virt.exe",
+        // Lyoko not created at start (lyokoOnStartup 0): only the mountain sector is there
+        string output = Prefs("lyokoOnStartup", "0").Run(new[] { "click line2", "wait 15" }.Concat(Cmd(
+            "link", "lyokoconnect", "lyokoconnect.on", "wait 5", "link", "wait 2", "virt.zzz.3", "virt.desert.3", "virt.montagne.3", "virt.exe",
             "show Canvas/fenetresContainer", "devirt.exe", "wait 4",
             "show Canvas/fenetresContainer/Fenetre_console/FCommandesPrefab(Clone)/aff")).ToArray());
-        Assert.Contains("aff: - virt. unavailable: no scan set\n    - tower 3 selected\n    - sector desert selected\n" +
-            "    - virt : proc. initialized\n    - unknown command\n    - link : proc. initialized\n", output);
+        Assert.Contains("aff: - virt. unavailable: no scan set\n    - tower 3 selected\n    - sector montagne selected\n" +
+            "    - virt : proc. initialized\n    - sector unavailable\n    - unknown command\n    - link : proc. initialized\n", output);
         Assert.Contains("- lyoko connexion needed\n", output);
         Assert.Contains("fenetresContainer/Fenetre_anomaly/txtf: anomaly", output);
         Assert.DoesNotContain("devirt : ", output);
