@@ -9,15 +9,11 @@ public class CdProgramsTests
 {
     const string Aff = "show Canvas/fenetresContainer/Fenetre_console/FCommandesPrefab(Clone)/aff";
 
-    static IEnumerable<string> Cmd(params string[] cmds)
-    {
-        return cmds.SelectMany(c => new[] { "type " + c, "key Return", "wait 1" });
-    }
 
     // connected to Lyoko, the CD window open and its procedure started
     static IEnumerable<string> Cdprog()
     {
-        return Cmd("lyokoconnect", "lyokoconnect.on").Concat(new[] { "wait 4" }).Concat(Cmd("cdprog")).Concat(new[] { "wait 2" });
+        return Game.Commands("lyokoconnect", "lyokoconnect.on").Concat(new[] { "wait 4" }).Concat(Game.Commands("cdprog")).Concat(new[] { "wait 2" });
     }
 
     static string Run(params IEnumerable<string>[] parts)
@@ -33,7 +29,7 @@ public class CdProgramsTests
     [Fact]
     public void TheFirewallLocksTheConsoleUntilReturn()
     {
-        string screen = Run(Cdprog(), Cmd("firewall"), new[] { "type help", "key Return", "wait 2" }, Cmd("help"), new[] { "show Canvas/fenetresContainer" });
+        string screen = Run(Cdprog(), Game.Commands("firewall"), new[] { "type help", "key Return", "wait 2" }, Game.Commands("help"), new[] { "show Canvas/fenetresContainer" });
         Assert.Contains("(no input field has the focus)", screen);
         Assert.Contains("DESACTIVATING PROGRAM", screen);
         Assert.Contains("Fenetre_help/txtf: help", screen);
@@ -42,8 +38,8 @@ public class CdProgramsTests
     [Fact]
     public void TheRebootRunsOncePerTimeline()
     {
-        string screen = Run(Cdprog(), Cmd("reboot"), new[] { "wait 4", Aff, "wait 16", "show Canvas/fenetresContainer", "# second" },
-            Cmd("lyokoconnect.on"), new[] { "wait 4" }, Cmd("cdprog"), new[] { "wait 2" }, Cmd("reboot"), new[] { "show Canvas/fenetresContainer" });
+        string screen = Run(Cdprog(), Game.Commands("reboot"), new[] { "wait 4", Aff, "wait 16", "show Canvas/fenetresContainer", "# second" },
+            Game.Commands("lyokoconnect.on"), new[] { "wait 4" }, Game.Commands("cdprog"), new[] { "wait 2" }, Game.Commands("reboot"), new[] { "show Canvas/fenetresContainer" });
         Assert.Contains("- cd prog : proc. completed\n    - lyoko connection disabled", screen);
         string[] shows = screen.Split(new[] { "fenetresContainer/Fenetre_console/txtf" }, System.StringSplitOptions.None);
         Assert.DoesNotContain("Fenetre_reboot", shows[1]);
@@ -54,7 +50,7 @@ public class CdProgramsTests
     [Fact]
     public void TheMaterialisationTestRefusesUntilItsProgramRunsAndWhileItRuns()
     {
-        string screen = Run(Cmd("matertest"), Cdprog(), Cmd("matertest.exe", "matertest", "matertest.exe", "matertest.exe"), new[] { Aff });
+        string screen = Run(Game.Commands("matertest"), Cdprog(), Game.Commands("matertest.exe", "matertest", "matertest.exe", "matertest.exe"), new[] { Aff });
         Assert.Contains("- cd prog : proc. not initialized", screen);
         Assert.Contains("- unavailable: the cdprog materialization program isn´t launched", screen);
         Assert.Contains("aff: - unavailable: program already launched", screen);
@@ -64,7 +60,7 @@ public class CdProgramsTests
     public void AelitaInAPassageTowerIsMaterialised()
     {
         // "aelita on lyoko": the game starts with her inside a random tower, here desert tower 10, a passage tower
-        string screen = Run(Prefs("aelitaOnLyoko", "1"), Cdprog(), Cmd("link", "matertest", "matertest.exe"), new[] { "wait 8", Aff });
+        string screen = Run(Prefs("aelitaOnLyoko", "1"), Cdprog(), Game.Commands("link", "matertest", "matertest.exe"), new[] { "wait 8", Aff });
         Assert.Contains("virtDirecteAuPifdesert_19\n", screen);
         Assert.Contains("aff: - devirt rapide : aelita\n", screen);
     }
@@ -73,9 +69,9 @@ public class CdProgramsTests
     public void AelitaInATowerThatIsNoPassageStaysOnLyoko()
     {
         // she enters desert tower 3 through her card's actions; XANA's DNA attacks left out
-        string screen = XanaPrefs("0", "0").Run(Linked("aelita").Concat(VirtualisationTests.Cmd("aelita.scan", "wait 3", "virt.desert.3", "virt.exe", "wait 8"))
+        string screen = XanaPrefs("0", "0").Run(Linked("aelita").Concat(Game.Commands("aelita.scan", "wait 3", "virt.desert.3", "virt.exe", "wait 8"))
             .Concat(new[] { "menuPrincipal/btnList4", "menuSecondaire/btnList0" }.SelectMany(b => new[] { "call " + Card + "/" + b + " BtnCom.Btn", "wait 1" }))
-            .Concat(VirtualisationTests.Cmd("cdprog", "wait 2", "matertest", "matertest.exe", "wait 8", Aff, "show " + Card)).ToArray());
+            .Concat(Game.Commands("cdprog", "wait 2", "matertest", "matertest.exe", "wait 8", Aff, "show " + Card)).ToArray());
         Assert.DoesNotContain("devirt rapide", screen);
         Assert.Contains("FComCartePrefab(Clone)/menuSecondaire/btnList0/txt: get out (tower)\n", screen);
     }

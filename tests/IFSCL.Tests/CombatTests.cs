@@ -25,9 +25,9 @@ public class CombatTests
     internal static List<string> AelitaAtIce(int tower, params string[] more)
     {
         var lines = new List<string> { "click line2", "wait 15" };
-        lines.AddRange(Cmd("lyokoconnect", "lyokoconnect.on", "wait 5", "xana", "wait 9", "transf", "aelita.transf", "odd.transf",
+        lines.AddRange(Game.Commands("lyokoconnect", "lyokoconnect.on", "wait 5", "xana", "wait 9", "transf", "aelita.transf", "odd.transf",
             "link", "wait 2", "aelita.scan", "wait 3", "virt.banquise." + tower, "virt.exe", "wait 8"));
-        lines.AddRange(Cmd(more));
+        lines.AddRange(Game.Commands(more));
         return lines;
     }
 

@@ -8,20 +8,16 @@ public class DebugModeTests
     const string Debug = "set VarG.debug true";
     const string Aff = "show Canvas/fenetresContainer/Fenetre_console/FCommandesPrefab(Clone)/aff";
 
-    static string[] Cmd(params string[] cmds)
-    {
-        return cmds.SelectMany(c => new[] { "type " + c, "key Return", "wait 1" }).ToArray();
-    }
 
     [Fact]
     public void WithTheSwitchOnADebugCommandActsAndWithItOffItIsRefused()
     {
-        string on = new Game().Run(new[] { Debug, "click line2", "wait 5" }.Concat(Cmd("citymap")).Concat(new[] { "show" }).ToArray());
+        string on = new Game().Run(new[] { Debug, "click line2", "wait 5" }.Concat(Game.Commands("citymap")).Concat(new[] { "show" }).ToArray());
         Assert.Contains("Canvas/BGtexte: devmode", on);
         Assert.Contains("virtliste: aelita odd ulrich yumi", on);
         Assert.Contains("Fenetre_citymap/txtf: city map", on);
         Assert.Contains("aff: - carte ville : proc. initialized", on);
-        string off = new Game().Run(new[] { "click line2", "wait 15" }.Concat(Cmd("citymap", "overbike.odd")).Concat(new[] { "show" }).ToArray());
+        string off = new Game().Run(new[] { "click line2", "wait 15" }.Concat(Game.Commands("citymap", "overbike.odd")).Concat(new[] { "show" }).ToArray());
         Assert.Contains("aff: - unknown command\n    - unknown command\n", off);
         Assert.DoesNotContain("Fenetre_citymap", off);
     }
@@ -30,8 +26,8 @@ public class DebugModeTests
     public void AVehicleIsMaterialisedWithItsEnergyAndDematerialised()
     {
         string[] show = { "show Canvas/fenetresContainer/Fenetre_console", "show Canvas/fenetresContainer/Fenetre_debug" };
-        string[] shows = new Game().Run(new[] { Debug, "click line2", "wait 5" }.Concat(Cmd("lyokoconnect", "lyokoconnect.on")).Concat(new[] { "wait 3" }).Concat(show)
-            .Concat(Cmd("overbike.odd")).Concat(new[] { "wait 2" }).Concat(show).Concat(Cmd("overbike.odd", "overbike.demater")).Concat(show).ToArray())
+        string[] shows = new Game().Run(new[] { Debug, "click line2", "wait 5" }.Concat(Game.Commands("lyokoconnect", "lyokoconnect.on")).Concat(new[] { "wait 3" }).Concat(show)
+            .Concat(Game.Commands("overbike.odd")).Concat(new[] { "wait 2" }).Concat(show).Concat(Game.Commands("overbike.odd", "overbike.demater")).Concat(show).ToArray())
             .Split("Fenetre_console/txtf: terminal");
         int[] energy = shows.Skip(1).Select(t => int.Parse(Regex.Match(t, @"remaining energy : (\d+)").Groups[1].Value)).ToArray();
         Assert.Equal(energy[0] - 100, energy[1]);

@@ -27,6 +27,12 @@ public sealed class Game
         }
     }
 
+    // Console commands as the user enters them: each typed, Return pressed, a second waited; wait and show lines pass as they are.
+    public static string[] Commands(params string[] cmds)
+    {
+        return cmds.SelectMany(c => c.StartsWith("wait") || c.StartsWith("show") ? new[] { c } : new[] { "type " + c, "key Return", "wait 1" }).ToArray();
+    }
+
     public string SaveFile(string name)
     {
         return Directory.GetFiles(Home, name, SearchOption.AllDirectories).Single();

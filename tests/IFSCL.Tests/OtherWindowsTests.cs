@@ -9,15 +9,11 @@ public class OtherWindowsTests
     const string Mark = "show Canvas/InterfaceBoutonsHaut/menu";
     const string Aff = "show Canvas/fenetresContainer/Fenetre_console/FCommandesPrefab(Clone)/aff";
 
-    static string[] Cmd(params string[] cmds)
-    {
-        return cmds.SelectMany(c => new[] { "type " + c, "key Return", "wait 1" }).ToArray();
-    }
 
     [Fact]
     public void AnAnomalyWindowOpensWithItsTextAndClosesAfterTwoAndAHalfSeconds()
     {
-        string screen = new Game().Run(new[] { "click line2", "wait 15" }.Concat(Cmd("lyokoconnect", "lyokoconnect.on")).Concat(new[] { "wait 3" }).Concat(Cmd("energie", "energie.montagne.2"))
+        string screen = new Game().Run(new[] { "click line2", "wait 15" }.Concat(Game.Commands("lyokoconnect", "lyokoconnect.on")).Concat(new[] { "wait 3" }).Concat(Game.Commands("energie", "energie.montagne.2"))
             .Concat(new[] { "type energie.extract", "key Return", "wait 2.5", Windows, Mark, "wait 2", Windows }).ToArray());
         string[] shows = screen.Split("menu/texte: menu");
         Assert.Contains("Fenetre_anomaly/txtf: anomaly", shows[0]);
@@ -42,7 +38,7 @@ public class OtherWindowsTests
     [Fact]
     public void TheCarthageZoomRefusesBeforeTheCarthageAccessProcedure()
     {
-        string screen = new Game().Run(new[] { "set VarG.debug true", "click line2", "wait 5" }.Concat(Cmd("openall")).Concat(new[] { Aff }).ToArray());
+        string screen = new Game().Run(new[] { "set VarG.debug true", "click line2", "wait 5" }.Concat(Game.Commands("openall")).Concat(new[] { Aff }).ToArray());
         Assert.Contains("- carthage access : proc. not initialized", screen);
     }
 }

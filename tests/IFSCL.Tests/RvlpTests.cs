@@ -5,17 +5,16 @@ using Xunit;
 // Job 14: the return to the past.
 public class RvlpTests
 {
-    static string[] Cmd(params string[] cmds) { return cmds.SelectMany(c => new[] { "type " + c, "key Return", "wait 1" }).ToArray(); }
     const string Console = "show Canvas/fenetresContainer/Fenetre_console";
 
     [Fact]
     public void AReturnToThePastDevirtualisesAelitaAndRefundsItsEnergy()
     {
-        string[] virt = new[] { "click line2", "wait 15" }.Concat(Cmd("lyokoconnect", "lyokoconnect.on")).Concat(new[] { "wait 5" })
-            .Concat(Cmd("transf", "aelita.transf", "link")).Concat(new[] { "wait 2" }).Concat(Cmd("aelita.scan")).Concat(new[] { "wait 3" })
-            .Concat(Cmd("virt.desert.3", "virt.exe")).Concat(new[] { "wait 6", Console }).ToArray();
-        string screen = new Game().Run(virt.Concat(Cmd("rvlp")).Concat(new[] { "wait 3" }).Concat(Cmd("rvlp.10", "rvlp.exe"))
-            .Concat(new[] { "wait 2", "show Canvas/fenetresContainer", "wait 16", "show Canvas/fenetresContainer" }).Concat(Cmd("vmap.aelita"))
+        string[] virt = new[] { "click line2", "wait 15" }.Concat(Game.Commands("lyokoconnect", "lyokoconnect.on")).Concat(new[] { "wait 5" })
+            .Concat(Game.Commands("transf", "aelita.transf", "link")).Concat(new[] { "wait 2" }).Concat(Game.Commands("aelita.scan")).Concat(new[] { "wait 3" })
+            .Concat(Game.Commands("virt.desert.3", "virt.exe")).Concat(new[] { "wait 6", Console }).ToArray();
+        string screen = new Game().Run(virt.Concat(Game.Commands("rvlp")).Concat(new[] { "wait 3" }).Concat(Game.Commands("rvlp.10", "rvlp.exe"))
+            .Concat(new[] { "wait 2", "show Canvas/fenetresContainer", "wait 16", "show Canvas/fenetresContainer" }).Concat(Game.Commands("vmap.aelita"))
             .Concat(new[] { "wait 2", Console }).ToArray());
         int[] e = Regex.Matches(screen, @"remaining energy : (\d+)").Select(m => int.Parse(m.Groups[1].Value)).ToArray();
         Assert.Equal(new[] { e[0], e[0] - 150, e[0], e[0] }, e);
@@ -32,11 +31,11 @@ public class RvlpTests
     public void TheRefusals()
     {
         // a connection cut before it completes keeps its 25: Jeremie's energy drained under the 150 of a return
-        string[] drain = Cmd("climsc", "climsc.off", "lyokoconnect").Concat(Enumerable.Repeat(new[] { "type lyokoconnect.on", "key Return",
+        string[] drain = Game.Commands("climsc", "climsc.off", "lyokoconnect").Concat(Enumerable.Repeat(new[] { "type lyokoconnect.on", "key Return",
             "type lyokoconnect.off", "key Return" }, 18).SelectMany(l => l)).ToArray();
-        string[] lines = new[] { "click line2", "wait 15" }.Concat(Cmd("rvlp.exe", "rvlp")).Concat(new[] { "wait 3" })
-            .Concat(Cmd("rvlp.3", "rvlp.100", "rvlp.exe", "rvlp")).Concat(new[] { "show Canvas/fenetresContainer" })
-            .Concat(drain).Concat(Cmd("rvlp")).Concat(new[] { "wait 3" }).Concat(Cmd("rvlp.10", "rvlp.exe"))
+        string[] lines = new[] { "click line2", "wait 15" }.Concat(Game.Commands("rvlp.exe", "rvlp")).Concat(new[] { "wait 3" })
+            .Concat(Game.Commands("rvlp.3", "rvlp.100", "rvlp.exe", "rvlp")).Concat(new[] { "show Canvas/fenetresContainer" })
+            .Concat(drain).Concat(Game.Commands("rvlp")).Concat(new[] { "wait 3" }).Concat(Game.Commands("rvlp.10", "rvlp.exe"))
             .Concat(new[] { "wait 3", "show Canvas/fenetresContainer" }).ToArray();
         string[] shows = new Game().Run(lines).Split("fenetresContainer/Fenetre_console/txtf");
         Assert.Contains("- retour temporel : proc. cancelled\n    - retour temporel : proc. not initialized\n    - incorrect value\n    - incorrect value\n"

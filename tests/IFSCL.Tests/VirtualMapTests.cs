@@ -11,9 +11,9 @@ public class VirtualMapTests
     [Fact]
     public void AelitaATowerAndAPlaceAreLocatedWithTheirCoordinates()
     {
-        string output = new Game().Run(Linked("aelita").Concat(Cmd("aelita.scan", "wait 3", "virt.desert.3", "virt.exe", "wait 8"))
+        string output = new Game().Run(Linked("aelita").Concat(Game.Commands("aelita.scan", "wait 3", "virt.desert.3", "virt.exe", "wait 8"))
             .Concat(new[] { "type vmap.montagne.5", "key Return", Map, "wait 4", "type vmap.aelita", "key Return", Map, "wait 2" })
-            .Concat(Cmd("vmap.desert.10.20", "vmap.crd", "vmap.crd.print", "show")).ToArray());
+            .Concat(Game.Commands("vmap.desert.10.20", "vmap.crd", "vmap.crd.print", "show")).ToArray());
         Assert.Contains("rawLocator/nomTarget: mountain 5\nFenetre_virtualmap/FCarteVirtuellePrefab(Clone)/rawLocator/crdX: -0049\n" +
             "Fenetre_virtualmap/FCarteVirtuellePrefab(Clone)/rawLocator/crdZ: 0035\n", output);
         // Aelita stands at desert tower 3 (18, 57), a few steps off
@@ -30,7 +30,7 @@ public class VirtualMapTests
     public void AWarriorNotVirtualisedAnUnavailableSectorOrCoordinatesOutsideASectorViewAreRefused()
     {
         // Lyoko not created at start (lyokoOnStartup 0): the desert is unavailable
-        string output = Prefs("lyokoOnStartup", "0").Run(new[] { "click line2", "wait 15" }.Concat(Cmd(
+        string output = Prefs("lyokoOnStartup", "0").Run(new[] { "click line2", "wait 15" }.Concat(Game.Commands(
             "lyokoconnect", "lyokoconnect.on", "wait 5", "vmap.crd", "vmap", "vmap.odd", "wait 4", Map, "vmap.desert.3", "wait 4", "vmap.crd",
             "show Canvas/fenetresContainer")).ToArray());
         Assert.Contains("aff: - proc. unavailable\n    - localization unavailable\n    - localization unavailable\n    - proc. unavailable\n" +

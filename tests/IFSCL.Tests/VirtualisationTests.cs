@@ -7,10 +7,6 @@ using Xunit;
 // Job 8: transfer, scan, virtualise and devirtualise the Lyoko warriors.
 public class VirtualisationTests
 {
-    internal static string[] Cmd(params string[] cmds)
-    {
-        return cmds.SelectMany(c => c.StartsWith("wait") || c.StartsWith("show") ? new[] { c } : new[] { "type " + c, "key Return", "wait 1" }).ToArray();
-    }
 
     // a game whose saved preferences.xml (the user's file, edited between two starts) holds VALUE for PREF
     internal static Game Prefs(string pref, string value)
@@ -26,16 +22,16 @@ public class VirtualisationTests
     internal static string[] Linked(params string[] warriors)
     {
         var lines = new List<string> { "click line2", "wait 15" };
-        lines.AddRange(Cmd("lyokoconnect", "lyokoconnect.on", "wait 5", "transf"));
-        lines.AddRange(Cmd(warriors.Select(w => w + ".transf").ToArray()));
-        lines.AddRange(Cmd("link", "wait 2"));
+        lines.AddRange(Game.Commands("lyokoconnect", "lyokoconnect.on", "wait 5", "transf"));
+        lines.AddRange(Game.Commands(warriors.Select(w => w + ".transf").ToArray()));
+        lines.AddRange(Game.Commands("link", "wait 2"));
         return lines.ToArray();
     }
 
     [Fact]
     public void AelitaIsScannedVirtualisedAtADesertTowerAndComesBack()
     {
-        string output = new Game().Run(Linked("aelita").Concat(Cmd(
+        string output = new Game().Run(Linked("aelita").Concat(Game.Commands(
             "aelita.scan", "wait 3", "virt.desert.3", "virt.exe", "wait 8", "show Canvas/fenetresContainer",
             "aelita.scan", "aelita.devirt", "devirt.exe", "wait 4", "show Canvas/fenetresContainer/Fenetre_transition",
             "show Canvas/fenetresContainer/Fenetre_console/FCommandesPrefab(Clone)/aff")).ToArray());
@@ -50,7 +46,7 @@ public class VirtualisationTests
     [Fact]
     public void AWarriorLandsBesideAnotherAndGoesToTheFrontierWithoutAFreeScanner()
     {
-        string output = new Game().Run(Linked("aelita", "odd").Concat(Cmd(
+        string output = new Game().Run(Linked("aelita", "odd").Concat(Game.Commands(
             "aelita.scan", "wait 3", "virt.banquise.-50.30", "show Canvas/fenetresContainer/Fenetre_transition/FTransitionPrefab(Clone)/virtFond",
             "virt.exe", "wait 8", "odd.scan", "wait 3", "virt.aelita", "virt.exe", "wait 6",
             "scanners", "scanners.all", "scanners.off", "odd.devirt", "show Canvas/fenetresContainer")).ToArray());
@@ -65,7 +61,7 @@ public class VirtualisationTests
     public void RefusalsWithoutConnectionScanSectorOrVirtualisedWarrior()
     {
         // Lyoko not created at start (lyokoOnStartup 0): only the mountain sector is there
-        string output = Prefs("lyokoOnStartup", "0").Run(new[] { "click line2", "wait 15" }.Concat(Cmd(
+        string output = Prefs("lyokoOnStartup", "0").Run(new[] { "click line2", "wait 15" }.Concat(Game.Commands(
             "link", "lyokoconnect", "lyokoconnect.on", "wait 5", "link", "wait 2", "virt.zzz.3", "virt.desert.3", "virt.montagne.3", "virt.exe",
             "show Canvas/fenetresContainer", "devirt.exe", "wait 4",
             "show Canvas/fenetresContainer/Fenetre_console/FCommandesPrefab(Clone)/aff")).ToArray());
