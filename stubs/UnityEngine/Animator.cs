@@ -79,9 +79,6 @@ namespace UnityEngine
         public void SetFloat(string name, float value) { parameters[name] = value; }
         public float GetFloat(string name) { return parameters.TryGetValue(name, out float v) ? v : 0f; }
 
-        /// <summary>The name of the clip playing, for the player and the tests.</summary>
-        public string CurrentClip { get { return current?.name; } }
-
         static void TickAll()
         {
             all.RemoveAll(a => a.destroyed);

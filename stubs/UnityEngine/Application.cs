@@ -50,28 +50,25 @@ namespace UnityEngine
 
     public static class Input
     {
-        static readonly HashSet<KeyCode> down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
-        static readonly HashSet<int> mouseDown = new HashSet<int>(), mouseUp = new HashSet<int>();
+        static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
         public static Vector3 mousePosition;
         public static string inputString = "";
 
-        /// <summary>The player presses a key for the coming frame; it is released the frame after.</summary>
+        /// <summary>The player presses a key for the coming frame.</summary>
         public static void PressKey(KeyCode key) { down.Add(key); }
-        public static void PressMouse(int button) { mouseDown.Add(button); }
-        /// <summary>Called by the player after each frame: what was down goes up.</summary>
+        /// <summary>Called by the player after each frame: the keys are released.</summary>
         public static void EndFrame()
         {
-            up.Clear(); up.UnionWith(down); down.Clear();
-            mouseUp.Clear(); mouseUp.UnionWith(mouseDown); mouseDown.Clear();
+            down.Clear();
             inputString = "";
         }
 
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
         public static bool GetKey(KeyCode key) { return down.Contains(key); }
         public static bool GetKey(string name) { return Enum.TryParse(name, true, out KeyCode k) && down.Contains(k); }
-        public static bool GetKeyUp(KeyCode key) { return up.Contains(key); }
-        public static bool GetMouseButtonDown(int button) { return mouseDown.Contains(button); }
-        public static bool GetMouseButtonUp(int button) { return mouseUp.Contains(button); }
+        // The player clicks objects with its click lines, not with the mouse's buttons.
+        public static bool GetMouseButtonDown(int button) { return false; }
+        public static bool GetMouseButtonUp(int button) { return false; }
         public static float GetAxis(string axisName) { return 0f; }
     }
 
@@ -94,7 +91,6 @@ namespace UnityEngine
     public static class QualitySettings
     {
         static int level = 3;
-        public static int GetQualityLevel() { return level; }
         public static void SetQualityLevel(int index) { level = index; }
     }
 

@@ -48,7 +48,6 @@ namespace UnityEngine
         public bool enabled = true;
         Material materialRef;
         public Material material { get { return materialRef ?? (materialRef = new Material()); } set { materialRef = value; } }
-        public Material sharedMaterial { get { return material; } set { material = value; } }
     }
     public class MeshRenderer : Renderer { }
     public class SpriteRenderer : Renderer
@@ -69,7 +68,6 @@ namespace UnityEngine
     public class MeshFilter : Component
     {
         public Mesh sharedMesh;
-        public Mesh mesh { get { return sharedMesh; } set { sharedMesh = value; } }
     }
     public class Collider : Component { public bool enabled = true; }
 
@@ -113,7 +111,7 @@ namespace UnityEngine
     }
 
     public enum TransparencySortMode { Default, Perspective, Orthographic, CustomAxis }
-    public class Light : Behaviour { public float intensity = 1f; public Color color = Color.white; }
+    public class Light : Behaviour { public Color color = Color.white; }
     public class AudioListener : Behaviour { }
 
     public class AudioSource : Behaviour
@@ -124,7 +122,6 @@ namespace UnityEngine
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = clip != null; }
         public void Stop() { isPlaying = false; }
-        public void Pause() { isPlaying = false; }
         public void PlayOneShot(AudioClip c) { }
         public void PlayOneShot(AudioClip c, float volumeScale) { }
     }

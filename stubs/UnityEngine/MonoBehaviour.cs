@@ -50,9 +50,6 @@ namespace UnityEngine
         {
             Engine.invokes.Add(new Engine.Invocation(this, methodName, Time.time + time, repeatRate));
         }
-        public void CancelInvoke() { Engine.invokes.RemoveAll(i => i.owner == this); }
-        public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(i => i.owner == this && i.method == methodName); }
-        public bool IsInvoking(string methodName) { return Engine.invokes.Exists(i => i.owner == this && i.method == methodName); }
 
         public static void print(object message) { Debug.Log(message); }
     }
@@ -75,7 +72,6 @@ namespace UnityEngine
         internal bool done;
         public bool isDone { get { return done; } }
         public float progress { get { return done ? 1f : 0.9f; } }
-        public bool allowSceneActivation = true;
     }
 
     public sealed class Coroutine : YieldInstruction
@@ -143,7 +139,6 @@ namespace UnityEngine
         public static float deltaTime { get { return inFixedStep ? fixedDeltaTime : FrameStep * scale; } }
         public static float unscaledDeltaTime { get { return FrameStep; } }
         public static float timeScale { get { return scale; } set { scale = Mathf.Max(0f, value); } }
-        public static float realtimeSinceStartup { get { return unscaledTime; } }
         public static int frameCount { get; internal set; }
     }
 }

@@ -17,8 +17,6 @@ namespace UnityEngine
 
         public Transform parent { get { return parentRef; } set { SetParent(value, true); } }
         public Transform root { get { Transform t = this; while (t.parentRef != null) t = t.parentRef; return t; } }
-        public int childCount { get { return children.Count; } }
-        public Transform GetChild(int index) { return children[index]; }
         public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
         public void SetParent(Transform newParent) { SetParent(newParent, true); }
@@ -87,7 +85,6 @@ namespace UnityEngine
             set { localPosition = parentRef == null ? value : parentRef.InverseTransformPoint(value); }
         }
         public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-        public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
         public Vector3 forward { get { return rotation * Vector3.forward; } }
         public Vector3 up { get { return rotation * Vector3.up; } }
         public Vector3 right { get { return rotation * Vector3.right; } }

@@ -12,7 +12,6 @@ namespace UnityEngine.Events
     {
         readonly List<UnityAction> listeners = new List<UnityAction>();
         public void AddListener(UnityAction call) { listeners.Add(call); }
-        public void RemoveAllListeners() { listeners.Clear(); }
         public void Invoke() { foreach (UnityAction a in listeners.ToArray()) a(); }
     }
 }
@@ -24,7 +23,6 @@ namespace UnityEngine.UI
     public class Graphic : Behaviour
     {
         public Color color = Color.white;
-        public bool raycastTarget = true;
         public Material material;
         public bool IsActive() { return isActiveAndEnabled; }
     }
@@ -32,7 +30,6 @@ namespace UnityEngine.UI
     public class Text : Graphic
     {
         public string text = "";
-        public int fontSize = 14;
     }
 
     public class Image : Graphic
@@ -111,14 +108,10 @@ namespace UnityEngine.EventSystems
 
     public class EventSystem : Behaviour
     {
-        GameObject selected;
         public static EventSystem current { get { return Object.FindObjectOfType<EventSystem>(); } }
-        public GameObject currentSelectedGameObject { get { return selected; } }
         internal static void Select(GameObject go)
         {
             foreach (UI.InputField f in Object.FindObjectsOfType<UI.InputField>()) if (f.gameObject != go) f.DeactivateInputField();
-            EventSystem es = current;
-            if (es != null) es.selected = go;
         }
 
         /// <summary>A pointer click as the player makes it: enter, click (handlers and OnMouseDown/OnMouseUpAsButton), exit.</summary>
