@@ -11,8 +11,6 @@ public class RtsCamera : MonoBehaviour
     /// <summary>Raised with the target when a follow ends.</summary>
     public Action<Transform> OnEndFollow;
 
-    const float MinDistance = 1f, MinTilt = 5f, MaxTilt = 89f;
-
     Transform followTarget;
     GameObject cameraTarget;
     bool showDebugCameraTarget;
@@ -79,40 +77,5 @@ public class RtsCamera : MonoBehaviour
         if (IsFollowing)
             transform.position = followTarget.position + Vector3.up * LookAtHeightOffset - transform.forward * Distance;
         if (cameraTarget != null) cameraTarget.transform.position = LookAt;
-    }
-
-    // ---- moves made by the RtsCameraMouse controls -----------------------------------------------------------------
-    /// <summary>Moves the look-at point (and the camera) by offset; a follow ends.</summary>
-    internal void Move(Vector3 offset)
-    {
-        if (IsFollowing) EndFollow();
-        transform.position += offset;
-        Place();
-    }
-
-    /// <summary>Turns the camera round the look-at point, about the vertical.</summary>
-    internal void Rotate(float degrees)
-    {
-        transform.RotateAround(LookAt, Vector3.up, degrees);
-        Place();
-    }
-
-    /// <summary>Tilts the camera up or down round the look-at point, between 5 and 89 degrees from the horizontal.</summary>
-    internal void Tilt(float degrees)
-    {
-        float pitch = transform.eulerAngles.x;
-        if (pitch > 180f) pitch -= 360f;
-        float wanted = Mathf.Clamp(pitch + degrees, MinTilt, MaxTilt);
-        transform.RotateAround(LookAt, transform.right, wanted - pitch);
-        Place();
-    }
-
-    /// <summary>Moves the camera nearer (negative) or farther from the look-at point.</summary>
-    internal void Zoom(float amount)
-    {
-        Vector3 lookAt = LookAt;
-        Distance = Mathf.Max(MinDistance, Distance + amount);
-        transform.position = lookAt - transform.forward * Distance;
-        Place();
     }
 }

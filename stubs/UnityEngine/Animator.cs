@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 
@@ -37,12 +36,9 @@ namespace UnityEngine
             if (clips != null) return;
             clips = new Dictionary<string, Clip>();
             Engine.FrameTick += TickAll;
-            string file = Path.Combine(AppContext.BaseDirectory, "data", "animations.txt");
-            if (!File.Exists(file)) return;
-            foreach (string raw in File.ReadAllLines(file))
+            foreach (string[] p in Placeholders.DataLines("animations.txt"))
             {
-                string[] p = raw.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
-                if (p.Length < 3 || p[0].StartsWith("#")) continue;
+                if (p.Length < 3) continue;
                 if (p[0] == "default") { defaults[p[1]] = p[2]; continue; }
                 var clip = new Clip { name = p[1], length = float.Parse(p[2], CultureInfo.InvariantCulture) };
                 foreach (string e in p.Skip(3))

@@ -53,16 +53,19 @@ namespace UnityEngine
             if (data == null)
             {
                 data = new Dictionary<string, List<string>>();
-                string file = Path.Combine(AppContext.BaseDirectory, "data", "prefabs.txt");
-                if (File.Exists(file))
-                    foreach (string raw in File.ReadAllLines(file))
-                    {
-                        string[] parts = raw.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
-                        if (parts.Length < 2 || parts[0].StartsWith("#")) continue;
-                        data[parts[0] + " " + parts[1]] = parts.Skip(2).ToList();
-                    }
+                foreach (string[] parts in DataLines("prefabs.txt").Where(p => p.Length >= 2))
+                    data[parts[0] + " " + parts[1]] = parts.Skip(2).ToList();
             }
             return data.TryGetValue(kind + " " + key, out List<string> values) ? values : null;
+        }
+
+        /// <summary>The words of each line of one of the game's data files (data/NAME), but comments and blank lines.</summary>
+        internal static IEnumerable<string[]> DataLines(string name)
+        {
+            string file = Path.Combine(AppContext.BaseDirectory, "data", name);
+            if (!File.Exists(file)) return Enumerable.Empty<string[]>();
+            return File.ReadAllLines(file).Select(l => l.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries))
+                .Where(p => p.Length > 0 && !p[0].StartsWith("#"));
         }
 
         internal static Type GameType(string className)
