@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Xunit;
 
 // Job 16: pause, the pause menu and the top bar.
@@ -28,5 +29,15 @@ public class PauseTests
         Assert.Contains("Canvas/menu: menu\n", screen);
         Assert.Contains("MenuBase/line2: quick game_", screen);
         Assert.Contains("Fenetre_console/FCommandesPrefab(Clone)/aff: - Interface´s initialization completed\n", screen);
+    }
+
+    [Fact]
+    public void ASecondGameOfTheRunClosesItsAnomalyWindowByItselfAsTheFirst()
+    {
+        string screen = new Game().Run(new[] { "click line2", "wait 15", "click Canvas/InterfaceBoutonsHaut/menu", "click Canvas/MenuPause/line1", "wait 3",
+            "click Canvas/menu", "wait 2", "click line2", "wait 20" }.Concat(Game.Commands("lyokoconnect", "lyokoconnect.on", "wait 5", "vmap"))
+            .Concat(new[] { "type vmap.odd", "key Return", "wait 3", "show Canvas/fenetresContainer", "wait 6", "show Canvas/fenetresContainer" }).ToArray());
+        // the window numbers start again at 0: the anomaly's timer finds its own window
+        Assert.Equal(1, screen.Split("Fenetre_anomaly/txtf: anomaly").Length - 1);
     }
 }

@@ -121,6 +121,8 @@ public class RAZ : MonoBehaviour
         FCarteScannPrefab.razListe();
         ActionsCarteScann.razListe();
         ScannerObject.razListe();
+        ActionsAnomalie.liste.Clear();
+        ActionsCombat.liste.Clear();
 
     }
 	public static void by_rvlp()
