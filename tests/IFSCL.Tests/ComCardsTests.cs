@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Xunit;
 using static CombatTests;
 
@@ -41,5 +42,17 @@ public class ComCardsTests
         Assert.Contains("gardien:s'est fait ordonné d'harceleraelita", output);
         // the text is the card's first line: no menu above it
         Assert.Matches(@"\n[^F].*\nFComCartePrefab\(Clone\)/bloc/blocTXT: aelita paralyzed\n", output);
+    }
+
+    [Fact]
+    public void ChangeSectorFromIceTowerOneStaysOnTheSurface()
+    {
+        string output = new Game().Run(VirtualisationTests.Linked("aelita").Concat(Game.Commands("aelita.scan", "wait 3", "virt.banquise.1", "virt.exe", "wait 8"))
+            .Concat(new[] { Btn("menuPrincipal", 4), "wait 0.5", Btn("menuSecondaire", 0), "wait 3", Btn("menuPrincipal", 4), "wait 0.5",
+                "show " + Card, Btn("menuSecondaire", 1), "wait 3", "show Canvas/fenetresContainer/Fenetre_virtualmap" }).ToArray());
+        Assert.Contains("menuSecondaire/btnList1/txt: change sector\n", output);
+        // ice is the last surface sector: no sector after it, Aelita goes to ice tower 10 (universal ID 39), never to Carthage
+        Assert.Contains("--LGuide--aelita:tourVisee39 \n", output);
+        Assert.EndsWith("Fenetre_virtualmap/txtf: virtual map ice\n", output);
     }
 }

@@ -583,14 +583,14 @@ public class Tour : LyokoElement
 		if (liste.Count > 1) {
 			if (ID_de_secteur == 0) {
 				//monter d'une position
-				if(liste.Count >= idTerr + 1)
-					territoirePassage = Territoire.getByID (idTerr + 1);
+				if(liste.Count > idTerr + 1)
+					territoirePassage = liste [idTerr + 1];
 			}
 			else if (ID_de_secteur == 9) {
 				if(idTerr == 0)
-					territoirePassage = Territoire.getByID (liste.Count);
+					territoirePassage = liste [liste.Count - 1];
 				else
-					territoirePassage = Territoire.getByID (idTerr - 1);
+					territoirePassage = liste [idTerr - 1];
 			}
 		}
 
