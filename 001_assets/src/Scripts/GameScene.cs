@@ -281,6 +281,7 @@ public class GameScene : MonoBehaviour
         
 
             XMLHandler.chargerPreferences();
+            SavedPreferences.chargeInGameScene();
             GameSpeedControl.initialisation();
 
             VarG.modePause = false;
