@@ -12,9 +12,11 @@ public class DebugModeTests
     [Fact]
     public void WithTheSwitchOnADebugCommandActsAndWithItOffItIsRefused()
     {
-        string on = new Game().Run(new[] { Debug, "click line2", "wait 5" }.Concat(Game.Commands("citymap")).Concat(new[] { "show" }).ToArray());
+        string on = new Game().Run(new[] { Debug, "click line2", "wait 5" }.Concat(Game.Commands("c", "c", "killxana", "citymap")).Concat(new[] { "show" }).ToArray());
         Assert.Contains("Canvas/BGtexte: devmode", on);
         Assert.Contains("virtliste: aelita odd ulrich yumi", on);
+        // killxana devirtualises every one of XANA's monsters (the six mantas of two "c")
+        Assert.Contains("listguides:  aelita odd ulrich yumi\n", on);
         Assert.Contains("Fenetre_citymap/txtf: city map", on);
         Assert.Contains("aff: - carte ville : proc. initialized", on);
         string off = new Game().Run(new[] { "click line2", "wait 15" }.Concat(Game.Commands("citymap", "overbike.odd")).Concat(new[] { "show" }).ToArray());

@@ -614,7 +614,7 @@ public class OtherCommands : MonoBehaviour
             case "killxana":
                 if (VarG.debug || VarG.debugBETA)
                 {
-                    for (int i = 0; i < LyokoGuide.liste.Count; i++)
+                    for (int i = LyokoGuide.liste.Count - 1; i >= 0; i--)
                     {
                         if (LyokoGuide.liste[i].camp == 0) { LyokoGuide.liste[i].devirtualiser(); }
                     }
