@@ -19,7 +19,7 @@ public static class Program
         Engine.LoadNow("MenuScene");
         Engine.Frame();
         string line;
-        while (!Application.quitRequested && (line = Console.ReadLine()) != null)
+        while ((line = Console.ReadLine()) != null)
             if (!Run(line.Trim())) break;
         return 0;
     }
@@ -42,7 +42,6 @@ public static class Program
                 Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), rest, true));
                 break;
             case "type":
-                Input.inputString = rest;
                 InputField field = InputField.Focused();
                 if (field != null) field.Type(rest); else Console.WriteLine("(no input field has the focus)");
                 break;

@@ -1,5 +1,5 @@
 // The scenes' builders: what each Unity scene held that the scripts use, made of blank objects carrying the game's
-// components (their serialized references get blank children, as DESIGN.md says), with the references between objects
+// components (their serialized references get blank children, as the README's stand-in says), with the references between objects
 // of the same scene and the inspector-wired events of these objects set as the scene would hold them.
 using System;
 using System.Collections.Generic;

@@ -190,8 +190,5 @@ namespace DG.Tweening
 namespace DG.Tweening.Plugins.Options
 {
     /// <summary>The options of a vector tween. Present so that the scripts' `using DG.Tweening.Plugins.Options;` resolves.</summary>
-    public struct VectorOptions
-    {
-        public bool snapping;
-    }
+    public struct VectorOptions { }
 }

@@ -17,7 +17,7 @@ namespace Edelweiss.Coroutine
 
     /// <summary>
     /// A coroutine run by its behaviour, whose state is tracked: it runs until its routine ends, it is stopped, its
-    /// behaviour stops running it (disabled object, destroyed, StopAllCoroutines), or the routine throws; the
+    /// behaviour stops running it (disabled object, destroyed), or the routine throws; the
     /// exception is then logged with Debug.LogException.
     /// </summary>
     public sealed class SafeCoroutine

@@ -20,15 +20,12 @@ namespace UnityEngine
 
     public static class Application
     {
-        /// <summary>Set by the player when its input ends or the game quits.</summary>
-        public static bool quitRequested;
         public static bool isEditor { get { return false; } }
         public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
         public static string loadedLevelName { get { return Engine.CurrentSceneName; } }
         public static void LoadLevel(string name) { Engine.RequestLoad(name); }
         public static AsyncOperation LoadLevelAsync(string name) { return Engine.RequestLoad(name); }
         public static void OpenURL(string url) { Console.WriteLine("OpenURL: " + url); }
-        public static void Quit() { quitRequested = true; }
 
         /// <summary>Writes the screen to a PNG file; the renderer draws nothing, so the picture is a blank 1x1 image.</summary>
         public static void CaptureScreenshot(string filename)
@@ -52,7 +49,6 @@ namespace UnityEngine
     {
         static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
         public static Vector3 mousePosition;
-        public static string inputString = "";
 
         /// <summary>The player presses a key for the coming frame.</summary>
         public static void PressKey(KeyCode key) { down.Add(key); }
@@ -60,7 +56,6 @@ namespace UnityEngine
         public static void EndFrame()
         {
             down.Clear();
-            inputString = "";
         }
 
         public static bool GetKeyDown(KeyCode key) { return down.Contains(key); }
@@ -107,8 +102,6 @@ namespace UnityEngine
 
 namespace UnityEngine.SceneManagement
 {
-    public static class SceneManager
-    {
-        public static void LoadScene(string sceneName) { Engine.RequestLoad(sceneName); }
-    }
+    /// <summary>Present so that the scripts' `using UnityEngine.SceneManagement;` resolves; they load scenes with Application.LoadLevel.</summary>
+    public static class SceneManager { }
 }

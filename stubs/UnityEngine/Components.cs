@@ -119,9 +119,8 @@ namespace UnityEngine
         public AudioClip clip;
         public bool mute, loop;
         public float volume = 1f, pitch = 1f;
-        public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = clip != null; }
-        public void Stop() { isPlaying = false; }
+        public void Play() { }
+        public void Stop() { }
         public void PlayOneShot(AudioClip c) { }
         public void PlayOneShot(AudioClip c, float volumeScale) { }
     }

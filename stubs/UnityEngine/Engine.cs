@@ -203,8 +203,6 @@ namespace UnityEngine
         /// <summary>Runs one frame: Start, FixedUpdate steps, Update, invokes, coroutines, ticks, LateUpdate, end of frame.</summary>
         public static void Frame()
         {
-            Time.frameCount++;
-            Time.unscaledTime += Time.FrameStep;
             float step = Time.FrameStep * Time.timeScale;
             Time.time += step;
 

@@ -62,7 +62,6 @@ namespace UnityEngine
             return null;
         }
         public T[] GetComponents<T>() { return components.Where(c => !c.destroyed && c is T).Cast<T>().ToArray(); }
-        public T GetComponentInChildren<T>() { return transformRef.GetComponentInChildren<T>(); }
 
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
         public Component AddComponent(Type type)
@@ -124,14 +123,6 @@ namespace UnityEngine
         public T GetComponent<T>() { return gameObjectRef.GetComponent<T>(); }
         public Component GetComponent(Type type) { return gameObjectRef.GetComponent(type); }
         public T[] GetComponents<T>() { return gameObjectRef.GetComponents<T>(); }
-        public T GetComponentInChildren<T>()
-        {
-            foreach (GameObject go in Engine.Subtree(gameObjectRef))
-                if (go.activeInHierarchy || go == gameObjectRef)
-                    foreach (Component c in go.components)
-                        if (!c.destroyed && c is T t) return t;
-            return default(T);
-        }
         public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
         {
             gameObjectRef.SendMessage(methodName, value, options);

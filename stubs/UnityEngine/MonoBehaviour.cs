@@ -40,10 +40,6 @@ namespace UnityEngine
         {
             foreach (Coroutine co in Engine.coroutines) if (co.owner == this && co.methodName == methodName) co.done = true;
         }
-        public void StopAllCoroutines()
-        {
-            foreach (Coroutine co in Engine.coroutines) if (co.owner == this) co.done = true;
-        }
 
         public void Invoke(string methodName, float time) { Engine.invokes.Add(new Engine.Invocation(this, methodName, Time.time + time, -1f)); }
         public void InvokeRepeating(string methodName, float time, float repeatRate)
@@ -134,11 +130,9 @@ namespace UnityEngine
         internal static bool inFixedStep;
         static float scale = 1f;
         public static float time { get; internal set; }
-        public static float unscaledTime { get; internal set; }
         public static float fixedDeltaTime = 0.02f;
         public static float deltaTime { get { return inFixedStep ? fixedDeltaTime : FrameStep * scale; } }
         public static float unscaledDeltaTime { get { return FrameStep; } }
         public static float timeScale { get { return scale; } set { scale = Mathf.Max(0f, value); } }
-        public static int frameCount { get; internal set; }
     }
 }

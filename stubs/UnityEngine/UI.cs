@@ -65,9 +65,7 @@ namespace UnityEngine.UI
 
     public class InputField : Selectable
     {
-        public class OnChangeEvent : UnityEvent { }
         public string text = "";
-        public OnChangeEvent onValueChanged = new OnChangeEvent();
         bool focused;
 
         public bool isFocused { get { return focused && isActiveAndEnabled; } }
@@ -86,7 +84,6 @@ namespace UnityEngine.UI
         public void Type(string typed)
         {
             text += typed;
-            onValueChanged.Invoke();
         }
     }
 }
@@ -96,15 +93,13 @@ namespace UnityEngine.EventSystems
     public class BaseEventData { }
     public class PointerEventData : BaseEventData
     {
-        public GameObject pointerEnter, pointerPress;
-        public Vector2 position, delta;
+        public GameObject pointerEnter;
     }
 
     public interface IEventSystemHandler { }
     public interface IPointerClickHandler : IEventSystemHandler { void OnPointerClick(PointerEventData eventData); }
     public interface IPointerEnterHandler : IEventSystemHandler { void OnPointerEnter(PointerEventData eventData); }
     public interface IPointerExitHandler : IEventSystemHandler { void OnPointerExit(PointerEventData eventData); }
-    public interface IDragHandler : IEventSystemHandler { void OnDrag(PointerEventData eventData); }
 
     public class EventSystem : Behaviour
     {
@@ -117,7 +112,7 @@ namespace UnityEngine.EventSystems
         /// <summary>A pointer click as the player makes it: enter, click (handlers and OnMouseDown/OnMouseUpAsButton), exit.</summary>
         public static void Click(GameObject target)
         {
-            var data = new PointerEventData { pointerEnter = target, pointerPress = target };
+            var data = new PointerEventData { pointerEnter = target };
             foreach (IPointerEnterHandler h in target.GetComponents<IPointerEnterHandler>()) h.OnPointerEnter(data);
             foreach (IPointerClickHandler h in target.GetComponents<IPointerClickHandler>()) h.OnPointerClick(data);
             target.SendMessage("OnMouseDown", SendMessageOptions.DontRequireReceiver);
@@ -129,12 +124,8 @@ namespace UnityEngine.EventSystems
     public class BaseInputModule : Behaviour { }
     public class PointerInputModule : BaseInputModule
     {
-        protected readonly Dictionary<int, PointerEventData> m_PointerData = new Dictionary<int, PointerEventData>();
-        protected PointerEventData GetLastPointerEventData(int id)
-        {
-            m_PointerData.TryGetValue(id, out PointerEventData data);
-            return data;
-        }
+        // The player's pointer has no last event: it clicks objects through EventSystem.Click.
+        protected PointerEventData GetLastPointerEventData(int id) { return null; }
     }
     public class StandaloneInputModule : PointerInputModule { }
 

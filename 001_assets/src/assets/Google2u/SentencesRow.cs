@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using UnityEngine;
 
 namespace Google2u
 {
@@ -9,21 +7,12 @@ namespace Google2u
 	[Serializable]
 	public class SentencesRow : IGoogle2uRow
 	{
-		//	All items are defined as public. ToString prints all of them
+		//	All items are defined as public
 		public string _en;
 		public string _fr;
 		public string _it;
 		public string _es;
 		public string _pl;
-		static Dictionary<string, int> _Google2u_Helper_SentencesRow_ColumnInformation = new Dictionary<string, int>()
-		{
-			 {"_en", 0}
-			 ,{"_fr", 1}
-			 ,{"_it", 2}
-			 ,{"_es", 3}
-			 ,{"_pl", 4}
-
-		};
 
 		//	Constructor takes all column values as parameters
 		public SentencesRow(
@@ -41,35 +30,6 @@ namespace Google2u
 			_pl = __pl.Trim();
 		}
 		
-		// Get the number of columns for this row.
-		public int Length
-		{
-			get
-			{
-				return 5;
-			}
-		}
-
-		/// Return the column values formatted as a string. 
-		public string this[int i] {
-			get {
-            	return GetStringDataByIndex (i);
-			}
-		}
-
-		/// Return the column values formatted as a string using the index of the column as input
-		public string GetStringDataByIndex(int index)
-		{
-			string _Google2u_Helper_SentencesRow_ColumnWithIndex_Return = string.Empty;
-			switch (index) {
-			case 0: 	_Google2u_Helper_SentencesRow_ColumnWithIndex_Return= _en.ToString(); break;
-			case 1: 	_Google2u_Helper_SentencesRow_ColumnWithIndex_Return= _fr.ToString(); break;
-			case 2: 	_Google2u_Helper_SentencesRow_ColumnWithIndex_Return= _it.ToString(); break;
-			case 3: 	_Google2u_Helper_SentencesRow_ColumnWithIndex_Return= _es.ToString(); break;
-			case 4: 	_Google2u_Helper_SentencesRow_ColumnWithIndex_Return= _pl.ToString(); break;
-			}
-			return _Google2u_Helper_SentencesRow_ColumnWithIndex_Return;
-		}
 		/// Return the column values formatted as a string using the name of the column as input
 		public string GetStringData(string colID)
 		{
@@ -84,19 +44,5 @@ namespace Google2u
 			return _Google2u_Helper_SentencesRow_ColumnWithName_Return;
 		}
 
-		//	Prints all values.
-		public override string ToString() {
-
-			string _Google2u_Helper_SentencesRow_ConcatenatedString = string.Empty;
-			_Google2u_Helper_SentencesRow_ConcatenatedString += "{en : " + _en.ToString() + "} ";
-			_Google2u_Helper_SentencesRow_ConcatenatedString += "{fr : " + _fr.ToString() + "} ";
-			_Google2u_Helper_SentencesRow_ConcatenatedString += "{it : " + _it.ToString() + "} ";
-			_Google2u_Helper_SentencesRow_ConcatenatedString += "{es : " + _es.ToString() + "} ";
-			_Google2u_Helper_SentencesRow_ConcatenatedString += "{pl : " + _pl.ToString() + "} ";
-
-			return _Google2u_Helper_SentencesRow_ConcatenatedString;
-			
-			
-		}
 	}
 }
