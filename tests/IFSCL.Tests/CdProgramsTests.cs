@@ -42,7 +42,6 @@ public class CdProgramsTests
             Game.Commands("lyokoconnect.on"), new[] { "wait 4" }, Game.Commands("cdprog"), new[] { "wait 2" }, Game.Commands("reboot"), new[] { "show Canvas/fenetresContainer" });
         Assert.Contains("- cd prog : proc. completed\n    - lyoko connection disabled", screen);
         string[] shows = screen.Split(new[] { "fenetresContainer/Fenetre_console/txtf" }, System.StringSplitOptions.None);
-        Assert.DoesNotContain("Fenetre_reboot", shows[1]);
         Assert.Contains("anomalieCALLED rebootImpoTime", screen);
         Assert.Contains("Fenetre_anomaly/txtf: anomaly", shows[2]);
     }

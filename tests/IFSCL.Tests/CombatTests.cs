@@ -10,14 +10,15 @@ public class CombatTests
 {
     internal const string Card = "Canvas/fenetresContainer/Fenetre_com/FComCartePrefab(Clone)";
 
-    // a game whose saved preferences leave out XANA's scyphozoa, polymorph, DNA and earth attacks
-    internal static Game XanaPrefs(string monsters, string guardian)
+    // a game whose saved preferences leave out XANA's scyphozoa, polymorph, DNA and (unless set) earth attacks
+    internal static Game XanaPrefs(string monsters, string guardian, string earth = "0")
     {
         var game = new Game();
         game.Run();
         string file = game.SaveFile("preferences.xml");
         string xml = Regex.Replace(File.ReadAllText(file), @"<xana(ScyphozoaUse|PolymorphUse|AdnAttacks|EarthAttacks)>\d", "<xana$1>0");
-        File.WriteAllText(file, xml.Replace("<xanaMonsterQuantity>2", "<xanaMonsterQuantity>" + monsters).Replace("<xanaGuardianUse>2", "<xanaGuardianUse>" + guardian));
+        File.WriteAllText(file, xml.Replace("<xanaMonsterQuantity>2", "<xanaMonsterQuantity>" + monsters).Replace("<xanaGuardianUse>2", "<xanaGuardianUse>" + guardian)
+            .Replace("<xanaEarthAttacks>0", "<xanaEarthAttacks>" + earth));
         return game;
     }
 
@@ -55,6 +56,7 @@ public class CombatTests
         string after = output.Substring(output.IndexOf("RAZcombat"));
         Assert.Contains("aelita a fini son combat", after);
         Assert.Contains("odd a fini son combat", after);
+        Assert.Contains("fenetresContainer/Fenetre_com/txtf: com. aelita", after);
         Assert.DoesNotContain("blocTXT", after);
     }
 
@@ -81,6 +83,8 @@ public class CombatTests
         Assert.True(outAt > 0 && pv - hit <= 5, "out too early");
         Assert.Contains("generalTxt/TXT: - defeat -\n", output);
         Assert.Contains("aff: - devirt rapide : aelita\n", output);
-        Assert.DoesNotContain("transfcases0/txtC: aelita", output.Substring(output.LastIndexOf("RAZcombat")));
+        string after = output.Substring(output.LastIndexOf("RAZcombat"));
+        Assert.Contains("fenetresContainer/Fenetre_transition/txtf: link", after);
+        Assert.DoesNotContain("transfcases0/txtC: aelita", after);
     }
 }

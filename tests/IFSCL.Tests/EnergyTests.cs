@@ -67,14 +67,4 @@ public class EnergyTests
         Assert.Contains("aff: - unavailable", screen);
         Assert.Contains("FEnergieTransfertPrefab(Clone)/TXTcible: tower 1", screen);
     }
-
-    [Fact]
-    public void WithTheAutoConnectionSettingTheGameStartsConnected()
-    {
-        string screen = new Game().Run("click line1", "wait 2", "click line1", "wait 2", "click line1", "click line22", "wait 1",
-            "click line0", "wait 15", Energie, "type lyokoconnect.off", "key Return", Energie);
-        int[] e = Figures(screen);
-        Assert.Contains("aff: - Interface´s initialization completed\n    - lyoko connection completed\n    - lyoko connection started", screen);
-        Assert.Equal(e[0] + 25, e[1]);
-    }
 }

@@ -16,7 +16,9 @@ public class HelpTests
         Assert.Contains("texte: you can interact with the interface by entering commands in the terminal", screen);
         Assert.Contains("texte: you can close this window, it will re-opens for some programs", screen);
         Assert.Contains("<tutoCommandsFinished>1</tutoCommandsFinished>", File.ReadAllText(game.SaveFile("preferences.xml")));
-        Assert.DoesNotContain("Fenetre_journaljeremie", game.Run("click line2", "wait 15", "show"));
+        string second = game.Run("click line2", "wait 15", "show");
+        Assert.Contains("Fenetre_console/txtf: terminal", second);
+        Assert.DoesNotContain("Fenetre_journaljeremie", second);
     }
 
     [Fact]

@@ -30,7 +30,8 @@ public class OtherWindowsTests
         File.WriteAllText(xml, File.ReadAllText(xml).Replace("<autoConnexionLyoko>0<", "<autoConnexionLyoko>1<").Replace("<autoConnexionCoeurVirtuel>0<", "<autoConnexionCoeurVirtuel>1<"));
         string screen = game.Run("click line1", "click line0", "wait 15", Windows, "call Canvas/fenetresContainer/Fenetre_virtualheart Fenetre.bhd_btn02", "wait 2", Windows);
         Assert.Contains("Fenetre_virtualheart/txtf: virtual heart", screen);
-        Assert.Contains("aff: - carthage access : proc. initialized", screen);
+        Assert.Contains("aff: - carthage access : proc. initialized\n    - Interface´s initialization completed\n    - lyoko connection completed\n" +
+            "    - lyoko connection started", screen);
         Assert.Contains("aff: - carthage access : proc. completed\n    - closing all windows linked to Carthage", screen);
         Assert.Contains("retour énergie pour jeremie d'une valeur de 25co.virtual", screen);
     }

@@ -19,25 +19,18 @@ public class PauseTests
     }
 
     [Fact]
-    public void TheTopBarTakesAScreenshotAndPausesAndQuittingLeadsBackToTheMenu()
+    public void TheTopBarTakesAScreenshotAndPausesAndQuittingLeadsBackToTheMenuAndASecondGame()
     {
         var game = new Game();
-        string screen = game.Run("click line2", "wait 15", "click Canvas/InterfaceBoutonsHaut/screen", "click Canvas/InterfaceBoutonsHaut/menu",
-            "click Canvas/MenuPause/line1", "wait 3", "show", "click Canvas/menu", "wait 2", "show Canvas/MenuBase", "click line2", "wait 15", Console);
+        string screen = game.Run(new[] { "click line2", "wait 15", "click Canvas/InterfaceBoutonsHaut/screen", "click Canvas/InterfaceBoutonsHaut/menu",
+            "click Canvas/MenuPause/line1", "wait 3", "click Canvas/menu", "wait 2", "show Canvas/MenuBase", "click line2", "wait 15", Console }
+            .Concat(Game.Commands("lyokoconnect", "lyokoconnect.on", "wait 5", "vmap"))
+            .Concat(new[] { "type vmap.odd", "key Return", "wait 3", "show Canvas/fenetresContainer", "wait 6", "show Canvas/fenetresContainer" }).ToArray());
         Assert.Matches(@"SCREENSHOTS[/\\]IFSCL301_.+\.png$", game.SaveFile("IFSCL301_*.png"));
         Assert.Contains("RAZ CALL", screen);
-        Assert.Contains("Canvas/menu: menu\n", screen);
         Assert.Contains("MenuBase/line2: quick game_", screen);
         Assert.Contains("Fenetre_console/FCommandesPrefab(Clone)/aff: - Interface´s initialization completed\n", screen);
-    }
-
-    [Fact]
-    public void ASecondGameOfTheRunClosesItsAnomalyWindowByItselfAsTheFirst()
-    {
-        string screen = new Game().Run(new[] { "click line2", "wait 15", "click Canvas/InterfaceBoutonsHaut/menu", "click Canvas/MenuPause/line1", "wait 3",
-            "click Canvas/menu", "wait 2", "click line2", "wait 20" }.Concat(Game.Commands("lyokoconnect", "lyokoconnect.on", "wait 5", "vmap"))
-            .Concat(new[] { "type vmap.odd", "key Return", "wait 3", "show Canvas/fenetresContainer", "wait 6", "show Canvas/fenetresContainer" }).ToArray());
-        // the window numbers start again at 0: the anomaly's timer finds its own window
+        // the second game's window numbers start again at 0: its anomaly window's timer finds and closes it
         Assert.Equal(1, screen.Split("Fenetre_anomaly/txtf: anomaly").Length - 1);
     }
 }

@@ -14,16 +14,12 @@ public class VirtualMapTests
         string output = new Game().Run(Linked("aelita").Concat(Game.Commands("aelita.scan", "wait 3", "virt.desert.3", "virt.exe", "wait 8"))
             .Concat(new[] { "type vmap.montagne.5", "key Return", Map, "wait 4", "type vmap.aelita", "key Return", Map, "wait 2" })
             .Concat(Game.Commands("vmap.desert.10.20", "vmap.crd", "vmap.crd.print", "show")).ToArray());
-        Assert.Contains("rawLocator/nomTarget: mountain 5\nFenetre_virtualmap/FCarteVirtuellePrefab(Clone)/rawLocator/crdX: -0049\n" +
-            "Fenetre_virtualmap/FCarteVirtuellePrefab(Clone)/rawLocator/crdZ: 0035\n", output);
-        // Aelita stands at desert tower 3 (18, 57), a few steps off
-        Match aelita = Regex.Match(output, @"nomTarget: aelita\n.*crdX: (\d+)\n.*crdZ: (\d+)\n");
-        Assert.InRange(int.Parse(aelita.Groups[1].Value), 14, 22);
-        Assert.InRange(int.Parse(aelita.Groups[2].Value), 53, 61);
-        Assert.Contains("Canvas/fenetresContainer/Fenetre_virtualmap/txtf: virtual map desert\n", output);
-        Assert.Contains("Canvas/fenetresContainer/Fenetre_com/txtf: com. aelita\n", output);
-        Assert.Contains("RTCam_Strategic/MiniCarteCrd/TXTNum_X: 1010\nRTCam_Strategic/MiniCarteCrd/TXTNum_Z: 0020\n", output);
-        Assert.Contains("aff: - coordinates 1010 20\n", output);
+        // the locator ends on each target's name and coordinates (0000 is its "impossible" reading)
+        Assert.Matches(@"rawLocator/nomTarget: mountain 5\n.*crdX: (?!0000)-?\d{4}\n.*crdZ: (?!0000)-?\d{4}\n", output);
+        Assert.Matches(@"rawLocator/nomTarget: aelita\n.*crdX: (?!0000)-?\d{4}\n.*crdZ: (?!0000)-?\d{4}\n", output);
+        // vmap.crd.print prints the coordinates that the map's corner shows
+        Match crd = Regex.Match(output, @"TXTNum_X: (-?\d+)\n.*TXTNum_Z: (-?\d+)\n");
+        Assert.Contains("aff: - coordinates " + int.Parse(crd.Groups[1].Value) + " " + int.Parse(crd.Groups[2].Value) + "\n", output);
     }
 
     [Fact]

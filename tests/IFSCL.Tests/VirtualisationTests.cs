@@ -38,6 +38,7 @@ public class VirtualisationTests
         Assert.Contains("fenetresContainer/Fenetre_transition/FTransitionPrefab(Clone)/transfcases0/txtC: aelita", output);
         Assert.Contains("Fenetre_virtualmap/txtf: virtual map desert", output);
         Assert.Contains("Fenetre_com/txtf: com. aelita", output);
+        Assert.Contains("\nFenetre_transition/txtf: link\n", output);
         Assert.DoesNotContain("\nFenetre_transition/FTransitionPrefab(Clone)/transfcases0/txtC: aelita", output);
         Assert.Contains("aff: - devirt : aelita\n    - aelita already scanned and virtualized\n    - localization completed\n" +
             "    - virt : proc. completed\n    - tower 3 selected\n    - sector desert selected", output);
