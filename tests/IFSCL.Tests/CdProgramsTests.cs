@@ -68,7 +68,7 @@ public class CdProgramsTests
     public void AelitaInATowerThatIsNoPassageStaysOnLyoko()
     {
         // she enters desert tower 3 through her card's actions; XANA's DNA attacks left out
-        string screen = XanaPrefs("0", "0").Run(Linked("aelita").Concat(Game.Commands("aelita.scan", "wait 3", "virt.desert.3", "virt.exe", "wait 8"))
+        string screen = XanaPrefs("0", "0").Run(AelitaAt("desert.3")
             .Concat(new[] { "menuPrincipal/btnList4", "menuSecondaire/btnList0" }.SelectMany(b => new[] { "call " + Card + "/" + b + " BtnCom.Btn", "wait 1" }))
             .Concat(Game.Commands("cdprog", "wait 2", "matertest", "matertest.exe", "wait 8", Aff, "show " + Card)).ToArray());
         Assert.DoesNotContain("devirt rapide", screen);

@@ -53,7 +53,7 @@ public class ComCardsTests
     [Fact]
     public void ChangeSectorFromIceTowerOneStaysOnTheSurface()
     {
-        string output = new Game().Run(VirtualisationTests.Linked("aelita").Concat(Game.Commands("aelita.scan", "wait 3", "virt.banquise.1", "virt.exe", "wait 8"))
+        string output = new Game().Run(VirtualisationTests.AelitaAt("banquise.1")
             .Concat(new[] { Btn("menuPrincipal", 4), "wait 0.5", Btn("menuSecondaire", 0), "wait 3", Btn("menuPrincipal", 4), "wait 0.5",
                 "show " + Card, Btn("menuSecondaire", 1), "wait 3", "show Canvas/fenetresContainer/Fenetre_virtualmap" }).ToArray());
         Assert.Contains("menuSecondaire/btnList1/txt: change sector\n", output);

@@ -39,8 +39,8 @@ public class MenuScreensTests
     public void TheDifficultySavedInTheOptionsIsTheGamesLevelFromItsStart()
     {
         // options, difficulty: hard, back; then a quick game where Aelita is left in the frontier (no scanner on for her devirtualisation)
-        string output = new Game().Run(new[] { "click line3", "click line5", "click line22" }.Concat(VirtualisationTests.Linked("aelita")).Concat(Game.Commands(
-            "aelita.scan", "wait 3", "virt.banquise.3", "virt.exe", "wait 8", "scanners", "scanners.all", "scanners.off", "aelita.devirt", "wait 5",
+        string output = new Game().Run(new[] { "click line3", "click line5", "click line22" }.Concat(VirtualisationTests.AelitaAt("banquise.3")).Concat(Game.Commands(
+            "scanners", "scanners.all", "scanners.off", "aelita.devirt", "wait 5",
             "show Canvas/fenetresContainer/Fenetre_console/FCommandesPrefab(Clone)/aff")).ToArray());
         // hard erases her in some five seconds (normal would take sixteen)
         Assert.Contains("aff: - lyokowarrior lost\n    - scanner unavailable: Lyokowarrior in frontier\n", output);

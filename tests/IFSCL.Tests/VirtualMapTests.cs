@@ -11,7 +11,7 @@ public class VirtualMapTests
     [Fact]
     public void AelitaATowerAndAPlaceAreLocatedWithTheirCoordinates()
     {
-        string output = new Game().Run(Linked("aelita").Concat(Game.Commands("aelita.scan", "wait 3", "virt.desert.3", "virt.exe", "wait 8"))
+        string output = new Game().Run(AelitaAt("desert.3")
             .Concat(new[] { "type vmap.montagne.5", "key Return", Map, "wait 4", "type vmap.aelita", "key Return", Map, "wait 2" })
             .Concat(Game.Commands("vmap.desert.10.20", "vmap.crd", "vmap.crd.print", "show")).ToArray());
         // the locator ends on each target's name and coordinates (0000 is its "impossible" reading)

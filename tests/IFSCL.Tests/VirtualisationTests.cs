@@ -28,11 +28,16 @@ public class VirtualisationTests
         return lines.ToArray();
     }
 
+    // Aelita linked, scanned and virtualised at PLACE (virt.PLACE), eight seconds given to her landing
+    internal static IEnumerable<string> AelitaAt(string place)
+    {
+        return Linked("aelita").Concat(Game.Commands("aelita.scan", "wait 3", "virt." + place, "virt.exe", "wait 8"));
+    }
+
     [Fact]
     public void AelitaIsScannedVirtualisedAtADesertTowerAndComesBack()
     {
-        string output = new Game().Run(Linked("aelita").Concat(Game.Commands(
-            "aelita.scan", "wait 3", "virt.desert.3", "virt.exe", "wait 8", "show Canvas/fenetresContainer",
+        string output = new Game().Run(AelitaAt("desert.3").Concat(Game.Commands("show Canvas/fenetresContainer",
             "aelita.scan", "aelita.devirt", "devirt.exe", "wait 4", "show Canvas/fenetresContainer/Fenetre_transition",
             "show Canvas/fenetresContainer/Fenetre_console/FCommandesPrefab(Clone)/aff")).ToArray());
         Assert.Contains("fenetresContainer/Fenetre_transition/FTransitionPrefab(Clone)/transfcases0/txtC: aelita", output);
