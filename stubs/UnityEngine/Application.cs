@@ -64,6 +64,7 @@ namespace UnityEngine
         // The player clicks objects with its click lines, not with the mouse's buttons.
         public static bool GetMouseButtonDown(int button) { return false; }
         public static bool GetMouseButtonUp(int button) { return false; }
+        public static bool GetMouseButton(int button) { return false; }
         public static float GetAxis(string axisName) { return 0f; }
     }
 

@@ -24,6 +24,12 @@ namespace UnityEngine
         public bool isPowerOfTwo;
         public RenderTexture() { }
         public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; }
+        public void Release() { }
+    }
+    /// <summary>Nothing is drawn, so a copy between render textures has nothing to copy.</summary>
+    public static class Graphics
+    {
+        public static void Blit(Texture source, RenderTexture dest) { }
     }
     public class Mesh : Object { }
     public class AudioClip : Object { public float length; }
@@ -103,6 +109,7 @@ namespace UnityEngine
         public TransparencySortMode transparencySortMode;
         public Ray ScreenPointToRay(Vector3 position) { return new Ray(transform.position, transform.forward); }
         public Ray ViewportPointToRay(Vector3 position) { return new Ray(transform.position, transform.forward); }
+        public Vector3 ViewportToScreenPoint(Vector3 position) { return new Vector3(position.x * Screen.width, position.y * Screen.height, position.z); }
     }
     /// <summary>Immediate-mode GUI: nothing is drawn, so no button is ever pressed.</summary>
     public static class GUI

@@ -34,7 +34,7 @@ public class CamTrick : MonoBehaviour {
 	    RaycastForwarder remote = hit.collider.GetComponent<RaycastForwarder>();
 	    if (remote && remote.CanForward())
 	    {
-	      Vector3 newMousePosition = new Vector3(hit.textureCoord.x, hit.textureCoord.y, 0);
+	      Vector3 newMousePosition = remote.GetCamera().ViewportToScreenPoint(new Vector3(hit.textureCoord.x, hit.textureCoord.y, 0));
 	      RecursiveRaycast(remote.GetCamera(), newMousePosition);
 	    }
 	    else

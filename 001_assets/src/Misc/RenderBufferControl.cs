@@ -53,10 +53,12 @@ public class RenderBufferControl : BaseObject {
         {
             cams[i].targetTexture = null;
         }
+        _rTex.Release();
     }
 
     void OnRenderImage(RenderTexture source, RenderTexture dest)
     {
-        mat.mainTexture = source;
+        Graphics.Blit(source, dest);
+        mat.mainTexture = _rTex;
     }
 }

@@ -21,6 +21,7 @@ public class ChuteFX : MonoBehaviour
 
     void Start()
     {
+        if (listeBeingUsed.Contains(this)) return;
         listeBeingUsed.Add(this);
 
         GetComponent<Animator>().Play("chuteFX", -1, 0f);

@@ -89,6 +89,10 @@ public class ClickAndTouchDetective : MonoBehaviour {
 	#region implementation
 	void _CheckForInput() {
 		HasResult = false;
+		ClickOrTouchStarted = Input.GetMouseButtonDown(0);
+		ClickOrTouchEnded = Input.GetMouseButtonUp(0);
+		ClickOrTouchActive = Input.GetMouseButton(0);
+		ScreenCoords = Input.mousePosition;
 		_ClickChainTimer += Time.deltaTime;
 
 		if(ClickOrTouchStarted) {
