@@ -36,6 +36,16 @@ public class CdProgramsTests
     }
 
     [Fact]
+    public void AProgramChosenStopsTheRunningOneAndTheMinimisedPlayerClosesOnce()
+    {
+        string[] shows = Run(Cdprog(), Game.Commands("matertest", "firewall"), new[] { "key Return", "wait 2", "show Canvas/fenetresContainer" },
+            Game.Commands("cdprog.min", "cdprog", "wait 2", "cdprog", "wait 2", "show Canvas/fenetresContainer/Fenetre_cdplayer")).Split("Fenetre_cdplayer/txtf");
+        Assert.DoesNotContain("Fenetre_mataelita", shows[1]);
+        // the player's text, newest first: loaded again, closed once, then the firewall's end
+        Assert.Matches(@"cdText: [^\n]*LOADING CD PROGRAMS LOADER[^\n]*\n[^\n]*DESACTIVATING PROGRAM[^\n]*\n[^\n]*SWITCH: NULL[^\n]*\n[^\n]*DESACTIVATING PROGRAM[^\n]*\n[^\n]*SWITCH: NULL[^\n]*\n[^\n]*LOADING FIREWALL", shows[2]);
+    }
+
+    [Fact]
     public void TheRebootRunsOncePerTimeline()
     {
         string screen = Run(Cdprog(), Game.Commands("reboot"), new[] { "wait 4", Aff, "wait 16", "show Canvas/fenetresContainer", "# second" },

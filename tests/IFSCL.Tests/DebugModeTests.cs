@@ -25,6 +25,14 @@ public class DebugModeTests
     }
 
     [Fact]
+    public void TheLegendOfASecondGameListsEachRobotOnce()
+    {
+        string screen = new Game().Run(new[] { Debug, "click line2", "wait 5", "click Canvas/InterfaceBoutonsHaut/menu", "click Canvas/MenuPause/line1", "wait 3",
+            "click Canvas/menu", "wait 2", "click line2", "wait 5" }.Concat(Game.Commands("legend", "show Canvas/fenetresContainer/Fenetre_legend")).ToArray());
+        Assert.Single(Regex.Matches(screen, "LegendBloc\\(Clone\\)/nom: overbike\n"));
+    }
+
+    [Fact]
     public void AVehicleIsMaterialisedWithItsEnergyAndDematerialised()
     {
         string[] show = { "show Canvas/fenetresContainer/Fenetre_console", "show Canvas/fenetresContainer/Fenetre_debug" };

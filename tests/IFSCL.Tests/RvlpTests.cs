@@ -28,6 +28,13 @@ public class RvlpTests
     }
 
     [Fact]
+    public void TheCodeConsoleTypesEachPartOnce()
+    {
+        string screen = new Game().Run(new[] { "click line2", "wait 15" }.Concat(Game.Commands("rvlp", "wait 3", "rvlp.10", "wait 3", "show Canvas/fenetresContainer/Fenetre_consolecode")).ToArray());
+        Assert.Single(Regex.Matches(screen, "SET TIME - SECONDS"));
+    }
+
+    [Fact]
     public void TheRefusals()
     {
         // a connection cut before it completes keeps its 25: Jeremie's energy drained under the 150 of a return

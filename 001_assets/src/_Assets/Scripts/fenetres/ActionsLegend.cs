@@ -43,6 +43,7 @@ public class ActionsLegend : ActionsF
         mcGreen.Clear();
         mcPurple.Clear();
         mcRed.Clear();
+        mcBlue.Clear();
 
         //legende des robots
         mcBlue.AddMany("blue_1", "overbike", "overwing", "overboard", "transporteur");

@@ -1493,7 +1493,7 @@ public class ActionsF {
     }
     public static void closeAll_FromRvlp()
     {
-        for (int i = 1; i < liste.Count; i++)
+        for (int i = 0; i < liste.Count; i++)
         {
             if (liste[i] is ActionsDebug || liste[i] is ActionsKadikeon || liste[i] is ActionsCommandes) { continue; }
             if (VarG.ModeMission)

@@ -19,14 +19,14 @@ public class FConsoleCodePrefab : FContentPrefab {
     {
         if (coroutineStarted)
         {
-            StopCoroutine(TypeText());
+            StopCoroutine("TypeText");
         }
-        StartCoroutine(TypeText());
+        StartCoroutine("TypeText");
     }
 
     public void stopCR()
     {
-        StopCoroutine(TypeText());
+        StopCoroutine("TypeText");
         coroutineStarted = false;
     }
 

@@ -87,7 +87,7 @@ public class Fenetre : MonoBehaviour{
             openLargeur = sizeX;
         }
         transform.GetComponent<RectTransform>().transform.localScale = new Vector3(1, 1, 1);
-        transform.GetComponent<RectTransform>().sizeDelta = new Vector3(openHauteur*facteurReduction,0,1);
+        transform.GetComponent<RectTransform>().sizeDelta = new Vector3(openLargeur*facteurReduction,0,1);
 
         transform.localPosition = new Vector3(crdX, crdY, 0);
         if(actionLink is ActionsConnexionCoeurVirtuel){
@@ -284,10 +284,6 @@ public class Fenetre : MonoBehaviour{
         }
     }
     public void minimiser(bool manual=true){
-        //mute all sounds
-        foreach(AudioSource a in content.audioSources){
-            a.mute = true;
-        }
         Debug.Log("tentative de minimisation de la fenetre" + nf);
 		if (actionLink.isOpen()) {
 
@@ -300,6 +296,10 @@ public class Fenetre : MonoBehaviour{
 			}else if(actionLink is ActionsCadenas){
 				 MSG.aff("reducImpo");
 			}else{
+                //mute all sounds
+                foreach(AudioSource a in content.audioSources){
+                    a.mute = true;
+                }
                 suiteMinimisation();
 			}
 		}   
@@ -394,7 +394,7 @@ public class Fenetre : MonoBehaviour{
                 //spécial actionsCarteScann
                 fixCS_tailleAndReduc(true);
 
-				if (rangementActif && actionType != ActionsF.carteScannTrans.GetType() || actionType != ActionsF.cadenas.GetType() || actionType != ActionsF.xanaTerrestre.GetType()) {
+				if (rangementActif && actionType != ActionsF.carteScannTrans.GetType() && actionType != ActionsF.cadenas.GetType() && actionType != ActionsF.xanaTerrestre.GetType()) {
                     if(actionLink is ActionsComCarte && ActionsComCarte.lockGlobal){ //cas particulier ActionsComCarte
                         ActionsComCarte.organiserFenetres(ActionsComCarte.mainFenetre,false); //on réorganise le tout
                     }else{
@@ -492,12 +492,12 @@ public class Fenetre : MonoBehaviour{
     //BIG BOUTON HAUT RESTAURER "alphaPriorité"
     public void bbd_btn01(){
 		int ZZ = transform.GetSiblingIndex();
-		transform.SetSiblingIndex(ZZ++);
+		transform.SetSiblingIndex(ZZ + 1);
     }
     //BIG BOUTON HAUT AGRANDIR "changepriorité"
     public void bbd_btn02(){
 		int ZZ = transform.GetSiblingIndex();
-		transform.SetSiblingIndex(ZZ--);
+		transform.SetSiblingIndex(ZZ - 1);
         print("click");
     }
     public void pushFront(){
@@ -738,7 +738,9 @@ public class Fenetre : MonoBehaviour{
             if(nf=="coeur virtuel"){
                 deactivateFollowMAJ = true;
             }
-            suite();
+            if(!minimized){
+                suite();
+            }
         }
     }
     private void suite(){

@@ -82,8 +82,9 @@ public class ActionsLecteurCD : ActionsF {
 					break;
 				}
 				graph.cdText.text = ".............................................................. PROGRAM SWITCH: NULL...............................................................\n" + graph.cdText.text;
-				programSelected = pt;
+				programSelected = ProgramsTypes.nothing;
 			} else {
+				if (programSelected != ProgramsTypes.nothing) switchprogramme(ProgramsTypes.nothing);
 				programSelected = pt;
 				if (pt != ProgramsTypes.nothing) {
                     switch (pt) {
