@@ -81,7 +81,7 @@ public static class Program
         string[] cm = p[1].Split('.');
         Component c = go.GetComponents<Component>().FirstOrDefault(x => x.GetType().Name == cm[0]);
         MethodInfo m = c?.GetType().GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
-            .FirstOrDefault(x => x.Name == cm[1] && x.GetParameters().Length <= (p.Length > 2 ? 1 : 0) + x.GetParameters().Count(a => a.IsOptional));
+            .FirstOrDefault(x => cm.Length > 1 && x.Name == cm[1] && x.GetParameters().Length <= (p.Length > 2 ? 1 : 0) + x.GetParameters().Count(a => a.IsOptional));
         if (m == null) { Console.WriteLine("(no " + p[1] + " on " + p[0] + ")"); return; }
         object[] args = m.GetParameters().Select((a, i) => i == 0 && p.Length > 2 ? Arg(p[2], a.ParameterType) : a.DefaultValue).ToArray();
         try { m.Invoke(c, args); }
@@ -90,17 +90,23 @@ public static class Program
 
     // The object a pointer reaches at PATH: where several active objects share the path, the one drawn last (on top);
     // a part written NAME#N picks the N-th active object of that name, in drawing order (as show lists them).
+    // A path of one name is looked for anywhere in the scene, as GameObject.Find does.
     static GameObject At(string path)
     {
         string[] parts = path.Trim('/').Split('/');
-        if (parts.Length == 1) return GameObject.Find(path);
-        IEnumerable<Transform> found = Engine.Roots().Where(g => g.name == parts[0]).Select(g => g.transform);
-        foreach (string[] part in parts.Skip(1).Select(p => p.Split('#')))
+        IEnumerable<Transform> roots = Engine.Roots().Select(g => g.transform);
+        IEnumerable<Transform> found = new Transform[] { null };
+        foreach (string[] part in parts.Select(p => p.Split('#')))
         {
-            found = found.SelectMany(t => t.Cast<Transform>().Where(c => c.name == part[0]));
+            found = found.SelectMany(t => t != null ? t.Cast<Transform>() : parts.Length == 1 ? roots.SelectMany(Subtree) : roots).Where(c => c.name == part[0]);
             if (part.Length > 1) found = found.Where(t => t.gameObject.activeInHierarchy).Skip(int.Parse(part[1]) - 1).Take(1);
         }
         return found.Select(t => t.gameObject).LastOrDefault(g => g.activeInHierarchy);
+    }
+
+    static IEnumerable<Transform> Subtree(Transform t)
+    {
+        return new[] { t }.Concat(t.Cast<Transform>().SelectMany(Subtree));
     }
 
     // set CLASS.FIELD VALUE: a static the author sets in code before a build (VarG.debug), set before the game reads it.
@@ -108,7 +114,7 @@ public static class Program
     {
         string[] p = rest.Split(' ');
         int dot = p[0].LastIndexOf('.');
-        FieldInfo f = typeof(VarG).Assembly.GetType(p[0].Substring(0, Math.Max(dot, 0)))?.GetField(p[0].Substring(dot + 1), BindingFlags.Public | BindingFlags.Static);
+        FieldInfo f = dot > 0 ? typeof(VarG).Assembly.GetType(p[0].Substring(0, dot))?.GetField(p[0].Substring(dot + 1), BindingFlags.Public | BindingFlags.Static) : null;
         if (f == null || p.Length < 2) { Console.WriteLine("(no static " + p[0] + ")"); return; }
         f.SetValue(null, Arg(p[1], f.FieldType));
     }
