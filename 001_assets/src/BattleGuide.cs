@@ -308,9 +308,9 @@ public class BattleGuide
                 }
                 if (camp == 1)
                 {
-                    if (cg.transform.localPosition.x < 60)
+                    if (cg.transform.localPosition.x > 60)
                     {
-                        if (cg.transform.localPosition.x > 120)
+                        if (cg.transform.localPosition.x < 120)
                         {
                             indexAngle = 98;
                         }

@@ -60,6 +60,18 @@ public class CombatTests
         Assert.DoesNotContain("blocTXT", after);
     }
 
+    [Fact]
+    public void AfterAZoneAttackTheNextBattlesAttackHitsItsOneTarget()
+    {
+        // Aelita's massive attack takes out both defenders; XANA's next monsters come and she attacks one of them
+        List<string> lines = AelitaAtIce(8);
+        lines.AddRange(new[] { "call " + Card + "/menuPrincipal/btnList2 BtnCom.Btn", "wait 1" });
+        lines.AddRange(Fight(12));
+        string output = XanaPrefs("2", "0").Run(lines.ToArray());
+        Assert.Contains("targetEverybody\n>>>>>>>>>>>tourEtape0\ntarget count is OK :2\n", output);
+        Assert.Contains("targetFromComCard\n>>>>>>>>>>>tourEtape0\ntarget count is OK :1\n", output);
+    }
+
     static readonly Dictionary<string, float> attaque = new Dictionary<string, float> {
         { "kankrelat", 1f }, { "krabe", 2f }, { "block", 2f }, { "frolion", 1f }, { "rampant", 1f }, { "manta", 2.5f }, { "tarentule", 2.5f }, { "megatank", 3.5f } };
 

@@ -12,7 +12,7 @@ public class SuperscanTests
     {
         // custom game, XANA settings: attack on startup on, back, start the game
         string[] start = { "click line1", "click line2", "click line0", "click line22", "click line0", "wait 15" };
-        string screen = new Game().Run(start.Concat(Connect).Concat(new[] { "wait 5", Superscan, "show Canvas/fenetresContainer/Fenetre_console" }).ToArray());
+        string screen = new Game().Run(start.Concat(Connect).Concat(new[] { "wait 10", Superscan, "show Canvas/fenetresContainer/Fenetre_console" }).ToArray());
         Assert.Matches(@"territoire_monde: [0-3]:\d\d:", screen);
         Assert.DoesNotContain("coordonnees: 0000-0000", screen);
         Assert.Contains("infoTourTXT: universal ID : ", screen);

@@ -64,6 +64,15 @@ public class VirtualisationTests
     }
 
     [Fact]
+    public void TwoWarriorsScannedTogetherAreVirtualisedTogether()
+    {
+        string output = new Game().Run(Linked("aelita", "odd").Concat(Game.Commands("aelita.scan", "wait 3", "odd.scan", "wait 3", "virt.desert.3", "virt.exe", "wait 8",
+            "show Canvas/fenetresContainer")).ToArray());
+        Assert.Contains("Fenetre_com/txtf: com. odd", output);
+        Assert.Contains("Fenetre_com/txtf: com. aelita", output);
+    }
+
+    [Fact]
     public void RefusalsWithoutConnectionScanSectorOrVirtualisedWarrior()
     {
         // Lyoko not created at start (lyokoOnStartup 0): only the mountain sector is there

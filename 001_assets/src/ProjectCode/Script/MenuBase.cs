@@ -480,7 +480,7 @@ public class MenuBase : MonoBehaviour {
                             autoCoLyokoBL.actionB (blAction, "autoconnexionLyoko", SavedPreferences.autoConnexionLyoko, true, true, false);
                         }
                         if (SavedPreferences.autoConnexionCoeurVirtuel.currentValue == 1) {
-                            autoCoCoeurVBL.actionB (blAction, "autoconnexionCoeurVirtuel", SavedPreferences.autoConnexionCoeurVirtuel, true, true, false);
+                            autoCoCoeurVBL.actionB (blAction, "autoconnexionCv", SavedPreferences.autoConnexionCoeurVirtuel, true, true, false);
                         }
                         if (SavedPreferences.aelitaOnLyoko.currentValue == 1) {
                             aelitaBL.actionB (blAction, "aelitaOnLyoko", SavedPreferences.aelitaOnLyoko, true, true, false);
@@ -615,7 +615,7 @@ public class MenuBase : MonoBehaviour {
                             bl.setText(blAction, "fullscreen", "off");
                         } else {
                             bl.setText (blAction, "fullscreen", "on");
-                            Screen.SetResolution (2000, 2000, true);
+                            Screen.fullScreen = true;
                         }
                     } else {
                         if (Screen.fullScreen == true){

@@ -105,12 +105,18 @@ public class ActionsOvervehicule : ActionsF {
 	}  
 
 	public void giveConducteur (string a) {
-		utilisateurListe[0] = a;
+		if (utilisateurListe.Count > 0)
+			utilisateurListe[0] = a;
+		else
+			utilisateurListe.Add(a);
 		majTXT();
 	}
 
 	public void givePassager (string a) {
-		utilisateurListe[1] = a;
+		if (utilisateurListe.Count > 1)
+			utilisateurListe[1] = a;
+		else
+			utilisateurListe.Add(a);
 		majTXT();
 	}
 

@@ -818,7 +818,7 @@ public class ActionsCommandes : ActionsF
                 else if ((cutValeur0 == "extraire" || cutValeur0 == "extract") && cutValeur1 == string.Empty && cutValeur2 == string.Empty && (UnityEngine.Object) ActionsF.energieTransfert.cibleTransfert != (UnityEngine.Object) null)
                 {
                   erreur = false;
-                  if (ActionsF.energieTransfert.cibleTransfert.GetComponent<Tour>().isActivatedBy("jeremie"))
+                  if (ActionsF.energieTransfert.cibleTransfert.elementType == ElementTypes.Tour && ActionsF.energieTransfert.cibleTransfert.GetComponent<Tour>().isActivatedBy("jeremie"))
                   {
                     ActionsF.energieTransfert.extraire();
                     ActionsF.energieTransfert.cibleTransfert.GetComponent<Tour>().desactiver("lyoko");
@@ -905,7 +905,7 @@ public class ActionsCommandes : ActionsF
                 {
                   erreur = false;
                   Debug.Log((object) "is raw coordinates");
-                  ActionsF.carteVirtuelle.locstart(CRDManager.c(cutValeur0, int.Parse(cutValeur1), int.Parse(cutValeur2)));
+                  ActionsF.carteVirtuelle.locstart(CRDManager.c(cutValeur0, valeur1, valeur2));
                 }
               }
               if (nomCmd == "rvlp" || nomCmd == "rttp")
@@ -940,11 +940,11 @@ public class ActionsCommandes : ActionsF
                   {
                     if (ActionsF.consoleCode.etat == 1U && (ActionsF.rvlp.etape == 1 || ActionsF.rvlp.etape == 2))
                     {
-                      if (int.Parse(cutValeur0) >= 5 && int.Parse(cutValeur0) <= 99)
+                      if (valeur0 >= 5 && valeur0 <= 99)
                       {
                         if (ActionsF.rvlp.etape == 1)
                           ActionsF.consoleCode.part2();
-                        ActionsF.rvlp.graph.secondes = int.Parse(cutValeur0);
+                        ActionsF.rvlp.graph.secondes = valeur0;
                         ActionsF.consoleCode.MSGchanger();
                       }
                       else

@@ -533,7 +533,7 @@ public class CombatScene : MonoBehaviour
         typeCombatSelection = 2;
         if (debugCombatV)
             Debug.Log("targetEverybody");
-        battleG_Target = battleG_potentialEnemyTarget;
+        battleG_Target = new List<BattleGuide>(battleG_potentialEnemyTarget);
         tourEtape0();
     }
 
@@ -636,7 +636,7 @@ public class CombatScene : MonoBehaviour
                     {
                         if (b.lgType == LgTypes.Overv)
                         {
-                            bg = b;
+                            bg = battleG_Target[i] = b;
                             toggleForVeh = true;
                             break;
                         }

@@ -258,7 +258,7 @@ public class LyokoGuerrier
 
 	public void retourUsineDecrement()
 	{
-		if (!VarG.modePause)
+		if (!VarG.modePause && tps_Avant_Retour_A_Usine > 0)
 		{
 			tps_Avant_Retour_A_Usine--;
 			if (tps_Avant_Retour_A_Usine == 0)
@@ -721,7 +721,7 @@ public class LyokoGuerrier
 					VarG.scannliste[num] = nom;
 					break;
 				}
-				if (num >= 3)
+				if (num >= VarG.scannliste.Count - 1)
 				{
 					VarG.scannliste.AddMany(nom);
 					break;
@@ -740,6 +740,7 @@ public class LyokoGuerrier
 			{
 				VarG.transfertliste.RemoveAt(i);
 				VarG.transfertliste.Sort();
+				i = -1;
 			}
 		}
 		int num2 = ActionsF.scanners.return_scannerid(nom);
@@ -850,6 +851,10 @@ public class LyokoGuerrier
 	public void virtDirecteAuPif()
 	{
 		Territoire hasardTerritoire = Territoire.getHasardTerritoire(true, true);
+		if (hasardTerritoire == null)
+		{
+			return;
+		}
 		Tour tour = hasardTerritoire.listeTours[Random.Range(0, hasardTerritoire.listeTours.Count)];
 		Debug.Log("virtDirecteAuPif" + hasardTerritoire.Nom + "_" + tour.ID_universel);
 		LyokoGuide.create("aelita", CRDManager.c(hasardTerritoire.Nom, "tour" + (tour.ID_de_secteur + 1)), 0);

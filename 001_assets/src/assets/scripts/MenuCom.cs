@@ -268,7 +268,7 @@ public class MenuCom : MonoBehaviour
                                         case 1:
                                             if (listeOverv.Count >= 1)
                                             {
-                                                btnList[l].buttonAction = TypeButtonAction.monterOverV;
+                                                btnList[(l + offset)].buttonAction = TypeButtonAction.monterOverV;
                                                 btnList[(l + offset)].init(acc, typeM, MSG.getWord("monter") + " " + listeOverv[0].nomTraduit);
                                             }
 
@@ -276,14 +276,14 @@ public class MenuCom : MonoBehaviour
                                         case 2:
                                             if (listeOverv.Count >= 2)
                                             {
-                                                btnList[l].buttonAction = TypeButtonAction.monterOverV;
+                                                btnList[(l + offset)].buttonAction = TypeButtonAction.monterOverV;
                                                 btnList[(l + offset)].init(acc, typeM, MSG.getWord("monter") + " " + listeOverv[1].nomTraduit);
                                             }
                                             break;
                                         case 3:
                                             if (listeOverv.Count >= 3)
                                             {
-                                                btnList[l].buttonAction = TypeButtonAction.monterOverV;
+                                                btnList[(l + offset)].buttonAction = TypeButtonAction.monterOverV;
                                                 btnList[(l + offset)].init(acc, typeM, MSG.getWord("monter") + " " + listeOverv[2].nomTraduit);
                                             }
                                             break;

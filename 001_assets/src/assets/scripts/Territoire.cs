@@ -288,6 +288,8 @@ public class Territoire : MonoBehaviour {
 			}
 		
 		}
+		if (lt.Count == 0)
+			return null;
 		return lt [UnityEngine.Random.Range (0, lt.Count)];
 	}
 	public static Territoire getByID(int a)

@@ -95,6 +95,7 @@ public class Transporteur {
 				if (L.isVirt () == true && L.isReadyForTransporteur() == true && L.isInTransporteur() == false && L.getGuide().territoire == territoire) {	
 
 					L.getGuide().getInTransporteur();					
+					lgToCarthage.Add(L);
 				}
 			}
 			ActionsF.transporteur.envoyer (territoire, VarG.carthage, true);					

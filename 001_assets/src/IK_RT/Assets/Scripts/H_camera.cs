@@ -252,7 +252,7 @@ public class H_camera : MonoBehaviour
         }
         GameObject newCamGo = GameObject.Find(CameraName);
 
-        if (newCamGo != null && newCamGo.GetComponent<Camera>() != null)
+        if (newCamGo != null && newCamGo.GetComponent<H_camera>() != null)
         {
             CurCamera = newCamGo.GetComponent<H_camera>();
             CurCamera.enabled = true;

@@ -55,7 +55,7 @@ public class Animated_MatUV : MonoBehaviour {
 	void LateUpdate () {
         if (!VarG.modePause)
         {
-            uvOffset += uvAnimationRate;
+            uvOffset += uvAnimationRate * Time.deltaTime;
 
             if (uvOffset.x > 10 || uvOffset.y > 10f)
                 uvOffset = Vector2.zero;

@@ -8,9 +8,9 @@ public class KalamarFonctions : CreatureUnique
 	public void RAZ(bool devirtualiserKalamar)
 	{
 		uniqueCree = false;
-		if (devirtualiserKalamar && LyokoGuide.getByName("koalamar") != null)
+		if (devirtualiserKalamar && LyokoGuide.getByName("kalamar") != null)
 		{
-			LyokoGuide.getByName("koalamar").devirtualiser();
+			LyokoGuide.getByName("kalamar").devirtualiser();
 		}
 	}
 }

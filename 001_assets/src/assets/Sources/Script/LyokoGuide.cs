@@ -345,7 +345,7 @@ public class LyokoGuide : LyokoElement
     }
     public static void updateTimers(){
         if (verifContinuelleON){
-            for (int i=0; i<liste.Count; i++){
+            for (int i=liste.Count-1; i>=0; i--){
                 liste[i].updateTimer();
             }
         }
@@ -433,7 +433,7 @@ public class LyokoGuide : LyokoElement
                 }
                 majIDtower();
 
-                foreach (LyokoGuide lgTest in liste){
+                foreach (LyokoGuide lgTest in liste.ToArray()){
                     if (lgTest.territoire==this.territoire && Vector3.Distance(this.transform.position, lgTest.transform.position) < 12){
                         listeEntitiesProx.Remove(lgTest);
                         listeEntitiesProx.Add(lgTest);
@@ -987,7 +987,7 @@ public class LyokoGuide : LyokoElement
         else if(this.nom == "kolosse")
         {
             VarG.kolosseFonction.RAZ(false);
-        }else if(this.nom == "koalamar"){
+        }else if(this.nom == "kalamar"){
             VarG.kalamarFonction.RAZ(false);
         }else if (this.nom == "odd")
         {
@@ -1081,7 +1081,7 @@ public class LyokoGuide : LyokoElement
 
         List<float> ret = new List<float>();
         foreach(LyokoGuide lg in liste){
-            if(lg.INtour && lg != this && (lg.proximité_tour_entrable == proximité_tour_entrable)){
+            if(lg.INtour && lg != this && (lg.id_UNIV_tourEntrable == id_UNIV_tourEntrable)){
                 ret.Add(lg.Mcarte.transform.localPosition.y);
             }
         }

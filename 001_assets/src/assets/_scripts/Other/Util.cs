@@ -352,15 +352,15 @@ public class Util {
     }
 
     public static bool IsVectorZero(Vector4 vector) {
-        return vector.x > 0 && vector.y > 0 && vector.z > 0 && vector.w > 0;
+        return vector.x == 0 && vector.y == 0 && vector.z == 0 && vector.w == 0;
     }
 
     public static bool IsVectorZero(Vector3 vector) {
-        return vector.x > float.Epsilon && vector.y > float.Epsilon && vector.z > float.Epsilon;
+        return Mathf.Abs(vector.x) <= float.Epsilon && Mathf.Abs(vector.y) <= float.Epsilon && Mathf.Abs(vector.z) <= float.Epsilon;
     }
 
     public static bool IsVectorZero(Vector2 vector) {
-        return vector.x > 0 && vector.y > 0;
+        return vector.x == 0 && vector.y == 0;
     }
 
     public static void LogArray<T>(T[] data) {

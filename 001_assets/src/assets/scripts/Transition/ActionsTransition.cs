@@ -115,7 +115,7 @@ public class ActionsTransition : ActionsF {
 
         icvertanim(true);
 
-        terminer_virt();
+        virtInProgress = false;
         sectorDisplayed = null;
     }
     //*************************************************COMPORTEMENT DES CASES*******************************************************
@@ -367,7 +367,7 @@ public class ActionsTransition : ActionsF {
                     else if (GameScene.gVirtData.overv != null) {
 
                         if (GameScene.gVirtData.overv.isMater()) {
-                            LyokoGuide.create(nomScan, CRDManager.c(GameScene.gVirtData.lg), 0);
+                            LyokoGuide.create(nomScan, CRDManager.c(GameScene.gVirtData.overv.nom), 0);
                         }
                         else {
                             randomVirt(GameScene.gVirtData.territoire, nomScan);
@@ -670,7 +670,7 @@ public class ActionsTransition : ActionsF {
 
         bool b = int.TryParse(a, out aFull);
 
-        if (a == null || a == string.Empty || (b && aFull < Tour.liste.Count)) {
+        if (a == null || a == string.Empty || (b && aFull > 0 && aFull <= GameScene.gVirtData.territoire.listeTours.Count)) {
             if (GameScene.gVirtData.territoire == VarG.carthage) {
                 if (a == string.Empty || a == null) {
                     GameScene.gVirtData.tour = null;

@@ -55,7 +55,7 @@ public class TrapsGuides : MonoBehaviour {
                     secondesRestantes--;
                 } else {
                     minutesRestantes--;
-                    secondesRestantes = 60;
+                    secondesRestantes = 59;
                 }
             } else {
                 fermerLabyrinthe();

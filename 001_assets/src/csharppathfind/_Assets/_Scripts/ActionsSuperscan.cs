@@ -557,10 +557,10 @@ public class ActionsSuperscan : ActionsF {
                 graph.infoTourTXT.text = agg;
 
 
-                if (graph.etatTour.fillAmount > Tour.getByID(IDUniv_tour_aff).hp)
-                    graph.etatTour.fillAmount -= 1;
-                if (graph.etatTour.fillAmount < Tour.getByID(IDUniv_tour_aff).hp)
-                    graph.etatTour.fillAmount += 1;
+                if (graph.etatTour.fillAmount > Tour.getByID(IDUniv_tour_aff).hp / 100f)
+                    graph.etatTour.fillAmount = Mathf.Max(graph.etatTour.fillAmount - 0.01f, Tour.getByID(IDUniv_tour_aff).hp / 100f);
+                if (graph.etatTour.fillAmount < Tour.getByID(IDUniv_tour_aff).hp / 100f)
+                    graph.etatTour.fillAmount = Mathf.Min(graph.etatTour.fillAmount + 0.01f, Tour.getByID(IDUniv_tour_aff).hp / 100f);
                 graph.etatTourCadre.GetComponent<Image>().fillAmount = graph.etatTour.fillAmount;
                 graph.tauxHP.text = Mathf.FloorToInt(graph.etatTour.fillAmount * 100) + "%";
 
@@ -592,8 +592,8 @@ public class ActionsSuperscan : ActionsF {
     public void remplissageImmediatHP(float speed)
     {
         fastUpdateHPtext = true;
-        graph.etatTourCadre.DOFillAmount((float)Tour.getByID(ActionsF.superscan.IDUniv_tour_aff).hp, speed - 0.2f);
-        graph.etatTour.DOFillAmount((float)Tour.getByID(ActionsF.superscan.IDUniv_tour_aff).hp, speed).OnComplete(end);
+        graph.etatTourCadre.DOFillAmount(Tour.getByID(ActionsF.superscan.IDUniv_tour_aff).hp / 100f, speed - 0.2f);
+        graph.etatTour.DOFillAmount(Tour.getByID(ActionsF.superscan.IDUniv_tour_aff).hp / 100f, speed).OnComplete(end);
     }
     void end()
     {

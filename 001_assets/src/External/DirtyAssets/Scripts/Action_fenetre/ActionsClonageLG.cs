@@ -32,7 +32,11 @@ public class ActionsClonageLG : ActionsF
     }
     public override void raz()
     {
-
+        if (deplacementAuto)
+        {
+            energieProfile.rendreEnergie();
+            deplacementAuto = false;
+        }
     }
     public void switchMove()
     {
@@ -43,6 +47,7 @@ public class ActionsClonageLG : ActionsF
                 if (deplacementAuto)
                 {
                     energieProfile.rendreEnergie();
+                    deplacementAuto = false;
                 }
                 else
                 {

@@ -16,6 +16,11 @@ public class Centree : MonoBehaviour
         liste.Add(mcCentre);
     }
 
+    public void OnDestroy()
+    {
+        liste.Remove(mcCentre);
+    }
+
     public static GameObject get_Centre(int m)
     {
         return liste[m];

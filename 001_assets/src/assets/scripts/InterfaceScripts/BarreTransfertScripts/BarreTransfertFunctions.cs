@@ -206,7 +206,7 @@ public static bool looping = false;
         {
             return;
         }
-        if (cartes.Count > previousCardIndex + 2)
+        if (cartes.Count > previousCardIndex + 1)
         {
             cartes[previousCardIndex + 1].GetComponent<CanvasGroup>().alpha = 0f;
             cartes[previousCardIndex + 1].gameObject.SetActive(true);

@@ -22,7 +22,7 @@ public class BtnCom : MonoBehaviour
 		typeParentMenu = typeM;
 		if (withCross)
         {
-			cross = GameObject.Find("cross");
+			cross = transform.Find("cross").gameObject;
 			cross.SetActive(false);
 		}
         setName(nom, false);

@@ -76,7 +76,7 @@ public class ActionsEnergieTransfert : ActionsF
 		}
 	}
 	public void extraire () {
-		if (cibleTransfert.elementType == ElementTypes.Tour) {
+		if (cibleTransfert != null && cibleTransfert.elementType == ElementTypes.Tour) {
 			this.pushFront ();
 			graph.fondTour.speed = 1;
 			graph.fondTour.Play ("energieTourExtract", -1, 0);
@@ -91,7 +91,7 @@ public class ActionsEnergieTransfert : ActionsF
 		}
 	}
 	public void envoyer () {
-		if (cibleTransfert.elementType == ElementTypes.Tour) {
+		if (cibleTransfert != null && cibleTransfert.elementType == ElementTypes.Tour) {
 			this.pushFront ();
 			graph.fondTour.speed = 1;
 			graph.fondTour.Play ("energieTourSend", -1, 0);

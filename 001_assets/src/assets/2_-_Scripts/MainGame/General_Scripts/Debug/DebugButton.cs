@@ -10,8 +10,9 @@ public class DebugButton : MonoBehaviour
 
     public DebugButton(string nom, int numAction)
     {
-        nomTXT.GetComponent<Text>().text = nom;
         actionID = numAction;    
+        if (nomTXT != null)
+            nomTXT.GetComponent<Text>().text = nom;
     }
 
 

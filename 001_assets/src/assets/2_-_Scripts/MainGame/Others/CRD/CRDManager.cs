@@ -57,12 +57,12 @@ public class CRDManager
                             crd.tour = crd.tr.listeTours[int.Parse(nomEmp) - 1];
                             crd.XYZvirt = crd.tour.getCrdToVirt();
                             crd.XYZloc = crd.tour.transform.localPosition;
+                            crd.ObjectName = MSG.getWord("tour") + " " + nomEmp;
                         }
                         else
                         {
                             crd.XYZloc = crd.tr.getEmplacementByName(nomEmp).transform.localPosition;
                         }
-                        crd.ObjectName = MSG.getWord("tour") + " " + nomEmp;
                     }
                 }
 

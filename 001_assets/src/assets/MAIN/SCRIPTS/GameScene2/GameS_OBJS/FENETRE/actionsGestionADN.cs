@@ -135,6 +135,7 @@ public class ActionsGestionADN : ActionsF {
 												corrigerStateOf(LG);
 												corrigerStateOf(a);
 												a = null;
+												corrige = true;
 											}
 										} else if (LG.get_ADN_state() == 3) {
 											/* conditions pour lyoko : none */
@@ -154,13 +155,13 @@ public class ActionsGestionADN : ActionsF {
 						} else {
 							c.AddMany(LG.nom);
 						}
-						if (a != null) {
-							if (Enum == LyokoGuerrier.liste.Count - 1) {
-								MSG.aff("LGmanqueMelangeADN");
-								ActionsAnomalie.executionMultiple("melangeADNmanqueLG");
-							}
-						}
 					}
+				}
+			}
+			if (a != null) {
+				if (Enum == LyokoGuerrier.liste.Count) {
+					MSG.aff("LGmanqueMelangeADN");
+					ActionsAnomalie.executionMultiple("melangeADNmanqueLG");
 				}
 			}
 			if (!corrige) {
