@@ -94,11 +94,13 @@ public static class Program
     static GameObject At(string path)
     {
         string[] parts = path.Trim('/').Split('/');
-        IEnumerable<Transform> roots = Engine.Roots().Select(g => g.transform);
-        IEnumerable<Transform> found = new Transform[] { null };
-        foreach (string[] part in parts.Select(p => p.Split('#')))
+        IEnumerable<Transform> found = Engine.Roots().Select(g => g.transform);
+        if (parts.Length == 1) found = found.SelectMany(Subtree);
+        for (int i = 0; i < parts.Length; i++)
         {
-            found = found.SelectMany(t => t != null ? t.Cast<Transform>() : parts.Length == 1 ? roots.SelectMany(Subtree) : roots).Where(c => c.name == part[0]);
+            string[] part = parts[i].Split('#');
+            if (i > 0) found = found.SelectMany(t => t.Cast<Transform>());
+            found = found.Where(c => c.name == part[0]);
             if (part.Length > 1) found = found.Where(t => t.gameObject.activeInHierarchy).Skip(int.Parse(part[1]) - 1).Take(1);
         }
         return found.Select(t => t.gameObject).LastOrDefault(g => g.activeInHierarchy);

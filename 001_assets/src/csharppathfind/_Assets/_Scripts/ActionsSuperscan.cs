@@ -557,10 +557,11 @@ public class ActionsSuperscan : ActionsF {
                 graph.infoTourTXT.text = agg;
 
 
-                if (graph.etatTour.fillAmount > Tour.getByID(IDUniv_tour_aff).hp / 100f)
-                    graph.etatTour.fillAmount = Mathf.Max(graph.etatTour.fillAmount - 0.01f, Tour.getByID(IDUniv_tour_aff).hp / 100f);
-                if (graph.etatTour.fillAmount < Tour.getByID(IDUniv_tour_aff).hp / 100f)
-                    graph.etatTour.fillAmount = Mathf.Min(graph.etatTour.fillAmount + 0.01f, Tour.getByID(IDUniv_tour_aff).hp / 100f);
+                float hpTour = Tour.getByID(IDUniv_tour_aff).hp / 100f;
+                if (graph.etatTour.fillAmount > hpTour)
+                    graph.etatTour.fillAmount = Mathf.Max(graph.etatTour.fillAmount - 0.01f, hpTour);
+                if (graph.etatTour.fillAmount < hpTour)
+                    graph.etatTour.fillAmount = Mathf.Min(graph.etatTour.fillAmount + 0.01f, hpTour);
                 graph.etatTourCadre.GetComponent<Image>().fillAmount = graph.etatTour.fillAmount;
                 graph.tauxHP.text = Mathf.FloorToInt(graph.etatTour.fillAmount * 100) + "%";
 

@@ -113,12 +113,10 @@ public class ActionsGestionADN : ActionsF {
 	public void tryToSolve () {
 		if (ActionsF.gestionAdn.etat == 1) {
 			LyokoGuerrier a = null;
-			int Enum = 0;
 			List<string> b = new List<string>();
 			List<string> c = new List<string>();
 			bool corrige = false;
 			foreach (LyokoGuerrier LG in LyokoGuerrier.liste) {
-				Enum++;
 				if (LG.isVirt()) {
 					if (LG.get_ADN_state() != 0) {
 						LyokoGuide Lgg = LG.getGuide();
@@ -159,10 +157,8 @@ public class ActionsGestionADN : ActionsF {
 				}
 			}
 			if (a != null) {
-				if (Enum == LyokoGuerrier.liste.Count) {
-					MSG.aff("LGmanqueMelangeADN");
-					ActionsAnomalie.executionMultiple("melangeADNmanqueLG");
-				}
+				MSG.aff("LGmanqueMelangeADN");
+				ActionsAnomalie.executionMultiple("melangeADNmanqueLG");
 			}
 			if (!corrige) {
 				foreach (string str in c) {
