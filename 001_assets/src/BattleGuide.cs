@@ -123,7 +123,7 @@ public class BattleGuide
  Sert à changer le PV et AP du guide à travers CS
  
  */
-    public void correpondanceAP_PV()
+    public void correspondanceAP_PV()
     {
         if (doExists())
         {

@@ -11,7 +11,7 @@ public class RAZ : MonoBehaviour
         {
             if (s.etat == 1 || s.etat == 2)
             {
-                if (!LyokoGuerrier.getByName(s.id_int).isInDevirt()){s.raz(); ActionsF.scanners.animerscannerpower(s.id, false); ActionsF.scanners.killBarreVirt(s.id); }
+                if (!LyokoGuerrier.getByName(s.nomOccupant).isInDevirt()){s.raz(); ActionsF.scanners.animerscannerpower(s.id, false); ActionsF.scanners.killBarreVirt(s.id); }
             }
         }
         VarG.scannliste.Clear();VarG.transfertliste.Clear();
@@ -23,7 +23,7 @@ public class RAZ : MonoBehaviour
     {
         foreach (Scanner s in Scanner.liste)
         {
-            if (s.etat == 2 && LyokoGuerrier.getByName(s.id_int).isInDevirt())
+            if (s.etat == 2 && LyokoGuerrier.getByName(s.nomOccupant).isInDevirt())
             {
                 s.etat = 1; ActionsF.scanners.killBarreVirt(s.id);
             }

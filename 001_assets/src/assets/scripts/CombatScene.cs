@@ -717,7 +717,7 @@ public class CombatScene : MonoBehaviour
                         currentBattleGuide.PV = 100;
                     }
                 }
-                currentBattleGuide.correpondanceAP_PV();
+                currentBattleGuide.correspondanceAP_PV();
             }
         }
 
@@ -793,7 +793,7 @@ public class CombatScene : MonoBehaviour
                 }
             }
 
-            bg.correpondanceAP_PV();
+            bg.correspondanceAP_PV();
 
             if (bg.nom == "clone_polymorphe" && bg.PV <= 20 && bg.AP >= VarG.coutPolymorphage[VarG.difficultyLEVEL])
             {
@@ -803,7 +803,7 @@ public class CombatScene : MonoBehaviour
                 bg.AP -= 4;
                 bg.PV = 100;
             }
-            bg.correpondanceAP_PV();
+            bg.correspondanceAP_PV();
         }
         if (debugCombatV)
             Debug.Log("typeCombatSelection " + typeCombatSelection + " // new AP for " + currentBattleGuide.nom + " : " + currentBattleGuide.AP);
@@ -811,7 +811,7 @@ public class CombatScene : MonoBehaviour
         {
             currentBattleGuide.AP -= VarG.difficultyAtk[VarG.difficultyLEVEL].parametres[typeCombatSelection];
         }
-        currentBattleGuide.correpondanceAP_PV();
+        currentBattleGuide.correspondanceAP_PV();
 
         if (ActionsF.carteVirtuelle.isVisible())
         {

@@ -176,7 +176,7 @@ public class LyokoGuerrier
 	public void reveiller()
 	{
 		T_Inconscient.Stop();
-		if (ActionsF.memoireLG.LGselect == this && ActionsF.memoireLG.etat != EtatsMemLG.FERME)
+		if (ActionsF.memoireLG.LGselect == this && ActionsF.memoireLG.etat != Etat.ferme)
 		{
 			ActionsF.memoireLG.fermer();
 		}

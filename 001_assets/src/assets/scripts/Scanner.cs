@@ -14,7 +14,7 @@ public class Scanner
 
 	public int id;
 	public int etat = ETAT.eteint;
-	public string id_int = string.Empty;//nom de l'occupant
+	public string nomOccupant = string.Empty;
 	public int puissance;//charge du scanner pour son occupant (0 à 100)
 	public bool activable = true;//branché
 
@@ -40,7 +40,7 @@ public class Scanner
 	{
 		foreach (Scanner s in liste)
 		{
-			if (s.id_int == nom)
+			if (s.nomOccupant == nom)
 			{
 				return s;
 			}
@@ -86,7 +86,7 @@ public class Scanner
 
 	public void debrancher(bool feedback)
 	{
-		if (id_int != string.Empty)
+		if (nomOccupant != string.Empty)
 		{
 			MSG.aff("depowerScannerImpoPeople");
 			return;
@@ -117,7 +117,7 @@ public class Scanner
 
 	private void occuper(string nom, int nouvelEtat)
 	{
-		id_int = nom;
+		nomOccupant = nom;
 		etat = nouvelEtat;
 		puissance = 100;
 		ActionsF.scanners.animerscannerpower(id);
@@ -133,7 +133,7 @@ public class Scanner
 
 	public void raz()
 	{
-		id_int = string.Empty;
+		nomOccupant = string.Empty;
 		etat = ETAT.eteint;
 		puissance = 0;
 	}

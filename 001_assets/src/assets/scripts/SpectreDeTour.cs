@@ -72,7 +72,7 @@ public class SpectreDeTour
 		}
 	}
 
-	public static void majLockAscenceur()
+	public static void majLockAscenseur()
 	{
 		foreach (SpectreDeTour sp in liste) {
 			if (sp.etat != 0) {

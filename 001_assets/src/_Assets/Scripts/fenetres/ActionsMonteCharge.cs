@@ -37,7 +37,7 @@ public class ActionsMonteCharge : ActionsF
 	{
 		lockage = a;
 
-		SpectreDeTour.majLockAscenceur();
+		SpectreDeTour.majLockAscenseur();
 	}
 
 	public void deplacer(int niveau)

@@ -575,9 +575,9 @@ public class ActionsTransition : ActionsF {
     public void majCam() {
         for (int i = 0; i < 3; i++) {
 
-            if (Scanner.getScanner(i).id_int != string.Empty) {
+            if (Scanner.getScanner(i).nomOccupant != string.Empty) {
                 graph.camListe[i].GetComponent<Animator>().Play("scanCamAlphaAnim", -1, 1.0f);
-                graph.camListe[i].GetComponent<UnityEngine.UI.Image>().sprite = SpriteSheet.getByName(GameScene.camScanPortraits_sp, "sps_scanPortraits_" + Scanner.getScanner(i).id_int);
+                graph.camListe[i].GetComponent<UnityEngine.UI.Image>().sprite = SpriteSheet.getByName(GameScene.camScanPortraits_sp, "sps_scanPortraits_" + Scanner.getScanner(i).nomOccupant);
             }
             else {
                 graph.camListe[i].GetComponent<UnityEngine.UI.Image>().sprite = SpriteSheet.getByName(GameScene.camScanPortraits_sp, "sps_scanPortraits_void");
@@ -916,8 +916,8 @@ public class ActionsTransition : ActionsF {
                         ActionsF.carteScannTrans.raz();
                         string scan = string.Empty;
                         foreach (Scanner sbl in Scanner.liste) {
-                            if (sbl.id_int != string.Empty) {
-                                LyokoGuerrier lga = LyokoGuerrier.getByName(sbl.id_int);
+                            if (sbl.nomOccupant != string.Empty) {
+                                LyokoGuerrier lga = LyokoGuerrier.getByName(sbl.nomOccupant);
                                 if (lga.isInDevirt()) {
                                     scan = lga.nom;
                                 }

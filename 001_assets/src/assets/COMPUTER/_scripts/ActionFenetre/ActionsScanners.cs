@@ -151,7 +151,7 @@ public class ActionsScanners : ActionsF
 		int result = 0;
 		for (int i = 0; i < 3; i++)
 		{
-			if (Scanner.getScanner(i).id_int == a)
+			if (Scanner.getScanner(i).nomOccupant == a)
 			{
 				result = i;
 				break;

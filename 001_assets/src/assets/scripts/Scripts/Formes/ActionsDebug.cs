@@ -33,7 +33,7 @@ public class ActionsDebug : ActionsF
 			graph.texte.text =
 						"\n transfliste: " + getListContent (VarG.transfertliste)
 						+ "\n scannésliste: " + getListContent (VarG.scannliste)
-						+ "\n scanner1: " + Scanner.liste [0].id_int + " / 2: " + Scanner.liste [1].id_int + " / 3: " + Scanner.liste [2].id_int
+						+ "\n scanner1: " + Scanner.liste [0].nomOccupant + " / 2: " + Scanner.liste [1].nomOccupant + " / 3: " + Scanner.liste [2].nomOccupant
 						+ "\n virtliste: " + getListContent (VarG.virtliste)
 						+ "\n devirtliste: " + getListContent (VarG.devirtliste)
 						+ "\n selectionliste:" + getListContent (VarG.selectionliste)

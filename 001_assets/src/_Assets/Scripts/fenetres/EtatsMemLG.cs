@@ -1,4 +1,0 @@
-// Etats de la fenêtre mémoire LyokoGuerrier (ActionsF.etat).
-public static class EtatsMemLG {
-    public const uint FERME = 0;
-}
