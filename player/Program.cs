@@ -75,16 +75,16 @@ public static class Program
     // call PATH Component.Method [ARG]: an inspector-wired handler or an animation event.
     static void Call(string rest)
     {
-        string[] p = rest.Split(new[] { ' ' }, 3);
-        GameObject go = p.Length >= 2 ? At(p[0]) : null;
-        if (go == null) { Console.WriteLine("(nothing at " + p[0] + ")"); return; }
-        string[] cm = p[1].Split('.');
-        Component c = go.GetComponents<Component>().FirstOrDefault(x => x.GetType().Name == cm[0]);
-        MethodInfo m = c?.GetType().GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
-            .FirstOrDefault(x => cm.Length > 1 && x.Name == cm[1] && x.GetParameters().Length <= (p.Length > 2 ? 1 : 0) + x.GetParameters().Count(a => a.IsOptional));
-        if (m == null) { Console.WriteLine("(no " + p[1] + " on " + p[0] + ")"); return; }
-        object[] args = m.GetParameters().Select((a, i) => i == 0 && p.Length > 2 ? Arg(p[2], a.ParameterType) : a.DefaultValue).ToArray();
-        try { m.Invoke(c, args); }
+        string[] words = rest.Split(new[] { ' ' }, 3);
+        GameObject go = words.Length >= 2 ? At(words[0]) : null;
+        if (go == null) { Console.WriteLine("(nothing at " + words[0] + ")"); return; }
+        string[] typeAndMethod = words[1].Split('.');
+        Component component = go.GetComponents<Component>().FirstOrDefault(x => x.GetType().Name == typeAndMethod[0]);
+        MethodInfo method = component?.GetType().GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
+            .FirstOrDefault(x => typeAndMethod.Length > 1 && x.Name == typeAndMethod[1] && x.GetParameters().Length <= (words.Length > 2 ? 1 : 0) + x.GetParameters().Count(a => a.IsOptional));
+        if (method == null) { Console.WriteLine("(no " + words[1] + " on " + words[0] + ")"); return; }
+        object[] args = method.GetParameters().Select((a, i) => i == 0 && words.Length > 2 ? Arg(words[2], a.ParameterType) : a.DefaultValue).ToArray();
+        try { method.Invoke(component, args); }
         catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
     }
 
@@ -98,10 +98,10 @@ public static class Program
         if (parts.Length == 1) found = found.SelectMany(Subtree);
         for (int i = 0; i < parts.Length; i++)
         {
-            string[] part = parts[i].Split('#');
+            string[] nameAndIndex = parts[i].Split('#');
             if (i > 0) found = found.SelectMany(t => t.Cast<Transform>());
-            found = found.Where(c => c.name == part[0]);
-            if (part.Length > 1) found = found.Where(t => t.gameObject.activeInHierarchy).Skip(int.Parse(part[1]) - 1).Take(1);
+            found = found.Where(t => t.name == nameAndIndex[0]);
+            if (nameAndIndex.Length > 1) found = found.Where(t => t.gameObject.activeInHierarchy).Skip(int.Parse(nameAndIndex[1]) - 1).Take(1);
         }
         return found.Select(t => t.gameObject).LastOrDefault(g => g.activeInHierarchy);
     }
@@ -114,11 +114,11 @@ public static class Program
     // set CLASS.FIELD VALUE: a static the author sets in code before a build (VarG.debug), set before the game reads it.
     static void Set(string rest)
     {
-        string[] p = rest.Split(' ');
-        int dot = p[0].LastIndexOf('.');
-        FieldInfo f = dot > 0 ? typeof(VarG).Assembly.GetType(p[0].Substring(0, dot))?.GetField(p[0].Substring(dot + 1), BindingFlags.Public | BindingFlags.Static) : null;
-        if (f == null || p.Length < 2) { Console.WriteLine("(no static " + p[0] + ")"); return; }
-        f.SetValue(null, Arg(p[1], f.FieldType));
+        string[] words = rest.Split(' ');
+        int dot = words[0].LastIndexOf('.');
+        FieldInfo f = dot > 0 ? typeof(VarG).Assembly.GetType(words[0].Substring(0, dot))?.GetField(words[0].Substring(dot + 1), BindingFlags.Public | BindingFlags.Static) : null;
+        if (f == null || words.Length < 2) { Console.WriteLine("(no static " + words[0] + ")"); return; }
+        f.SetValue(null, Arg(words[1], f.FieldType));
     }
 
     static object Arg(string value, Type type)

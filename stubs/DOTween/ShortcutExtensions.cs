@@ -123,7 +123,7 @@ namespace DG.Tweening
         }
         public static Tweener DOFillAmount(this Image image, float endValue, float duration)
         {
-            return Float(image, () => image.fillAmount, f => image.fillAmount = Mathf.Clamp01(f), Mathf.Clamp01(endValue), duration);
+            return Float(image, () => image.fillAmount, f => image.fillAmount = f, Mathf.Clamp01(endValue), duration);
         }
         public static Tweener DOFade(this CanvasGroup group, float endValue, float duration)
         {

@@ -155,14 +155,12 @@ namespace DG.Tweening
     /// <summary>The easing curves (Robert Penner's equations): t from 0 to 1 gives the fraction of the way.</summary>
     static class Eases
     {
-        const float PI = (float)Math.PI;
-
         internal static float Evaluate(Ease ease, float t)
         {
             switch (ease)
             {
                 case Ease.Linear: return t;
-                case Ease.InOutSine: return -0.5f * ((float)Math.Cos(PI * t) - 1f);
+                case Ease.InOutSine: return -0.5f * ((float)Math.Cos(Mathf.PI * t) - 1f);
                 case Ease.InOutCirc:
                     return t < 0.5f ? -0.5f * ((float)Math.Sqrt(1f - 4f * t * t) - 1f)
                                     : 0.5f * ((float)Math.Sqrt(1f - (2f * t - 2f) * (2f * t - 2f)) + 1f);

@@ -24,7 +24,6 @@ namespace UnityEngine
         static readonly List<Animator> all = new List<Animator>();
 
         public float speed = 1f;
-        readonly Dictionary<string, float> parameters = new Dictionary<string, float>();
         Clip current;
         float clipTime;
         bool wasActive;
@@ -54,15 +53,12 @@ namespace UnityEngine
 
         static Clip Find(string name)
         {
-            LoadData();
             return clips.TryGetValue(name, out Clip c) ? c : new Clip { name = name, length = 0f };
         }
 
         public void Play(string stateName) { Play(stateName, -1, 0f); }
-        public void Play(string stateName, int layer) { Play(stateName, layer, 0f); }
         public void Play(string stateName, int layer, float normalizedTime)
         {
-            LoadData();
             wasActive = isActiveAndEnabled;
             current = Find(stateName);
             clipTime = Mathf.Clamp01(normalizedTime) * current.length;
@@ -70,10 +66,6 @@ namespace UnityEngine
         }
         public void CrossFade(string stateName, float transitionDuration) { Play(stateName, -1, 0f); }
         public void CrossFade(string stateName, float transitionDuration, int layer) { Play(stateName, layer, 0f); }
-        public void CrossFade(string stateName, float transitionDuration, int layer, float normalizedTime) { Play(stateName, layer, normalizedTime); }
-
-        public void SetFloat(string name, float value) { parameters[name] = value; }
-        public float GetFloat(string name) { return parameters.TryGetValue(name, out float v) ? v : 0f; }
 
         static void TickAll()
         {
@@ -94,7 +86,7 @@ namespace UnityEngine
             float before = clipTime;
             clipTime += (current.unscaled ? Time.unscaledDeltaTime : Time.deltaTime) * speed;
             FireBetween(before, Mathf.Min(clipTime, current.length));
-            if (clipTime >= current.length && current != null)
+            if (clipTime >= current.length)
             {
                 if (current.loop) { clipTime -= current.length; FireBetween(-1f, clipTime); }
                 else clipTime = current.length;
@@ -103,7 +95,6 @@ namespace UnityEngine
 
         string DefaultClip()
         {
-            LoadData();
             if (defaults.TryGetValue(gameObjectRef.name, out string byName)) return byName;
             foreach (Component c in gameObjectRef.components)
                 if (defaults.TryGetValue(c.GetType().Name, out string byType)) return byType;

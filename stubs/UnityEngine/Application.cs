@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine's Debug, Application, SceneManager, Input, Screen, Cursor and QualitySettings.
+// Stand-in for UnityEngine's Debug, Application, RuntimePlatform, SceneManager, Input, KeyCode, Screen, Cursor, QualitySettings
+// and LayerMask.
 // Debug.Log and Application.OpenURL print their text; Input is set by the player for one frame at a time.
 using System;
 using System.Collections.Generic;
@@ -72,7 +73,6 @@ namespace UnityEngine
     {
         public static bool fullScreen = true;
         public static int width = 1920, height = 1080;
-        public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
     }
 
     public enum CursorLockMode { None, Locked, Confined }
@@ -86,8 +86,7 @@ namespace UnityEngine
 
     public static class QualitySettings
     {
-        static int level = 3;
-        public static void SetQualityLevel(int index) { level = index; }
+        public static void SetQualityLevel(int index) { }
     }
 
     public static class LayerMask

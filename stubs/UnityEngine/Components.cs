@@ -5,11 +5,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class Sprite : Object
-    {
-        public Rect rect;
-        public Texture2D texture;
-    }
+    public class Sprite : Object { }
     public class Texture : Object { public int width, height; }
     public class Texture2D : Texture
     {
@@ -32,7 +28,7 @@ namespace UnityEngine
         public static void Blit(Texture source, RenderTexture dest) { }
     }
     public class Mesh : Object { }
-    public class AudioClip : Object { public float length; }
+    public class AudioClip : Object { }
 
     public class Material : Object
     {
@@ -63,7 +59,7 @@ namespace UnityEngine
     }
     public class LineRenderer : Renderer
     {
-        public Vector3[] positions = new Vector3[2];
+        Vector3[] positions = new Vector3[2];
         public void SetPosition(int index, Vector3 position)
         {
             if (index >= positions.Length) System.Array.Resize(ref positions, index + 1);
@@ -124,12 +120,11 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public bool mute, loop;
-        public float volume = 1f, pitch = 1f;
+        public bool mute;
+        public float volume = 1f;
         public void Play() { }
         public void Stop() { }
         public void PlayOneShot(AudioClip c) { }
-        public void PlayOneShot(AudioClip c, float volumeScale) { }
     }
 
     public class Canvas : Behaviour { public Camera worldCamera; }

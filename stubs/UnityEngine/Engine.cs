@@ -10,7 +10,7 @@ namespace UnityEngine
 {
     public static class Engine
     {
-        internal enum Phase { Fixed, Update, EndOfFrame }
+        internal enum Phase { Fixed, Update }
 
         internal const int AssetScene = -1, DontDestroyScene = -2;
         internal static int CurrentScene = 0;
@@ -21,7 +21,6 @@ namespace UnityEngine
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal static readonly List<Invocation> invokes = new List<Invocation>();
         internal static readonly List<Object> destroyQueue = new List<Object>();
-        internal static readonly List<KeyValuePair<float, Object>> delayedDestroys = new List<KeyValuePair<float, Object>>();
         static readonly Dictionary<string, Action> sceneBuilders = new Dictionary<string, Action>();
         static string pendingScene;
         static AsyncOperation pendingOperation;
@@ -30,7 +29,6 @@ namespace UnityEngine
 
         /// <summary>Ticks run each frame after the coroutines (tweens and other per-frame services).</summary>
         public static event Action FrameTick;
-        public static event Action<string> SceneLoaded;
 
         internal sealed class Invocation
         {
@@ -63,11 +61,10 @@ namespace UnityEngine
 
         /// <summary>Holds back Awake/OnEnable while a scene or a copy is put together, as Unity does while it loads.</summary>
         public static void Suspend() { suspended++; }
-        public static void Resume(GameObject root = null)
+        public static void Resume()
         {
             if (--suspended > 0) return;
-            IEnumerable<GameObject> which = root != null ? Subtree(root) : SceneObjects().Where(g => g.transformRef.parentRef == null).SelectMany(Subtree).ToArray();
-            foreach (GameObject g in which.ToArray()) if (g.activeInHierarchy) Activate(g);
+            foreach (GameObject g in Roots().SelectMany(Subtree).ToArray()) if (g.activeInHierarchy) Activate(g);
         }
 
         // ---- lifecycle ----------------------------------------------------------------------------------------------
@@ -133,18 +130,18 @@ namespace UnityEngine
             {
                 foreach (GameObject g in Subtree(go).Reverse().ToArray())
                 {
-                    foreach (Component c in g.components.ToArray()) DestroyComponent(c, true);
+                    foreach (Component c in g.components.ToArray()) DestroyComponent(c);
                     g.destroyed = true;
                 }
                 if (go.transformRef.parentRef != null) go.transformRef.parentRef.children.Remove(go.transformRef);
                 objects.RemoveAll(o => o.destroyed);
             }
             else if (obj is Transform t) DestroyNow(t.gameObject);
-            else if (obj is Component c) { DestroyComponent(c, false); c.gameObjectRef.components.Remove(c); }
+            else if (obj is Component c) { DestroyComponent(c); c.gameObjectRef.components.Remove(c); }
             else obj.destroyed = true;
         }
 
-        static void DestroyComponent(Component c, bool withObject)
+        static void DestroyComponent(Component c)
         {
             if (c.destroyed) return;
             if (c is MonoBehaviour mb)
@@ -233,9 +230,7 @@ namespace UnityEngine
             FrameTick?.Invoke();
 
             foreach (MonoBehaviour mb in behaviours.ToArray()) if (mb.started && Runs(mb)) CallLifecycle(mb, "LateUpdate");
-            RunCoroutines(Phase.EndOfFrame);
 
-            foreach (var d in delayedDestroys.Where(d => d.Key <= Time.time).ToArray()) { delayedDestroys.Remove(d); destroyQueue.Add(d.Value); }
             while (destroyQueue.Count > 0)
             {
                 Object o = destroyQueue[0];
@@ -278,7 +273,6 @@ namespace UnityEngine
             try { sceneBuilders[name](); }
             finally { Resume(); }
             if (op != null) op.done = true;
-            SceneLoaded?.Invoke(name);
         }
     }
 }

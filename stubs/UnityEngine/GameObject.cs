@@ -118,15 +118,9 @@ namespace UnityEngine
         public GameObject gameObject { get { return gameObjectRef; } }
         public Transform transform { get { return gameObjectRef.transformRef; } }
         public override string name { get { return gameObjectRef.name; } set { gameObjectRef.name = value; } }
-        public string tag { get { return gameObjectRef.tag; } set { gameObjectRef.tag = value; } }
 
         public T GetComponent<T>() { return gameObjectRef.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return gameObjectRef.GetComponent(type); }
         public T[] GetComponents<T>() { return gameObjectRef.GetComponents<T>(); }
-        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            gameObjectRef.SendMessage(methodName, value, options);
-        }
         public void SendMessage(string methodName, SendMessageOptions options) { gameObjectRef.SendMessage(methodName, null, options); }
     }
 

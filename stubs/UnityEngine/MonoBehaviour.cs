@@ -61,13 +61,11 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
     public sealed class WaitForFixedUpdate : YieldInstruction { }
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
 
     public class AsyncOperation : YieldInstruction
     {
         internal bool done;
         public bool isDone { get { return done; } }
-        public float progress { get { return done ? 1f : 0.9f; } }
     }
 
     public sealed class Coroutine : YieldInstruction
@@ -117,7 +115,6 @@ namespace UnityEngine
                 waitingOn = current;
                 if (current is WaitForSeconds w) resumeAt = Time.time + w.seconds;
                 else if (current is WaitForFixedUpdate) resumePhase = Engine.Phase.Fixed;
-                else if (current is WaitForEndOfFrame) resumePhase = Engine.Phase.EndOfFrame;
                 return;
             }
             done = true;

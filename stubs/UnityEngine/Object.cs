@@ -29,18 +29,12 @@ namespace UnityEngine
         public override int GetHashCode() { return instanceId; }
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
-        public static T Instantiate<T>(T original) where T : Object { return (T)Cloner.Clone(original, null, null, null); }
         public static Object Instantiate(Object original) { return Cloner.Clone(original, null, null, null); }
-        public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Cloner.Clone(original, parent, null, null); }
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Cloner.Clone(original, null, position, rotation); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Cloner.Clone(original, null, position, rotation); }
 
-        public static void Destroy(Object obj) { Destroy(obj, 0f); }
-        public static void Destroy(Object obj, float delay)
+        public static void Destroy(Object obj)
         {
-            if (!Alive(obj)) return;
-            if (delay <= 0f) Engine.destroyQueue.Add(obj);
-            else Engine.delayedDestroys.Add(new KeyValuePair<float, Object>(Time.time + delay, obj));
+            if (Alive(obj)) Engine.destroyQueue.Add(obj);
         }
         public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
 

@@ -68,7 +68,7 @@ namespace UnityEngine
                 .Where(p => p.Length > 0 && !p[0].StartsWith("#"));
         }
 
-        internal static Type GameType(string className)
+        internal static Type ComponentType(string className)
         {
             return AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes())
                 .FirstOrDefault(t => t.Name == className && typeof(Component).IsAssignableFrom(t));
@@ -78,14 +78,15 @@ namespace UnityEngine
         {
             var go = new GameObject(name, typeof(RectTransform)) { scene = Engine.AssetScene };
             List<string> components = Data("prefab", path);
-            IEnumerable<Type> types = components != null ? components.Select(GameType) : new[] { GameType(name) };
+            IEnumerable<Type> types = components != null ? components.Select(ComponentType) : new[] { ComponentType(name) };
             // the prefab's named children that carry components ("child <path>/<name> <components>"); a reference
             // field of the same name then points at its child; "<path>/<parent>/<name>": a child inside another
-            foreach (string key in data.Keys.Where(k => k.StartsWith("child " + path + "/")).ToList())
+            string prefix = "child " + path + "/";
+            foreach (string key in data.Keys.Where(k => k.StartsWith(prefix)).ToList())
             {
-                string[] names = key.Substring(path.Length + 7).Split('/');
+                string[] names = key.Substring(prefix.Length).Split('/');
                 Transform under = names.Length == 1 ? go.transformRef : go.transformRef.Find(names[0]) ?? Make(names[0], go.transformRef).transformRef;
-                GameObject child = Make(names.Last(), under, data[key].Select(GameType).Where(t => t != null).ToArray());
+                GameObject child = Make(names.Last(), under, data[key].Select(ComponentType).Where(t => t != null).ToArray());
                 if (names.Length > 1) nested.Add(child.transformRef);
             }
             return Carry(go, types.Where(t => t != null));
@@ -146,10 +147,10 @@ namespace UnityEngine
                 else if (ft.IsArray && typeof(Object).IsAssignableFrom(ft.GetElementType()) || ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && typeof(Object).IsAssignableFrom(ft.GetGenericArguments()[0]))
                 {
                     Type element = ft.IsArray ? ft.GetElementType() : ft.GetGenericArguments()[0];
-                    List<string> size = Data("list", f.DeclaringType.Name + "." + f.Name);
-                    int count = size != null ? int.Parse(size[0]) : 0;
+                    List<string> listEntry = Data("list", f.DeclaringType.Name + "." + f.Name);
+                    int count = listEntry != null ? int.Parse(listEntry[0]) : 0;
                     var list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(element));
-                    for (int i = 0; i < count; i++) list.Add(element.IsAbstract ? null : Blank(c.gameObjectRef, size.Count > i + 1 ? size[i + 1] : f.Name + i, element));
+                    for (int i = 0; i < count; i++) list.Add(element.IsAbstract ? null : Blank(c.gameObjectRef, listEntry.Count > i + 1 ? listEntry[i + 1] : f.Name + i, element));
                     if (ft.IsArray)
                     {
                         Array array = Array.CreateInstance(element, count);
@@ -208,7 +209,7 @@ namespace UnityEngine
                 if (position.HasValue) copy.transformRef.position = position.Value;
                 if (rotation.HasValue) copy.transformRef.rotation = rotation.Value;
             }
-            finally { Engine.Resume(null); }
+            finally { Engine.Resume(); }
             return original is GameObject ? copy : map[original];
         }
 

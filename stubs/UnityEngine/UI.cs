@@ -58,10 +58,7 @@ namespace UnityEngine.UI
         public void OnPointerClick(PointerEventData eventData) { if (interactable && isActiveAndEnabled) onClick.Invoke(); }
     }
 
-    public class Scrollbar : Selectable
-    {
-        public float value, size = 0.2f;
-    }
+    public class Scrollbar : Selectable { }
 
     public class InputField : Selectable
     {
@@ -109,7 +106,7 @@ namespace UnityEngine.EventSystems
             foreach (UI.InputField f in Object.FindObjectsOfType<UI.InputField>()) if (f.gameObject != go) f.DeactivateInputField();
         }
 
-        /// <summary>A pointer click as the player makes it: enter, click (handlers and OnMouseDown/OnMouseUpAsButton), exit.</summary>
+        /// <summary>A pointer click as the player makes it: enter, click (handlers and OnMouseDown/OnMouseUp), exit.</summary>
         public static void Click(GameObject target)
         {
             var data = new PointerEventData { pointerEnter = target };
