@@ -12,7 +12,6 @@ public class ActionsCarteVirtuelle : ActionsF
     public Territoire secteurAff;
 
 
-    UnityEngine.Object aaa;
 
     public Camera cam;
 
@@ -21,7 +20,6 @@ public class ActionsCarteVirtuelle : ActionsF
 
     public bool dezoomCompletActif;
 
-    UnityEngine.Object ocDebug;
 
     public Camera camStrategic;
     private Camera camPanorama;
@@ -97,13 +95,13 @@ public class ActionsCarteVirtuelle : ActionsF
         graph.locateBipsBoucle.volume = 0;
     }
 
-    public void lockCamControl(bool a)
+    public void lockCamControl(bool verrouiller)
     {
         if (!locateMode)
         {
             camStrategicRTSmouse = camStrategic.GetComponent<RtsCameraMouse>();
 
-            if (!a)
+            if (!verrouiller)
             {
                 camStrategicRTSmouse.enabled = true;
             }
@@ -412,8 +410,8 @@ public class ActionsCarteVirtuelle : ActionsF
                 graph.locateBipsBoucle.volume = 1;
                 graph.rawLocator.gameObject.SetActive(true);
                 graph.rawLocator.GetComponent<CanvasGroup>().DOFade(1,0.5f).OnComplete(affComplete);
-                camStrategic.GetComponent<Camera>().fieldOfView = 170;
-                camStrategic.GetComponent<Camera>().DOFieldOfView(60, 0.5f);
+                camStrategic.fieldOfView = 170;
+                camStrategic.DOFieldOfView(60, 0.5f);
                 
             }
         }
@@ -424,8 +422,8 @@ public class ActionsCarteVirtuelle : ActionsF
                 graph.locateBipsBoucle.volume = 0;
                 graph.rawCollider.SetActive(true);
                 graph.rawLocator.GetComponent<CanvasGroup>().DOFade(0, 0.5f).OnComplete(desaffComplete);
-                camStrategic.GetComponent<Camera>().fieldOfView = 170;
-                camStrategic.GetComponent<Camera>().DOFieldOfView(60, 1);
+                camStrategic.fieldOfView = 170;
+                camStrategic.DOFieldOfView(60, 1);
 
             }
 

@@ -238,7 +238,7 @@ public class BattleGuide
     {
         engagement = true;
         cg.gameObject.SetActive(true);
-        cg.transform.DOLocalMoveX(originalTransform.transform.localPosition.x, CombatScene.vitesseTransition).OnComplete(delegate
+        cg.transform.DOLocalMoveX(originalTransform.localPosition.x, CombatScene.vitesseTransition).OnComplete(delegate
         {
             devoilerCarte();
         });
@@ -289,10 +289,10 @@ public class BattleGuide
         carteDevoilee = false;
         if (immediat == false)
         {
-            int indexAngle = 90 * jeremieInvertValue;
+            int angle = 90 * jeremieInvertValue;
             if (cg.transform.localPosition.x == originalTransform.localPosition.x)
             {
-                indexAngle = 65 * jeremieInvertValue;
+                angle = 65 * jeremieInvertValue;
             }
             else
             {
@@ -302,7 +302,7 @@ public class BattleGuide
                     {
                         if (cg.transform.localPosition.x > -120)
                         {
-                            indexAngle = 98;
+                            angle = 98;
                         }
                     }
                 }
@@ -312,12 +312,12 @@ public class BattleGuide
                     {
                         if (cg.transform.localPosition.x < 120)
                         {
-                            indexAngle = 98;
+                            angle = 98;
                         }
                     }
                 }
             }
-            cg.transform.DOLocalRotate(new Vector3(0, indexAngle, 0), CombatScene.vitesseTransition).OnComplete(ENDtournerCarte);
+            cg.transform.DOLocalRotate(new Vector3(0, angle, 0), CombatScene.vitesseTransition).OnComplete(ENDtournerCarte);
         }
         else
         {
@@ -356,11 +356,7 @@ public class BattleGuide
         cg.transform.DOScale(originalTransform.localScale, CombatScene.vitesseTransition);
 
 
-        if (retournement)
-        {
-
-        }
-        else
+        if (!retournement)
         {
             cg.transform.DORotate(originalTransform.rotation.eulerAngles, CombatScene.vitesseTransition);
         }

@@ -57,10 +57,6 @@ public class BattleTXT : MonoBehaviour
 
     public void endAnimDisappear()
     {
-        if (btt == BattletxtType.attackName)
-        {
-
-        }
         if (btt == BattletxtType.combat)
         {
             GetComponent<Animator>().speed = 1f;

@@ -51,9 +51,6 @@ public class OverCheck : MonoBehaviour
 
     public void OnPointerOver()
     {
-        if (!isDown)
-        {
-        }
     }
 
     public void OnDrag()

@@ -146,6 +146,6 @@ public class RAZ : MonoBehaviour
     }
     public static void closeAllDirectly()
     {
-        for (int i = Fenetre.liste.Count, j = 0; j < i; j++) { Fenetre.liste[j].GetComponent<Fenetre>().suppression(true); }
+        for (int nb = Fenetre.liste.Count, i = 0; i < nb; i++) { Fenetre.liste[i].GetComponent<Fenetre>().suppression(true); }
     }
 }

@@ -40,8 +40,8 @@ public class RawLocator : MonoBehaviour
         ActionsF.carteVirtuelle.finLOC();
     }
 
-    public void locChangeSectorSigle(string a)
+    public void locChangeSectorSigle(string nomSigle)
     {
-        sigleSecteur.sprite = SpriteSheet.getByName(GameScene.superscanLocalisateur_sp, a);
+        sigleSecteur.sprite = SpriteSheet.getByName(GameScene.superscanLocalisateur_sp, nomSigle);
     }
 }

@@ -107,7 +107,6 @@ public class GameScene : MonoBehaviour
     //-------------------------------------
 
     //message boite de message-----------------
-    private static TweenCallback fd;
     //------------------------------------
 
     public static string menuType = String.Empty;
@@ -286,7 +285,7 @@ public class GameScene : MonoBehaviour
 
             VarG.modePause = false;
             LancerInterface();
-            VarG.codeRoom = Mathf.FloorToInt(UnityEngine.Random.Range(0, 10)).ToString() + Mathf.FloorToInt(UnityEngine.Random.Range(0, 10)).ToString() + Mathf.FloorToInt(UnityEngine.Random.Range(0, 10)).ToString();
+            VarG.codeRoom = UnityEngine.Random.Range(0, 10).ToString() + UnityEngine.Random.Range(0, 10).ToString() + UnityEngine.Random.Range(0, 10).ToString();
         }
 
         if (ActionsF.allActionsLoaded == true && !VarG.modePause)
@@ -430,10 +429,6 @@ public class GameScene : MonoBehaviour
         {
             fondInterface.barres.transform.DOScaleY(1f, 0.8f);
         }
-        if (chargeurState == 3)
-        {
-
-        }
         if (chargeurState == 4)
         {
             BarreTransfert.affichage(false);
@@ -493,9 +488,6 @@ public class GameScene : MonoBehaviour
         if (SavedPreferences.lyokoOnStartup.currentValue == 1)
             VarG.MV_lyoko.recreer(true);
 
-        if (VarG.debug)
-        {
-        }
 
 
         RefLyokoLife.initialisation();
@@ -517,14 +509,7 @@ public class GameScene : MonoBehaviour
 
         VarG.franz.missionDisponible = false;
         VarG.jeremie.missionDisponible = false;
-        if (VarG.debug == true)
-        {
-            VarG.william.missionDisponible = false;
-        }
-        else
-        {
-            VarG.william.missionDisponible = false;
-        }
+        VarG.william.missionDisponible = false;
 
 
         ActionsF.superscan.autoSuperscanner(true, true);
@@ -566,10 +551,6 @@ public class GameScene : MonoBehaviour
 
         ActionsF.commandes.execution(true);
 
-        if (VarG.ModeMission == true)
-        {
-
-        }
 
         MSG.aff2(MSG.getWord("initTerminer"));
 
@@ -581,9 +562,6 @@ public class GameScene : MonoBehaviour
             Camps.xana.activerTourRandom(99, false, true);
         }
 
-        if (VarG.debugBETA)
-        {
-        }
 
         if (VarG.debug)
         {
@@ -691,9 +669,6 @@ public class GameScene : MonoBehaviour
         {
             MissionGestion.resultat = false;
         }
-        else
-        {
-        }
 
         enablePause();
         RAZ.by_restart();
@@ -717,9 +692,6 @@ public class GameScene : MonoBehaviour
         {
             MissionGestion.resultat = true;
         }
-        else
-        {
-        }
 
         MissionGestion.chargeMenu();
     }
@@ -737,16 +709,5 @@ public class GameScene : MonoBehaviour
     }
 
 
-    string translateOnOff(bool a)
-    {
-        if (a == true)
-        {
-            return " on";
-        }
-        else
-        {
-            return " off";
-        }
-    }
 
 }

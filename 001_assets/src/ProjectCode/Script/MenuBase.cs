@@ -56,9 +56,9 @@ public class MenuBase : MonoBehaviour {
             graphCredits.gameObject.SetActive(false);
             graphInsideOG.gameObject.SetActive(false);
             // Apport des textures de cerclage dans un tableau.
-            cerclePicture_sp = Resources.LoadAll<Sprite>("BitmapContent/Spritesheet/sps_cercleMainMenu") as Sprite[];
-            cercleMiniaturesGames_sp = Resources.LoadAll<Sprite>("BitmapContent/Spritesheet/sps_cercleMainMenuMiniatures") as Sprite[];
-            cercleOtherGames_sp = Resources.LoadAll<Sprite>("BitmapContent/Spritesheet/sps_cercleMainMenuGames") as Sprite[];
+            cerclePicture_sp = Resources.LoadAll<Sprite>("BitmapContent/Spritesheet/sps_cercleMainMenu");
+            cercleMiniaturesGames_sp = Resources.LoadAll<Sprite>("BitmapContent/Spritesheet/sps_cercleMainMenuMiniatures");
+            cercleOtherGames_sp = Resources.LoadAll<Sprite>("BitmapContent/Spritesheet/sps_cercleMainMenuGames");
             BanqueSonore.Play(BanqueSonore.Instance.sourceMusic, BanqueSonore.Instance.musicMenuScene, true);
         }
         // Appliance pour le menu Principal du menu ('button_' dans l'éditeur de menu)
@@ -118,7 +118,7 @@ public class MenuBase : MonoBehaviour {
                     graphInsideOG.gameNews.setTexte("newspage", "http://www.indiedb.com/games/doctor-who-brilliant-game");
                     graphInsideOG.gameSocial.setTexte("socialNetwork", "http://www.facebook.com/doctorwhobrilliantgame");
                     graphInsideOG.gameTrailer.setTexte("trailer", "http://www.youtube.com/watch?v=vhwQ_-JGvwo");
-                    graphInsideOG.gameMiniature.GetComponent<Image>().sprite = SpriteSheet.getByName(cercleMiniaturesGames_sp, "miniature_dw");
+                    graphInsideOG.gameMiniature.sprite = SpriteSheet.getByName(cercleMiniaturesGames_sp, "miniature_dw");
                     showImage("dw_0", cercleOtherGames_sp);
                 } else if(insideOtherType == OtherGames.lyokowanderer) {
                     graphInsideOG.gameName.text = "Lyoko Wanderer";
@@ -127,7 +127,7 @@ public class MenuBase : MonoBehaviour {
                     graphInsideOG.gameNews.setTexte("newspage", "http://www.facebook.com/lyokowanderer");
                     graphInsideOG.gameSocial.setTexte("socialNetwork", "http://www.facebook.com/lyokowanderer");
                     graphInsideOG.gameTrailer.setTexte("trailer", "http://www.youtube.com/watch?v=a3FeWdhr4-Q");
-                    graphInsideOG.gameMiniature.GetComponent<Image>().sprite = SpriteSheet.getByName(cercleMiniaturesGames_sp, "miniature_lw");
+                    graphInsideOG.gameMiniature.sprite = SpriteSheet.getByName(cercleMiniaturesGames_sp, "miniature_lw");
                     showImage("lw_0", cercleOtherGames_sp);
                 }
             } else {
@@ -216,7 +216,7 @@ public class MenuBase : MonoBehaviour {
         }
     }
     public static void MenuButtonAction (ButtonLine bl, BtnLineAction blAction){
-        MenuBaseModes newModeANCIEN = MenuBaseModes.nothing;
+        MenuBaseModes nouveauMode = MenuBaseModes.nothing;
         // ~~~~~~~~~~~ IF CECA PASSIO
         if (currentMenuMode != MenuBaseModes.insideOther) {
             switch (bl.id) {
@@ -268,20 +268,13 @@ public class MenuBase : MonoBehaviour {
                     if (blAction == BtnLineAction.Click) {
                         BanqueSonore.Instance.sourceBruitagesMenu.PlayOneShot (BanqueSonore.Instance.sonMenuBtnSelect);
                         if (currentMenuMode == MenuBaseModes.credits) {
-                            newModeANCIEN = MenuBaseModes.main;
+                            nouveauMode = MenuBaseModes.main;
                         } else {
-                            newModeANCIEN = MenuBaseModes.credits;
+                            nouveauMode = MenuBaseModes.credits;
                         }
                     } else {
                         bl.setText (blAction, "#" + VarG.numeroversion.ToString ()[0] + "." + VarG.numeroversion.ToString ()[1] + "." + VarG.numeroversion.ToString ()[2], string.Empty, false, true, "credits");
                     }
-                    break;
-            }
-        } else {
-            switch (insideOtherType) {
-                case OtherGames.lyokowanderer:
-                    break;
-                case OtherGames.doctorwho:
                     break;
             }
         }
@@ -296,7 +289,7 @@ public class MenuBase : MonoBehaviour {
             switch (bl.id) {
                 case 0:
                     if (blAction == BtnLineAction.Click) {
-                        newModeANCIEN = MenuBaseModes.campagne;
+                        nouveauMode = MenuBaseModes.campagne;
                     } else {
                         bl.setText (blAction, "campaignmode", "", true, true, string.Empty);
                         bl.setOnOff ();
@@ -304,7 +297,7 @@ public class MenuBase : MonoBehaviour {
                     break;
                 case 1:
                     if (blAction == BtnLineAction.Click) {
-                        newModeANCIEN = MenuBaseModes.partieperso;
+                        nouveauMode = MenuBaseModes.partieperso;
                     } else {
                         bl.setText (blAction, "customgame", "", true, true, string.Empty);
                     }
@@ -320,7 +313,7 @@ public class MenuBase : MonoBehaviour {
                     break;
                 case 3:
                     if (blAction == BtnLineAction.Click) {
-                        newModeANCIEN = MenuBaseModes.options;
+                        nouveauMode = MenuBaseModes.options;
                     } else {
                         bl.setText (blAction, "options", "", true, false, "");
                     }
@@ -336,7 +329,7 @@ public class MenuBase : MonoBehaviour {
                     break;
                 case 5:
                     if (blAction == BtnLineAction.Click) {
-                        newModeANCIEN = MenuBaseModes.othergames;
+                        nouveauMode = MenuBaseModes.othergames;
                     } else {
                         bl.setText (blAction, "othergames", "", true, false, "");
                     }
@@ -357,13 +350,13 @@ public class MenuBase : MonoBehaviour {
                     SavedPreferences.chargeInGameScene ();
                     GameScene.disablePause ();
                 } else if (currentMenuMode == MenuBaseModes.options && isPAUSEMENU) {
-                    newModeANCIEN = MenuBaseModes.pause;
+                    nouveauMode = MenuBaseModes.pause;
                 } else if (currentMenuMode == MenuBaseModes.config_generale || currentMenuMode == MenuBaseModes.config_xana) {
-                    newModeANCIEN = MenuBaseModes.partieperso;
+                    nouveauMode = MenuBaseModes.partieperso;
                 } else if (currentMenuMode == MenuBaseModes.insideOther) {
-                    newModeANCIEN = MenuBaseModes.othergames;
+                    nouveauMode = MenuBaseModes.othergames;
                 } else {
-                    newModeANCIEN = MenuBaseModes.main;
+                    nouveauMode = MenuBaseModes.main;
                 }
             } else if (isPAUSEMENU) {
                 bl.setText (blAction, "retourP", "", true, false, ""); //button précédent
@@ -379,7 +372,7 @@ public class MenuBase : MonoBehaviour {
             switch (bl.id) {
                 case 0:
                     if (blAction == BtnLineAction.Click) {
-                        newModeANCIEN = MenuBaseModes.options;
+                        nouveauMode = MenuBaseModes.options;
                     } else {
                         Debug.Log ("OPTIONS");
                         bl.setText (blAction, "options", string.Empty, true, false, "");
@@ -405,7 +398,7 @@ public class MenuBase : MonoBehaviour {
                 case 0:
                     if (blAction == BtnLineAction.Click) {
                         insideOtherType = OtherGames.lyokowanderer;
-                        newModeANCIEN = MenuBaseModes.insideOther;
+                        nouveauMode = MenuBaseModes.insideOther;
                     } else {
                         bl.setText (blAction, "Lyoko Wanderer", "", false, false, "");
                     }
@@ -413,7 +406,7 @@ public class MenuBase : MonoBehaviour {
                 case 1:
                     if (blAction == BtnLineAction.Click) {
                         insideOtherType = OtherGames.doctorwho;
-                        newModeANCIEN = MenuBaseModes.insideOther;
+                        nouveauMode = MenuBaseModes.insideOther;
                     } else {
                         bl.setText (blAction, "Doctor Who: A Brilliant Game", "", false, false, "");
                     }
@@ -438,14 +431,14 @@ public class MenuBase : MonoBehaviour {
                     break;
                 case 1:
                     if (blAction == BtnLineAction.Click) {
-                        newModeANCIEN = MenuBaseModes.config_generale;
+                        nouveauMode = MenuBaseModes.config_generale;
                     } else {
                         bl.setText (blAction, "configurationGenerale", "", true, false, "");
                     }
                     break;
                 case 2:
                     if (blAction == BtnLineAction.Click) {
-                        newModeANCIEN = MenuBaseModes.config_xana;
+                        nouveauMode = MenuBaseModes.config_xana;
                     } else {
                         bl.setText (blAction, "configurationXana", "", true, false, "");
                     }
@@ -658,7 +651,7 @@ public class MenuBase : MonoBehaviour {
                     if (!isPAUSEMENU) {
                         if (blAction == BtnLineAction.Click) {
                             SavedPreferences.resetToDefault();
-                            newModeANCIEN = MenuBaseModes.options;
+                            nouveauMode = MenuBaseModes.options;
                         } else {
                             bl.setText(blAction, "resetAll", "", true, true, "");
                         }
@@ -667,8 +660,8 @@ public class MenuBase : MonoBehaviour {
             }
         }
         // On réinitialise le menu en fonction du changement du mode du menu --> que on a changé le currentMode MAIS PAS spécifier INITALISATION en MENU PAUSE
-        if (newModeANCIEN != MenuBaseModes.nothing) {
-            initialisation(newModeANCIEN);
+        if (nouveauMode != MenuBaseModes.nothing) {
+            initialisation(nouveauMode);
         }
     }
 }
