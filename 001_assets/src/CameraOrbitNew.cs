@@ -1,6 +1,6 @@
 using UnityEngine;
 
-// This classes allows to set the camera to orbit around anow GameObject.
+// This classes allows to set the camera to orbit around any GameObject.
 public class CameraOrbitNew : MonoBehaviour
 {
     public GameObject target;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-// This class is used to manage the "interactions" between the ChargerCLPAnm
+// This class is used to manage the "interactions" between the ChargeurCLPAnm
 // and its children graphics.
 public class ChargeurCLP : MonoBehaviour {
 	
@@ -36,7 +36,7 @@ public class ChargeurCLP : MonoBehaviour {
 	{
 		if(!stopNums)
 		{  
-			texte.text = (Mathf.Floor(Random.Range(1000, 9999)) / 100).ToString();
+			texte.text = (Random.Range(1000, 9999) / 100f).ToString();
 		}
 	}
 }

@@ -20,7 +20,6 @@ public class Extremity : LyokoElement
     {
         float valEx = Mathf.Floor(Random.Range(gameObject.transform.position.x - 4f, gameObject.transform.position.x + 4f));
         float valEy = Mathf.Floor(Random.Range(gameObject.transform.position.y - 4f, gameObject.transform.position.y + 4f));
-        Vector3 va =  new Vector3(valEx, valEy, 0);
-        return (Vector2)va;
+        return new Vector2(valEx, valEy);
     }
 }

@@ -1,13 +1,11 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 public class OtherCommands : MonoBehaviour
 {
-    private static Dictionary<string, int> ff;
 
     public static void clavierCMD(string cmd)
     {
-        switch ((cmd))
+        switch (cmd)
         {
             case "justthisonceeverybodylives":
                 if (!VarG.ModeMission) { ActionsF.liaison.execution(true); }
@@ -232,15 +230,15 @@ public class OtherCommands : MonoBehaviour
                 if (VarG.debug)
                 {
                     GameScene.gVirtData.territoire = VarG.carthage;
-                    LyokoGuide.create("ulrich", CRDManager.c(new object[] { "desert", "limite" }), 0);
-                    LyokoGuide.create("aelita", CRDManager.c(new object[] { "foret", "limite" }), 0);
-                    LyokoGuide.create("yumi", CRDManager.c(new object[] { "montagne", "limite" }), 0);
-                    LyokoGuide.create("odd", CRDManager.c(new object[] { "montagne", "limite" }), 0);
+                    LyokoGuide.create("ulrich", CRDManager.c("desert", "limite"), 0);
+                    LyokoGuide.create("aelita", CRDManager.c("foret", "limite"), 0);
+                    LyokoGuide.create("yumi", CRDManager.c("montagne", "limite"), 0);
+                    LyokoGuide.create("odd", CRDManager.c("montagne", "limite"), 0);
                     ActionsF.carteVirtuelle.execution(true);
-                    ActionsF.carteVirtuelle.locstart(CRDManager.c(new object[] { "ulrich"}), true);
-                    ActionsF.carteVirtuelle.locstart(CRDManager.c(new object[] { "odd" }), false);
-                    ActionsF.carteVirtuelle.locstart(CRDManager.c(new object[] { "aelita" }), false);
-                    ActionsF.carteVirtuelle.locstart(CRDManager.c(new object[] { "yumi" }), false);
+                    ActionsF.carteVirtuelle.locstart(CRDManager.c("ulrich"), true);
+                    ActionsF.carteVirtuelle.locstart(CRDManager.c("odd"), false);
+                    ActionsF.carteVirtuelle.locstart(CRDManager.c("aelita"), false);
+                    ActionsF.carteVirtuelle.locstart(CRDManager.c("yumi"), false);
                 }
                 else { affErreur(); }
                 break;
@@ -248,9 +246,9 @@ public class OtherCommands : MonoBehaviour
                 if (VarG.debug)
                 {
                     GameScene.gVirtData.territoire = VarG.carthage;
-                    LyokoGuide.create("ulrich", CRDManager.c(new object[] { "carthage", "arena" }), 0);
+                    LyokoGuide.create("ulrich", CRDManager.c("carthage", "arena"), 0);
                     ActionsF.carteVirtuelle.execution(true);
-                    ActionsF.carteVirtuelle.locstart(CRDManager.c(new object[] { "ulrich" }), true);
+                    ActionsF.carteVirtuelle.locstart(CRDManager.c("ulrich"), true);
                 }
                 else { affErreur(); }
                 break;
@@ -258,9 +256,9 @@ public class OtherCommands : MonoBehaviour
                 if (VarG.debug)
                 {
                     GameScene.gVirtData.territoire = VarG.montagne;
-                    LyokoGuide.create("yumi", CRDManager.c(new object[] { "montagne", "tour1" }), 0);
+                    LyokoGuide.create("yumi", CRDManager.c("montagne", "tour1"), 0);
                     ActionsF.carteVirtuelle.execution(true);
-                    ActionsF.carteVirtuelle.locstart(CRDManager.c(new object[] { "yumi" }), true);
+                    ActionsF.carteVirtuelle.locstart(CRDManager.c("yumi"), true);
                 }
                 else { affErreur(); }
                 break;
@@ -310,7 +308,7 @@ public class OtherCommands : MonoBehaviour
                 if (VarG.debug)
                 {
                     ActionsF.carteVirtuelle.execution(true);
-                    ActionsF.carteVirtuelle.locstart(CRDManager.c(new object[] { "desert" }), false);
+                    ActionsF.carteVirtuelle.locstart(CRDManager.c("desert"), false);
                     VarG.desert.create(false);
                 }
                 else { affErreur(); }
@@ -319,7 +317,7 @@ public class OtherCommands : MonoBehaviour
                 if (VarG.debug)
                 {
                     ActionsF.carteVirtuelle.execution(true);
-                    ActionsF.carteVirtuelle.locstart(CRDManager.c(new object[] { "desert" }), false);
+                    ActionsF.carteVirtuelle.locstart(CRDManager.c("desert"), false);
                     VarG.desert.detruire(false, null);
                 }
                 else { affErreur(); }
@@ -328,7 +326,7 @@ public class OtherCommands : MonoBehaviour
                 if (VarG.debug)
                 {
                     ActionsF.carteVirtuelle.execution(true);
-                    ActionsF.carteVirtuelle.locstart(CRDManager.c(new object[] { "carthage" }), false);
+                    ActionsF.carteVirtuelle.locstart(CRDManager.c("carthage"), false);
                     VarG.carthage.create(false);
                 }
                 else { affErreur(); }
@@ -337,7 +335,7 @@ public class OtherCommands : MonoBehaviour
                 if (VarG.debug)
                 {
                     ActionsF.carteVirtuelle.execution(true);
-                    ActionsF.carteVirtuelle.locstart(CRDManager.c(new object[] { "carthage" }), false);
+                    ActionsF.carteVirtuelle.locstart(CRDManager.c("carthage"), false);
                     VarG.carthage.detruire(false, null);
                 }
                 else { affErreur(); }
@@ -346,7 +344,7 @@ public class OtherCommands : MonoBehaviour
                 if (VarG.debug)
                 {
                     ActionsF.carteVirtuelle.execution(true);
-                    ActionsF.carteVirtuelle.locstart(CRDManager.c(new object[] { "montagne" }), false);
+                    ActionsF.carteVirtuelle.locstart(CRDManager.c("montagne"), false);
                     VarG.montagne.create(false);
                 }
                 else { affErreur(); }
@@ -355,7 +353,7 @@ public class OtherCommands : MonoBehaviour
                 if (VarG.debug)
                 {
                     ActionsF.carteVirtuelle.execution(true);
-                    ActionsF.carteVirtuelle.locstart(CRDManager.c(new object[] { "montagne" }), false);
+                    ActionsF.carteVirtuelle.locstart(CRDManager.c("montagne"), false);
                     VarG.montagne.detruire(false, null);
                 }
                 else { affErreur(); }
@@ -364,7 +362,7 @@ public class OtherCommands : MonoBehaviour
                 if (VarG.debug)
                 {
                     ActionsF.carteVirtuelle.execution(true);
-                    ActionsF.carteVirtuelle.locstart(CRDManager.c(new object[] { "foret" }), false);
+                    ActionsF.carteVirtuelle.locstart(CRDManager.c("foret"), false);
                     VarG.foret.create(false);
                 }
                 else { affErreur(); }
@@ -373,7 +371,7 @@ public class OtherCommands : MonoBehaviour
                 if (VarG.debug)
                 {
                     ActionsF.carteVirtuelle.execution(true);
-                    ActionsF.carteVirtuelle.locstart(CRDManager.c(new object[] { "foret" }), false);
+                    ActionsF.carteVirtuelle.locstart(CRDManager.c("foret"), false);
                     VarG.foret.detruire(false, null);
                 }
                 else { affErreur(); }
@@ -419,7 +417,7 @@ public class OtherCommands : MonoBehaviour
             case "poly":
                 if (VarG.debug)
                 {
-                    if (VarG.ulrich.isVirt()) { LyokoGuide.create("clone_polymorphe", CRDManager.c(new object[] { "ulrich" }), 0); }
+                    if (VarG.ulrich.isVirt()) { LyokoGuide.create("clone_polymorphe", CRDManager.c("ulrich"), 0); }
                 }
                 else { affErreur(); }
                 break;
@@ -460,10 +458,10 @@ public class OtherCommands : MonoBehaviour
             case "monstres":
                 if (VarG.debug || VarG.debugBETA)
                 {
-                    LyokoGuide.create("kankrelat", CRDManager.c(new object[] { "montagne", "tour1" }), 3);
-                    LyokoGuide.create("frolion", CRDManager.c(new object[] { "montagne", "tour5" }), 1);
-                    LyokoGuide.create("megatank", CRDManager.c(new object[] { "montagne", "tour6" }), 1);
-                    LyokoGuide.create("frolion", CRDManager.c(new object[] { "montagne", "tour9" }), 1);
+                    LyokoGuide.create("kankrelat", CRDManager.c("montagne", "tour1"), 3);
+                    LyokoGuide.create("frolion", CRDManager.c("montagne", "tour5"), 1);
+                    LyokoGuide.create("megatank", CRDManager.c("montagne", "tour6"), 1);
+                    LyokoGuide.create("frolion", CRDManager.c("montagne", "tour9"), 1);
                 }
                 else { affErreur(); }
                 break;
@@ -555,18 +553,18 @@ public class OtherCommands : MonoBehaviour
                     if (VarG.aelita.isVirt() && VarG.aelita.getGuide().territoire != VarG.carthage)
                     {
                         Debug.Log("creation d'une meduse sur aelita");
-                        LyokoGuide.create("meduse", CRDManager.c(new object[] { "aelita" }), 0);
+                        LyokoGuide.create("meduse", CRDManager.c("aelita"), 0);
                     }
                     else
                     {
                         Debug.Log("creation d'une meduse sur ulrich ou dans carthage");
                         if (VarG.ulrich.isVirt())
                         {
-                            LyokoGuide.create("meduse", CRDManager.c(new object[] { "ulrich" }), 0);
+                            LyokoGuide.create("meduse", CRDManager.c("ulrich"), 0);
                         }
                         else
                         {
-                            LyokoGuide.create("meduse", CRDManager.c(new object[] { "carthage", "frameInterface" }), 0);
+                            LyokoGuide.create("meduse", CRDManager.c("carthage", "frameInterface"), 0);
                         }
                     }
                 }
@@ -628,21 +626,21 @@ public class OtherCommands : MonoBehaviour
             case "c":
                 if (VarG.debug)
                 {
-                    LyokoGuide.create("manta", CRDManager.c(new object[] { "montagne", "tour5" }), 2);
+                    LyokoGuide.create("manta", CRDManager.c("montagne", "tour5"), 2);
                 }
                 else { affErreur(); }
                 break;
             case "cy":
                 if (VarG.debug)
                 {
-                    LyokoGuide.create("kankrelat", CRDManager.c(new object[] { "yumi" }), 2);
+                    LyokoGuide.create("kankrelat", CRDManager.c("yumi"), 2);
                 }
                 else { affErreur(); }
                 break;
             case "ca":
                 if (VarG.debug)
                 {
-                    LyokoGuide.create("rampant", CRDManager.c(new object[] { "aelita" }), 2);
+                    LyokoGuide.create("rampant", CRDManager.c("aelita"), 2);
                 }
                 else { affErreur(); }
                 break;
@@ -655,8 +653,8 @@ public class OtherCommands : MonoBehaviour
                     {
                         if (LG.isDisponible() && !LG.isVirt() && !LG.isFront() && !LG.isTransf() && !LG.isInDevirt() && !LG.isPerdu() && !LG.isScann())
                         {
-                            LyokoGuide.create(LG.nom, CRDManager.c(new object[] { "montagne", "tour1" }), 0);
-                            ActionsF.carteVirtuelle.locstart(CRDManager.c(new object[] { LG.nom }), complete);
+                            LyokoGuide.create(LG.nom, CRDManager.c("montagne", "tour1"), 0);
+                            ActionsF.carteVirtuelle.locstart(CRDManager.c(LG.nom), complete);
                             complete = true;
                         }
                     }

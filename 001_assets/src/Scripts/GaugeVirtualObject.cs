@@ -40,9 +40,9 @@ public class GaugeVirtualObject : MonoBehaviour
     {
         if (TGauge.incrementReach())
         {
-            foreach (GaugeVirtualObject gvstest in liste)
+            foreach (GaugeVirtualObject jauge in liste)
             {
-                gvstest.Animerscannerpower();
+                jauge.Animerscannerpower();
             }
         }
     }
@@ -80,19 +80,19 @@ public class GaugeVirtualObject : MonoBehaviour
         if (currentAvancee > 0)
         {
 
-            int a = currentAvancee;
+            int avanceeBornee = currentAvancee;
             if (currentAvancee > 100)
             {
-                a = 100;
+                avanceeBornee = 100;
             }
 
             if (bigBars == true)
             {
-                gauges.sprite = SpriteSheet.getByName(GameScene.gaugeL_sp, "sps_gaugeL_" + (a - 1));
+                gauges.sprite = SpriteSheet.getByName(GameScene.gaugeL_sp, "sps_gaugeL_" + (avanceeBornee - 1));
             }
             else
             {
-                gauges.sprite = SpriteSheet.getByName(GameScene.scannerGreen_sp, "sps_scanner_green_" + (a - 1));
+                gauges.sprite = SpriteSheet.getByName(GameScene.scannerGreen_sp, "sps_scanner_green_" + (avanceeBornee - 1));
             }
         }
 

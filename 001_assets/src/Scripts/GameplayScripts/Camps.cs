@@ -21,10 +21,6 @@ public class Camps
 
 	public int tauxEnergieInitial;
 
-	void Start()
-	{
-		
-	}
 
 	public void init(int tauxEnergieInitiale, int idEnergieFournisseur, string newName, Color32 setColor, Color32 setColorSPS)
 	{

@@ -20,9 +20,9 @@ public class ScannerObject : MonoBehaviour
 	private Scanner scanner;
 	private int avancee;
 
-	public void SetMatchingScanner(int a)
+	public void SetMatchingScanner(int indice)
 	{
-		scanner = Scanner.getScanner(a);
+		scanner = Scanner.getScanner(indice);
 		if (!liste.Contains(this))
 		{
 			liste.Add(this);

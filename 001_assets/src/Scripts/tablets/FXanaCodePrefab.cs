@@ -6,9 +6,9 @@ public class FXanaCodePrefab : FContentPrefab
 	ActionsXanaCode axc;
 	public Animator anm;
 
-	public void setAction(ActionsXanaCode aa)
+	public void setAction(ActionsXanaCode action)
 	{
-		axc = aa;
+		axc = action;
 	}
 
 	public void callEndAnim()

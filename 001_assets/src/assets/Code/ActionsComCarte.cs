@@ -271,17 +271,9 @@ public class ActionsComCarte : ActionsF {
 
 		if (!lockGlobal) {
 			lockGlobal = true;
-		} else {
-		//Toujours dans les cas si LOCK est on
 		}
 		ordreCartesLOCK = new List<ActionsComCarte>();
 		mainFenetre = new_main_fenetre;
-		for (int i = 0; i < liste.Count; i++) {
-		}
-		for (int i = ordreCartesLOCK.Count-1; i >= 0; i--) {
-			if (i >= 0) {
-			}
-		}
 		if (displayMessage) {
 			MSG.aff("rassemblementAC");
 		}
@@ -294,8 +286,7 @@ public class ActionsComCarte : ActionsF {
 	}
 
 	public void majTimerJauge () {
-		if (guideCible.en_combatEnCours) {
-		} else {
+		if (!guideCible.en_combatEnCours) {
 
 			graph.carteanim.timerJauge.fillAmount = guideCible.getSuperVitesseJauge()/100;
 			graph.carteanim.timerTxt.text = "" + Mathf.FloorToInt(guideCible.getSuperVitesseJauge());
@@ -306,9 +297,9 @@ public class ActionsComCarte : ActionsF {
 		graph.menuPrincipal.affichage(false);
 	}
 
-	public void afficherblocTXT(string g) {
+	public void afficherblocTXT(string texte) {
 
-		graph.blocTXT.text = g;
+		graph.blocTXT.text = texte;
 		if (!graph.bloc.activeSelf) {
 			graph.bloc.SetActive(true);
 		}
@@ -381,9 +372,9 @@ public class ActionsComCarte : ActionsF {
 		}
 	}
 
-	public void changerID (string a) {
+	public void changerID (string nomLG) {
 
-		nom = a;
+		nom = nomLG;
 
 		majImage();
 
@@ -415,14 +406,9 @@ public class ActionsComCarte : ActionsF {
 	}
 
 	public void débloquer() {
-		if (nom == "aelita") {
-			
-		}
 	}
 
 	public void bloquer() {
-		if (nom == "aelita" ) {
-		}
 	}
 	public void jaugeAttaqueSpeciale_MAJ () {
 	}
@@ -443,16 +429,16 @@ public class ActionsComCarte : ActionsF {
 	public void MAJchute (int milisecondeAvChute, int secondeAvChute) {
 	}
 
-	public void btnaction3set (bool a) {
-		btnaction3ONOFF = a;
+	public void btnaction3set (bool actif) {
+		btnaction3ONOFF = actif;
 	}
 
 	public void checkDevirtMortelle () {
 		if (guideCible.nom != "") {
 
-			LyokoGuerrier n = LyokoGuerrier.getByName(guideCible.nom);
+			LyokoGuerrier lg = LyokoGuerrier.getByName(guideCible.nom);
 
-			if (n.nom == "aelita" && LyokoGuerrier.codeTerreObligatoire == true) {
+			if (lg.nom == "aelita" && LyokoGuerrier.codeTerreObligatoire == true) {
 				graph.devirtMortelle.text = MSG.getWord("devMortelle1");
 				graph.devirtMortelle.color = graph.devMortelleColorON;
 			} else {
@@ -474,7 +460,6 @@ public class ActionsComCarte : ActionsF {
 			if (VarG.debug) {
 				guideCible.changer_territoire(true);
 			}
-		} else if (guideCible.isAt_interfaceCarthage()) {
 		}
 	}
 
@@ -511,17 +496,17 @@ public class ActionsComCarte : ActionsF {
 
 	}
 
-	public static int identifier (string a) {
-		int t = 999;
-		for (int o = 0; o < liste.Count; o++) {
-			if (t == 999) {
-				if (a == liste[o].nom) {
-					t = liste[o].numero;
+	public static int identifier (string nomLG) {
+		int numeroCarte = 999;
+		for (int i = 0; i < liste.Count; i++) {
+			if (numeroCarte == 999) {
+				if (nomLG == liste[i].nom) {
+					numeroCarte = liste[i].numero;
 					break;
 				}
 			}
 		}
 
-		return t;
+		return numeroCarte;
 	}
 }

@@ -66,12 +66,12 @@ public class ActionsLegend : ActionsF
 
         listeEnsemble.AddMany(mcGreen, mcYellow, mcRed, mcPurple, mcBlue, mcWhite);
 
-        foreach (var tab in listeEnsemble)
+        foreach (var groupe in listeEnsemble)
 	    {
-	        foreach (var str in tab)
+	        foreach (var nom in groupe)
 	        {
-				if (str != tab[0])
-					graph.createLegendBloc(tab[0], str);
+				if (nom != groupe[0])
+					graph.createLegendBloc(groupe[0], nom);
 	        }
 	    }
     }

@@ -35,9 +35,9 @@ public class ActionsMemoireLG : ActionsF
 	{
 	}
 
-	public void setModeM(int a)
+	public void setModeM(int mode)
 	{
-		modeMemoire = a;
+		modeMemoire = mode;
 	}
 
 	public void setLG(LyokoGuerrier LG)

@@ -33,9 +33,9 @@ public class ActionsMonteCharge : ActionsF
 	{
 	}
 
-	public void setLock(bool a)
+	public void setLock(bool verrouille)
 	{
-		lockage = a;
+		lockage = verrouille;
 
 		SpectreDeTour.majLockAscenseur();
 	}

@@ -93,11 +93,11 @@ public class ActionsReboot : ActionsF
     {
         utilisationDejaFaite = true;
 
-        foreach (LyokoGuerrier R in LyokoGuerrier.liste)
+        foreach (LyokoGuerrier lg in LyokoGuerrier.liste)
 	    {
-			if (R.isVirt() && R.controleXana)
+			if (lg.isVirt() && lg.controleXana)
 			{
-				R.xanatifier(true);
+				lg.xanatifier(true);
 			}
 	    }
 

@@ -63,12 +63,6 @@ public class ActionsReseauElec : ActionsF
             {
                 decompte--;
 
-                if (etat == 1u || etat == 2u)
-                {
-                    if (isVisible())
-                    {
-                    }
-                }
             }
             update();
         }
@@ -93,12 +87,6 @@ public class ActionsReseauElec : ActionsF
             else
             {
                 decompte++;
-                if (etat == 1u || etat == 2u)
-                {
-                    if (isVisible())
-                    {
-                    }
-                }
             }
             update();
         }

@@ -16,7 +16,7 @@ public class ActionsRvlp : ActionsF
 
     public bool oneTimeRVLP;
 
-    private bool whitest;
+    private bool passeAuBlanc;
 
     private float savedVolume = 1f;
 
@@ -54,7 +54,7 @@ public class ActionsRvlp : ActionsF
     public override void onOpenStarted()
     {
         initDate();
-        whitest = false;
+        passeAuBlanc = false;
         graph.MainAnm.Play("RvlpGoesWhite_01", -1, 0f);
     }
 
@@ -142,9 +142,9 @@ public class ActionsRvlp : ActionsF
                 graph.supp0msec = string.Empty;
             }
 
-            if (graph.secondes < 10 && !whitest)
+            if (graph.secondes < 10 && !passeAuBlanc)
             {
-                whitest = true;
+                passeAuBlanc = true;
                 graph.rvlpBoucle.DOFade(0.35f, 3f);
                 graph.MainAnm.CrossFade("RvlpGoesWhite_02", 0.5f, 1);
             }

@@ -28,19 +28,16 @@ public class ActionsSatControl : ActionsF
         debloquage = true;
     }
 
-    public void clicBTN(int num)
+    public void clicBTN(int numSat)
     {
-        selectionnerSat(num);
+        selectionnerSat(numSat);
     }
 
-    public void selectionnerSat(int a)
+    public void selectionnerSat(int numSat)
     {
-        if (etat == 1u)
+        if (etat == Etat.animzoom2)
         {
-            if (etat == 1u && !VarG.modePause)
-            {
-            }
-            selectionSat = a;
+            selectionSat = numSat;
         }
         else
         {

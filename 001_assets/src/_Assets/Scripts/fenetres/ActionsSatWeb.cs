@@ -33,7 +33,7 @@ public class ActionsSatWeb : ActionsF
 
 	public void ouvrirControleSatellite()
 	{
-		if (etat == 1u)
+		if (etat == Etat.animzoom2)
 		{
 			if (positionID == 2)
 			{
@@ -50,7 +50,7 @@ public class ActionsSatWeb : ActionsF
 
 	public void up()
 	{
-		if (etat != 0u && positionID > 0)
+		if (etat != Etat.ferme && positionID > 0)
 		{
 			positionID--;
 		}
@@ -58,7 +58,7 @@ public class ActionsSatWeb : ActionsF
 
 	public void down()
 	{
-		if (etat != 0u && positionID < 2)
+		if (etat != Etat.ferme && positionID < 2)
 		{
 			positionID++;
 		}

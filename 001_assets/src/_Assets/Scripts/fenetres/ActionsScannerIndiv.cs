@@ -25,22 +25,13 @@ public class ActionsScannerIndiv : ActionsF
 
     public void barrescannanim()
     {
-        if (etat == 1u)
-        {
-        }
     }
 
     public void barrescannanimplein()
     {
-        if (etat == 1u)
-        {
-        }
     }
 
     public void barrescannanimvide()
     {
-        if (etat == 1u)
-        {
-        }
     }
 }

@@ -31,14 +31,14 @@ public class ActionsScanners : ActionsF
 		graph.scannersListe[0].barre_green.Play("RedToGreen", -1, 0f);
 		graph.scannersListe[1].barre_green.Play("RedToGreen", -1, 0.3f);
 		graph.scannersListe[2].barre_green.Play("RedToGreen", -1, 0.6f);
-		float num = 0f;
-		foreach (ScannerObject item in graph.scannersListe)
+		float numScanner = 0f;
+		foreach (ScannerObject so in graph.scannersListe)
 		{
-			item.SetMatchingScanner((int)num);
-			item.cercleanim0.Play("cercleAnimGros2", -1, 0f + (num + 1f) / 10f);
-			item.cercleanim1.Play("cercleAnimGros2", -1, 0.35f + (num + 1f) / 10f);
-			item.cercleanim2.Play("cercleAnimGros2", -1, 0.6f + (num + 1f) / 10f);
-			num += 1f;
+			so.SetMatchingScanner((int)numScanner);
+			so.cercleanim0.Play("cercleAnimGros2", -1, 0f + (numScanner + 1f) / 10f);
+			so.cercleanim1.Play("cercleAnimGros2", -1, 0.35f + (numScanner + 1f) / 10f);
+			so.cercleanim2.Play("cercleAnimGros2", -1, 0.6f + (numScanner + 1f) / 10f);
+			numScanner += 1f;
 		}
 		init = true;
 		majApparencesScanners(direct: true);
@@ -66,7 +66,7 @@ public class ActionsScanners : ActionsF
 		}
 	}
 
-	public void selectionner(int a, bool selectionnerEnsemble = false)
+	public void selectionner(int numScanner, bool selectionnerEnsemble = false)
 	{
 		if (ActionsF.scanners.etat == 1 || ActionsF.scanners.etat == 2)
 		{
@@ -74,9 +74,9 @@ public class ActionsScanners : ActionsF
 			{
 				selectALL = false;
 			}
-			MSG.aff2(MSG.getWord("scanner") + " " + a + " " + MSG.getWord("selected"));
-			selectionS = a;
-			graph.scannersListe[a - 1].fxSelection.Play("selectScannerFx");
+			MSG.aff2(MSG.getWord("scanner") + " " + numScanner + " " + MSG.getWord("selected"));
+			selectionS = numScanner;
+			graph.scannersListe[numScanner - 1].fxSelection.Play("selectScannerFx");
 			ActionsF.scanners.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonScannerSELECT);
 		}
 		else
@@ -146,12 +146,12 @@ public class ActionsScanners : ActionsF
 		}
 	}
 
-	public int return_scannerid(string a)
+	public int return_scannerid(string nomOccupant)
 	{
 		int result = 0;
 		for (int i = 0; i < 3; i++)
 		{
-			if (Scanner.getScanner(i).nomOccupant == a)
+			if (Scanner.getScanner(i).nomOccupant == nomOccupant)
 			{
 				result = i;
 				break;
@@ -182,13 +182,13 @@ public class ActionsScanners : ActionsF
 
 	public void animerBarreVirtDevirt(int nc)
 	{
-		graph.scannersListe[nc].barre_virt.gameObject.SetActive(value: true);
+		graph.scannersListe[nc].barre_virt.gameObject.SetActive(true);
 		graph.scannersListe[nc].barre_virt.Play("barrettesJaunesRougeAnim");
 	}
 
 	public void killBarreVirt(int nc)
 	{
-		graph.scannersListe[nc].barre_virt.gameObject.SetActive(value: false);
+		graph.scannersListe[nc].barre_virt.gameObject.SetActive(false);
 	}
 
 	public void animerscannerpower(int nc = 0, bool direct = false)

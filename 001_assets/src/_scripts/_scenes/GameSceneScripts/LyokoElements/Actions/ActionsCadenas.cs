@@ -18,9 +18,6 @@ public class ActionsCadenas : ActionsF
 		bloquage = false;
 	}
 	
-	public void Start()
-	{
-	}
 	
 	public override void onOpenStarted()
 	{
