@@ -41,7 +41,7 @@ public class ActionsFlecheLaser : ActionsF {
 	}
 
 	public override void execution (bool withErrorMessage = true) {
-        if (etat == 0) {
+        if (etat == Etat.ferme) {
 			if (VarG.odd.isVirt()) {
 				if (!appel_1_fois_par_virt) {
                     appel_1_fois_par_virt = true;

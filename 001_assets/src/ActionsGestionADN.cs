@@ -18,7 +18,7 @@ public class ActionsGestionADN : ActionsF {
 	}
 
 	public override void onOpenStarted () {
-		if (etat == 1) {
+		if (etat == Etat.animzoom2) {
 			affGraph(0);
 		} else {
 			GameScene.gProcedures.msg_pas_init_sansNom();
@@ -32,7 +32,7 @@ public class ActionsGestionADN : ActionsF {
 	}
 
 	public void affGraph (int a) {
-		if (etat == 1) {
+		if (etat == Etat.animzoom2) {
 			foreach (GameObject zz in graphListe) {
 				zz.SetActive(false);
 			}
@@ -64,7 +64,7 @@ public class ActionsGestionADN : ActionsF {
 	}
 
 	public void callTour () {
-		if (etat == 1) {
+		if (etat == Etat.animzoom2) {
 			foreach (LyokoGuerrier LG in LyokoGuerrier.liste) {
 				if (isAffCorrespondant(LG)) {
 					ActionsF.superscan.afficherTour(LG.get_TourCorrectrice_ADN());
@@ -82,14 +82,14 @@ public class ActionsGestionADN : ActionsF {
 			}
 		} else if (which_one_is_visible() == 1) { //1_grand_ecran
 			if (LG.get_ADN_state() == 2) {
-				bool b = false;
+				bool partenaireVirt = false;
 				foreach (LyokoGuerrier LG2 in LyokoGuerrier.liste) {
 					if (LG2.isVirt() && LG2.get_ADN_state() == 2 && LG2 != LG) {
-						b = true;
+						partenaireVirt = true;
 						break;
 					}
 				}
-				if (b) {
+				if (partenaireVirt) {
 					conditionQqch = true;
 				}
 			}
@@ -106,15 +106,14 @@ public class ActionsGestionADN : ActionsF {
 	}
 
 	public int which_one_is_visible () {
-		int aff = 0;
-		return aff;
+		return 0;
 	}
 
 	public void tryToSolve () {
-		if (ActionsF.gestionAdn.etat == 1) {
-			LyokoGuerrier a = null;
-			List<string> b = new List<string>();
-			List<string> c = new List<string>();
+		if (ActionsF.gestionAdn.etat == Etat.animzoom2) {
+			LyokoGuerrier LGenAttente = null;
+			List<string> tourInadaptee = new List<string>();
+			List<string> horsTour = new List<string>();
 			bool corrige = false;
 			foreach (LyokoGuerrier LG in LyokoGuerrier.liste) {
 				if (LG.isVirt()) {
@@ -127,12 +126,12 @@ public class ActionsGestionADN : ActionsF {
 									if (!(Tour.getByID(LG.get_TourCorrectrice_ADN())).inhbiteursActifs) {
 										Debug.Log("TRYtoSolve_tentative de correction de : " + LG.nom);
 										if (LG.get_ADN_state() == 2) {
-											if (a == null) {
-												a = LG;
+											if (LGenAttente == null) {
+												LGenAttente = LG;
 											} else {
 												corrigerStateOf(LG);
-												corrigerStateOf(a);
-												a = null;
+												corrigerStateOf(LGenAttente);
+												LGenAttente = null;
 												corrige = true;
 											}
 										} else if (LG.get_ADN_state() == 3) {
@@ -148,23 +147,23 @@ public class ActionsGestionADN : ActionsF {
 									MSG.aff("tourKoImpo");
 								}
 							} else {
-								b.AddMany(LG.nom);
+								tourInadaptee.AddMany(LG.nom);
 							}
 						} else {
-							c.AddMany(LG.nom);
+							horsTour.AddMany(LG.nom);
 						}
 					}
 				}
 			}
-			if (a != null) {
+			if (LGenAttente != null) {
 				MSG.aff("LGmanqueMelangeADN");
 				ActionsAnomalie.executionMultiple("melangeADNmanqueLG");
 			}
 			if (!corrige) {
-				foreach (string str in c) {
+				foreach (string str in horsTour) {
 					MSG.aff2(str + " " + MSG.getWord("pasDansTour"));
 				}
-				foreach (string str in b) {
+				foreach (string str in tourInadaptee) {
 					MSG.aff2(str + " " + MSG.getWord("tourADN_pas_adapt"));
 				}
 			}

@@ -17,11 +17,11 @@ public class ActionsHelp : ActionsF {
 	}
 
 	public override void onOpenStarted () {
-		int a = 0;
+		int numeroPage = 0;
 		foreach (Image img in graph.pages) {
-			a++;
+			numeroPage++;
 			foreach (Sprite spr in graph.spritePages) {
-				if (spr.name == ("help_" + VarG.langage + "-" + a)) {
+				if (spr.name == ("help_" + VarG.langage + "-" + numeroPage)) {
 					img.sprite = spr;
 				}
 			}

@@ -71,7 +71,7 @@ public class ActionsJournalDecrypt : ActionsF {
 	}
 
 	public bool verifDecryptageLancement() {
-		bool b = false;
+		bool lance = false;
 		if (decryptageTaux != 100) {
 			if (Tour.isThereActive("jeremie")) {
 				set_Tour_Decryptage(Tour.returnActive("jeremie"));
@@ -83,7 +83,7 @@ public class ActionsJournalDecrypt : ActionsF {
 							Camps.xana.used_clonePoly_ParDecryptage = false;
 							if (Camps.getByName(t.activation).energieMANAGER.hasEnoughEnergie(DepensesEnergetiques.decryptageJournal.maintien)) {
 								startDecrypt(t);
-								b = true;
+								lance = true;
 							} else {
 								MSG.aff("pasAssezEnergie");
 							}
@@ -102,11 +102,11 @@ public class ActionsJournalDecrypt : ActionsF {
 		} else {
 			MSG.aff("decryptDejaEffect");
 		}
-		return b;
+		return lance;
 	}
 
-	public void set_Tour_Decryptage (int Enum) {
-		tourDecryptage_IDuniv = Enum;
+	public void set_Tour_Decryptage (int IDuniv) {
+		tourDecryptage_IDuniv = IDuniv;
 	}
 
 	public void onDecryptTime () {

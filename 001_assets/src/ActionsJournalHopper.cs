@@ -22,7 +22,7 @@ public class ActionsJournalHopper : ActionsF {
 	}
 
 	public override void onCloseStarted () {
-		if (ActionsF.journalDecrypt.etat != 0) {
+		if (ActionsF.journalDecrypt.etat != Etat.ferme) {
 			fermer();
 		}
 	}

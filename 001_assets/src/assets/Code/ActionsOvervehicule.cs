@@ -40,10 +40,10 @@ public class ActionsOvervehicule : ActionsF {
 		liste.Clear();
 	}
 
-	public static ActionsOvervehicule getByName (string nomLG) {
+	public static ActionsOvervehicule getByName (string nomVehicule) {
 		ActionsOvervehicule ret = null;
 		foreach (ActionsOvervehicule e in liste) {
-			if (e.nom == nomLG) {
+			if (e.nom == nomVehicule) {
 				ret = e;
 				break;
 			}
@@ -52,8 +52,6 @@ public class ActionsOvervehicule : ActionsF {
 	}
 
 	public void reduireAgrandir_checkSound () {		
-		if (graph.isActiveAndEnabled)  {
-		}
 	}
 
 	public override void onOpenStarted() {
@@ -83,7 +81,7 @@ public class ActionsOvervehicule : ActionsF {
 	public void endAnimMater() {
 		if (link.canMaterialize) {
 			link.materialisation = true;
-			pv = (uint)5.0;
+			pv = 5;
 			link.materialisation_en_cours = false;
 			Camps.jeremie.energieMANAGER.sendTo(energieProfile, DepensesEnergetiques.overvehicule.maintien);
 			LyokoGuide.create(nom, CRDManager.c(LGRef), 0);
@@ -174,12 +172,12 @@ public class ActionsOvervehicule : ActionsF {
 					link.materialisation = false;
 					link.materialisation_en_cours = false;
 					link.dematerialisation_en_cours = false;
-					pv = (uint)0.0;
+					pv = 0;
 				} else {
 					MSG.aff2(MSG.getWord("Mdemater") + " " + nom);
 					link.materialisation = false;
 					link.materialisation_en_cours = false;
-					pv = (uint)0.0;
+					pv = 0;
 					if (link.canMaterialize == false) {
 						fermer();
 						link.canMaterialize = true;
@@ -196,7 +194,7 @@ public class ActionsOvervehicule : ActionsF {
 	}
 
 	public void execution (string nomLG) {
-		if (etat == 0) {
+		if (etat == Etat.ferme) {
 			if (askForEnergie()) {
 				if (!conducteurExistant()) {
 						LGRef = LyokoGuerrier.getByName (nomLG);

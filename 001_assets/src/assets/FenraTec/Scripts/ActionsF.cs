@@ -1217,7 +1217,7 @@ public class ActionsF {
         foreach (ActionsF action in liste)
         {
             action.etape = 0;
-            action.etat = 0;
+            action.etat = Etat.ferme;
             action.fGameObject = Object.Instantiate(Resources.Load("Autres/Fenetre")) as GameObject;
             action.fenetre = action.fGameObject.GetComponent<Fenetre>();
             action.fenetre.Init(action, "FContentPrefab/" + action.reset_REFfcp, action.reset_crdX, action.reset_crdY, action.reset_Nfenetre, action.reset_LYOKOCONNECTneed, action.reset_sizeX, action.reset_sizeY);
@@ -1266,7 +1266,7 @@ public class ActionsF {
     /// </summary>
     public void executeOrClose()
     {
-        if(this.etat == 1)
+        if(this.etat == Etat.animzoom2)
         {
             this.fermer();
         }
@@ -1304,7 +1304,7 @@ public class ActionsF {
     /// </summary>
     void suiteExecution(bool withErrorMessage = true)
     {
-        if (this.etat == 0)
+        if (this.etat == Etat.ferme)
         {
             this.fenetre.ouvrir(withErrorMessage);
         }

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-// William xanatifié : ajouté à la scène par GameScene, rien ne l'appelle encore
+// William xanatifié : ajouté à la scène par GameScene
 public class DarkWilliamFonctions : MonoBehaviour
 {
 }

@@ -18,12 +18,12 @@ public class LyokoGuide : LyokoElement
 	public void debugLyokoGuide(params System.Object[] rest)
 	{
 		if (debugLyokoGuideV){
-		string @string = string.Empty;
+		string texte = string.Empty;
 		foreach (System.Object o in rest)
 		{
-			@string = @string + o.ToString() + " ";
+			texte = texte + o.ToString() + " ";
 		}		
-		Debug.Log("--LGuide--" + this.nom + ":" + @string);
+		Debug.Log("--LGuide--" + this.nom + ":" + texte);
 		}
 	}
 	//
@@ -153,8 +153,8 @@ public class LyokoGuide : LyokoElement
 		}
 		else
 		{
-			UnityEngine.GameObject original = (UnityEngine.GameObject)UnityEngine.Object.Instantiate (Resources.Load ("Autres/LyokoGuidePrefab"));
-			LyokoGuide lyokoGuidePrefab = original.GetComponent<LyokoGuide> ();
+			UnityEngine.GameObject nouvelObjet = (UnityEngine.GameObject)UnityEngine.Object.Instantiate (Resources.Load ("Autres/LyokoGuidePrefab"));
+			LyokoGuide lyokoGuidePrefab = nouvelObjet.GetComponent<LyokoGuide> ();
             lyokoGuidePrefab.enCreationDestruction = true;
 
 			OptimizationManager.LyokoGuideToOptim (lyokoGuidePrefab);
@@ -394,7 +394,7 @@ public class LyokoGuide : LyokoElement
 			if (this.transform.localPosition.y < -200 + territoire.graph.transform.localPosition.y){
                 rvoController.gravity = false;
 				Debug.Log("lyokoGuide > dévirtualisation par Chute"+graph.gameObject.layer);
-				global::ChuteFX.create(this.transform.localPosition, territoire, (int)graph.gameObject.layer);
+				ChuteFX.create(this.transform.localPosition, territoire, graph.gameObject.layer);
 				if(lgType == LgTypes.LyokoGuerrier){
 					this.devirtR(true);
 				}else{
@@ -417,9 +417,7 @@ public class LyokoGuide : LyokoElement
 		}
 
         if (T_proximity.incrementReach()){
-            if (en_combatEnCours){
-
-            }else{
+            if (!en_combatEnCours){
                 foreach(Tour tr in territoire.listeTours){
                     if(Vector3.Distance(this.transform.position, tr.transform.position) < 25){
                         proximité_tour_entrable = true;
@@ -447,9 +445,7 @@ public class LyokoGuide : LyokoElement
             }
 
 
-            if (en_combatEnCours){
-
-            }else{
+            if (!en_combatEnCours){
                 foreach (ActionsCombat av in ActionsCombat.liste){
                     if(av.recyclable == false){
                         if (Vector3.Distance(this.transform.position, av.graph.battleZone.transform.position) < 30.0){                    
@@ -661,8 +657,6 @@ public class LyokoGuide : LyokoElement
     public void polymorpher(string nomPolymorphat){
         polymorphisme = nomPolymorphat;
         
-        if (en_combatEnCours){
-		}
     }
 //==================================================================================
 //==================================================================================
@@ -670,9 +664,6 @@ public class LyokoGuide : LyokoElement
 
     public void activerClef()
     {
-        if (isAtClef())
-        {
-        }
     }
 
 	//UTILISER LES METHODES DE COMBAT
@@ -724,8 +715,7 @@ public class LyokoGuide : LyokoElement
 
     public bool vehiculePossible(string nom)
     {
-        bool flag = false;
-        return flag;
+        return false;
     }
 
     public void supprimer_vehicule()
@@ -842,8 +832,8 @@ public class LyokoGuide : LyokoElement
 
     public void correspondancePassagerConducteur(){
         if(this.isConducteur () && this.hasPassager()){
-            LyokoGuerrier _pg = (LyokoGuerrier.getByName(getUsedVehicule().utilisateurListe[1]));
-            int index = _pg.getGuideID();
+            LyokoGuerrier passager = LyokoGuerrier.getByName(getUsedVehicule().utilisateurListe[1]);
+            int index = passager.getGuideID();
             getByID(index).pposition = this.pposition;
             getByID(index).objectif = this.objectif;
             getByID(index).idtower = this.idtower;
@@ -946,7 +936,7 @@ public class LyokoGuide : LyokoElement
         this.T_regainPV.Stop();
         this.T_proximity.Stop();
         this.listeEntitiesProx.Clear();
-        if (base.gameObject.activeSelf)
+        if (gameObject.activeSelf)
         {
             this.StartCoroutine("CoroutineAnimDisparition");
         }else{
@@ -970,8 +960,7 @@ public class LyokoGuide : LyokoElement
             VarG.meduseFonction.RAZ(false);
         }
 
-        if(isVehicule()){
-        }else if (hasVehicule()){
+        if (!isVehicule() && hasVehicule()){
             quitter_vehicule();
         }
 
@@ -1079,15 +1068,15 @@ public class LyokoGuide : LyokoElement
         Mpoint.GetComponent<SpriteRenderer>().DOFade(0f,1f);
         Mcarte.GetComponent<SpriteRenderer>().DOFade(1f,1f);
 
-        List<float> ret = new List<float>();
+        List<float> hauteursOccupees = new List<float>();
         foreach(LyokoGuide lg in liste){
             if(lg.INtour && lg != this && (lg.id_UNIV_tourEntrable == id_UNIV_tourEntrable)){
-                ret.Add(lg.Mcarte.transform.localPosition.y);
+                hauteursOccupees.Add(lg.Mcarte.transform.localPosition.y);
             }
         }
         int i = 0;
-        ret.Sort();
-        foreach (float y in ret){
+        hauteursOccupees.Sort();
+        foreach (float y in hauteursOccupees){
             if(7 + 3*i == y){
                 i++;
             }else {
@@ -1099,7 +1088,7 @@ public class LyokoGuide : LyokoElement
         Mcarte.transform.DOLocalMoveX(3f,0.8f);
 
         Color32 c2 = currentLineColor;
-        c2.a = (byte)0;
+        c2.a = 0;
         Color2 colorsFrom = new Color2(currentLineColor, currentLineColor);
         Color2 colorsTo = new Color2(currentLineColor, c2);
         lineR.DOColor(colorsFrom, colorsTo, 0.4f);
@@ -1184,7 +1173,7 @@ public class LyokoGuide : LyokoElement
         }else{
 		    if(code == ActionTour.retrieveData){
 				this.isRetrievingData = true;
-                if (ActionsF.transition.etat != 1U){
+                if (ActionsF.transition.etat != Etat.animzoom2){
                     ActionsF.transition.execution(true);
                 }
 			}
@@ -1257,7 +1246,6 @@ public class LyokoGuide : LyokoElement
         
         passagerUpdateApparence();
 
-        int nummlv = 0;
 
         if(lgType == LgTypes.LyokoGuerrier && LyokoGuerrier.getByName(nom).controleXana){
             SetApparence("purple_"+1, "purple", "purple", "symbole_"+nom);
@@ -1266,7 +1254,7 @@ public class LyokoGuide : LyokoElement
             if(nom == "clone_polymorphe"){
                 SetApparence("red_"+1, "red", "red", "symbole_"+polymorphisme);
             }else{
-                SetApparence("red_"+(nummlv+1), "red", "red", "symbole_"+nom);
+                SetApparence("red_"+1, "red", "red", "symbole_"+nom);
             }
 
         }else if (nom == "clone_aelita"){
@@ -1325,7 +1313,7 @@ public class LyokoGuide : LyokoElement
         Color32 color2 = color;
 
         if (INtour){
-            color2.a = (byte)0;
+            color2.a = 0;
         }
 
         lineR.SetColors(color,color2);
@@ -1352,8 +1340,8 @@ public class LyokoGuide : LyokoElement
 
     public void vehiculeConduitUpdatePosition(){
         if (this.isConducteur()){
-            LyokoGuide lgpass = getByID(identifierGuide(returnNomVehicule()));
-            lgpass.territoire = this.territoire;
+            LyokoGuide lgVehicule = getByID(identifierGuide(returnNomVehicule()));
+            lgVehicule.territoire = this.territoire;
         }
     }
     public void passagerUpdatePosition(){
@@ -1407,16 +1395,16 @@ public class LyokoGuide : LyokoElement
 
 	public static int identifierGuide(string a)
 	{
-		int i = 999;
+		int result = 999;
 		for (int j = 0; j < liste.Count; j++)
 		{
 			if (LyokoGuide.getByID(j).nom == a)
 			{
-				i = j;
+				result = j;
 				break;
 			}
 		}
-		return i;
+		return result;
 	}
 	//============================================================================================
 	//============================================================================================
@@ -1473,8 +1461,7 @@ public class LyokoGuide : LyokoElement
     }
 	public bool isLG_accessibleInCarthage(LyokoGuide lgHeros)
     {
-        bool flag = true;
-        return flag;
+        return true;
     }
 	public void harcelementLoop(){
     }
@@ -1555,13 +1542,13 @@ public class LyokoGuide : LyokoElement
 	//
 	
 	
-    public bool verifierAP(int a){
-        int AP_atk = VarG.difficultyAtk[VarG.difficultyLEVEL].parametres[a];
+    public bool verifierAP(int typeCombat){
+        int AP_atk = VarG.difficultyAtk[VarG.difficultyLEVEL].parametres[typeCombat];
 
         if ((AP - AP_atk) >= 0){
             if(en_combatEnCours){
                 currentCombatScene.verifAPSelection = true;
-                currentCombatScene.typeCombatSelection = a;
+                currentCombatScene.typeCombatSelection = typeCombat;
                 return true;
             }
             return false;
@@ -1570,17 +1557,15 @@ public class LyokoGuide : LyokoElement
         return false;
     }
 
-    public void soustraireAP(int a){
-        int AP_atk = VarG.difficultyAtk[VarG.difficultyLEVEL].parametres[a];
+    public void soustraireAP(int typeCombat){
+        int AP_atk = VarG.difficultyAtk[VarG.difficultyLEVEL].parametres[typeCombat];
 
         AP -= AP_atk;
     }
 
 	public int getFrame()
 	{
-		int result = 1;
-		
-		return result;
+		return 1;
 	}
 	
 
@@ -1641,16 +1626,16 @@ public class LyokoGuide : LyokoElement
 
 	public bool tourActiveProche()
 	{
-		bool flag = false;
+		bool proche = false;
 		foreach (Tour t in Tour.getListeToursActives())
 		{
 			if (id_UNIV_tourEntrable == t.ID_universel)
 			{
-				flag = true;
+				proche = true;
                 break;
 			}
 		}
-		return flag;
+		return proche;
 	}
 
     public void setObjectif(LyokoElement b)
