@@ -27,9 +27,6 @@ public class ActionsAnomalie : ActionsF
     }
     public void faireSon()
     {
-        if (this.isVisible())
-        {
-        }
     }
     public static void executionMultiple(string rapport = "")
     {

@@ -154,8 +154,6 @@ public class ActionsCarteScann : ActionsF
 	public void devirt(string nom)
 	{
 		this.majPerso(LyokoGuerrier.getByName(nom));
-		this.graph.CarteChoixBase.setLGref(LGselect);
-		this.graph.CarteDechargement.setLGref(LGselect);
 
         if (!typeDevirtSansTransition)
         {
@@ -177,15 +175,15 @@ public class ActionsCarteScann : ActionsF
     }
     public static void openDevirtFor(LyokoGuerrier LG)
     {
-        foreach (ActionsCarteScann arf in ActionsCarteScann.listeDevirt)
+        foreach (ActionsCarteScann carte in ActionsCarteScann.listeDevirt)
         {
-            if (arf.etat == 0u)
+            if (carte.etat == 0u)
             {
-                arf.execution(true);
-                arf.scannedWhenOpen = true;
-                arf.raz();
-                arf.charger(LG);
-                arf.affDirectScann(LG);
+                carte.execution(true);
+                carte.scannedWhenOpen = true;
+                carte.raz();
+                carte.charger(LG);
+                carte.affDirectScann(LG);
                 break;
             }
         }

@@ -19,13 +19,11 @@ public class ActionsTransporteur : ActionsF
         {
             ter.gameObject.SetActive(false);
         }
-        int num = 0;
         foreach (Territoire t in VarG.MV_lyoko.listeTerritoires)
         {
             if (t.getIndispo() || t.Nom != "carthage")
             {
             }
-            num++;
         }
     }
     public void majDot()
@@ -57,12 +55,7 @@ public class ActionsTransporteur : ActionsF
     }
     public int getdestinationCoords(Territoire destination, int XorY)
     {
-        int num = 0;
-        if (destination != VarG.carthage)
-        {
-
-        }
-        return num;
+        return 0;
     }
     public void envoyer(Territoire origine, Territoire destination, bool isThereMoreToCarthage)
     {

@@ -15,23 +15,11 @@ public class ActionsXanaTerrestre : ActionsF
     public void maj(SpectreDeTour sp)
     {
         this.graph.sbcharge.fillAmount = 0.0f;
-        this.graph.TXT.text = string.Concat(new object[]
-        {
-            sp.GetNom(),
-            "\n",
-            MSG.getWord("etatSpectre"),
-            " : ",
-            sp.GetEtatNom(),
-            "\n",
-            MSG.getWord("puissanceSpectre"),
-            " : ",
-            sp.puissance,
-            "\n",
-            MSG.getWord("seuilDegats"),
-            " : ",
-            sp.supercalculateurLink.seuilDegats
-        });
-        this.graph.sbcharge.fillAmount = ((float)sp.supercalculateurLink.seuilDegats / 100f);
+        this.graph.TXT.text = sp.GetNom() + "\n"
+            + MSG.getWord("etatSpectre") + " : " + sp.GetEtatNom() + "\n"
+            + MSG.getWord("puissanceSpectre") + " : " + sp.puissance + "\n"
+            + MSG.getWord("seuilDegats") + " : " + sp.supercalculateurLink.seuilDegats;
+        this.graph.sbcharge.fillAmount = (sp.supercalculateurLink.seuilDegats / 100f);
     }
     public override void onOpenStarted()
     {

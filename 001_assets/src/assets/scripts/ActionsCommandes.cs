@@ -18,10 +18,10 @@ public class ActionsCommandes : ActionsF
 
   public override void initialisation(FContentPrefab fenetreGameObject)
   {
-    Debug.Log((object) "INITIALISATION ENERGIE WINDOW");
+    Debug.Log("INITIALISATION ENERGIE WINDOW");
     this.graph = fenetreGameObject.GetComponent<FCommandesPrefab>();
     this.graph.commandes.text = string.Empty;
-    this.graph.explication.text = MSG.getSentence("commandesintro") + "\nVersion " + VarG.numeroversion.ToString()[0].ToString() + "." + VarG.numeroversion.ToString()[1].ToString() + "." + VarG.numeroversion.ToString()[2].ToString();
+    this.graph.explication.text = MSG.getSentence("commandesintro") + "\nVersion " + VarG.numeroversion[0].ToString() + "." + VarG.numeroversion[1].ToString() + "." + VarG.numeroversion[2].ToString();
   }
 
   public override void onOpenStarted()
@@ -34,9 +34,9 @@ public class ActionsCommandes : ActionsF
       this.graph.commandes.Select();
     }
     this.affEnergie();
-    this.adop = "ami" + VarG.part.ToString();
+    this.adop = "ami" + VarG.part;
     RectTransform child = (RectTransform) this.graph.transform.Find("commandes Input Caret");
-    if ((UnityEngine.Object) child != (UnityEngine.Object) null)
+    if (child != null)
       child.SetAsLastSibling();
     if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.WP8Player)
       this.graph.inputMobile.SetActive(true);
@@ -64,7 +64,7 @@ public class ActionsCommandes : ActionsF
   {
     if (this.etat == 0U)
       return;
-    this.graph.energie.GetComponent<Text>().text = MSG.getWord("energieRestante") + " : " + (object) Camps.jeremie.energieMANAGER.tauxACTUEL;
+    this.graph.energie.GetComponent<Text>().text = MSG.getWord("energieRestante") + " : " + Camps.jeremie.energieMANAGER.tauxACTUEL;
   }
 
   public override void raz()
@@ -712,7 +712,7 @@ public class ActionsCommandes : ActionsF
             float nombre0;
             float nombre1;
             float nombre2;
-            List<string> cmdValues = ((IEnumerable<string>) cmd.Split('.')).ToList<string>();
+            List<string> cmdValues = cmd.Split('.').ToList();
             int index = 0;
             foreach (string s in cmdValues)
             {
@@ -803,8 +803,8 @@ public class ActionsCommandes : ActionsF
               }
               else
               {
-                Debug.Log((object) ("cutValeur0 : " + cutValeur0 + "     cutValeur1 : " + cutValeur1));
-                if ((cutValeur0 == "envoi" || cutValeur0 == "send") && cutValeur1 == string.Empty && cutValeur2 == string.Empty && (UnityEngine.Object) ActionsF.energieTransfert.cibleTransfert != (UnityEngine.Object) null)
+                Debug.Log("cutValeur0 : " + cutValeur0 + "     cutValeur1 : " + cutValeur1);
+                if ((cutValeur0 == "envoi" || cutValeur0 == "send") && cutValeur1 == string.Empty && cutValeur2 == string.Empty && ActionsF.energieTransfert.cibleTransfert != null)
                 {
                   if (ActionsF.energieTransfert.cibleTransfert.elementType == ElementTypes.Tour)
                   {
@@ -815,7 +815,7 @@ public class ActionsCommandes : ActionsF
                       MSG.aff("indispo");
                   }
                 }
-                else if ((cutValeur0 == "extraire" || cutValeur0 == "extract") && cutValeur1 == string.Empty && cutValeur2 == string.Empty && (UnityEngine.Object) ActionsF.energieTransfert.cibleTransfert != (UnityEngine.Object) null)
+                else if ((cutValeur0 == "extraire" || cutValeur0 == "extract") && cutValeur1 == string.Empty && cutValeur2 == string.Empty && ActionsF.energieTransfert.cibleTransfert != null)
                 {
                   erreur = false;
                   if (ActionsF.energieTransfert.cibleTransfert.elementType == ElementTypes.Tour && ActionsF.energieTransfert.cibleTransfert.GetComponent<Tour>().isActivatedBy("jeremie"))
@@ -853,14 +853,14 @@ public class ActionsCommandes : ActionsF
                 }
               }
             }
-            if ((ActionsF.consoleCode.etat == 1U && ActionsF.inhibiteurs.etape == 1 || ActionsF.inhibiteurs.etape == 2) && ActionsF.inhibiteurs.etape != 1 && ActionsF.inhibiteurs.etape == 2)
-              Debug.Log((object) "test : OUI, elle est égale à 2, et on teste");
+            if (ActionsF.inhibiteurs.etape == 2)
+              Debug.Log("test : OUI, elle est égale à 2, et on teste");
             if (cmd.Length >= 3)
             {
               if (nomCmd == "vmap" || nomCmd == "cartev")
               {
                 erreur = true;
-                Debug.Log((object) ("cmdValues.Count " + (object) cmdValues.Count));
+                Debug.Log("cmdValues.Count " + cmdValues.Count);
                 if (cmdValues.Count == 2 && cutValeur0 == "min")
                 {
                   erreur = false;
@@ -874,7 +874,7 @@ public class ActionsCommandes : ActionsF
                 else if (cutValeur0 == "crd" && cmdValues.Count == 2)
                 {
                   erreur = false;
-                  if ((UnityEngine.Object) ActionsF.carteVirtuelle.secteurAff != (UnityEngine.Object) null && ActionsF.carteVirtuelle.isOpen() && !ActionsF.carteVirtuelle.locateMode)
+                  if (ActionsF.carteVirtuelle.secteurAff != null && ActionsF.carteVirtuelle.isOpen() && !ActionsF.carteVirtuelle.locateMode)
                     ActionsF.carteVirtuelle.displayCRD();
                   else
                     GameScene.gProcedures.msg_pas_init_sansNom();
@@ -882,7 +882,7 @@ public class ActionsCommandes : ActionsF
                 else if (cutValeur0 == "crd" && (cutValeur1 == "print" || cutValeur1 == "impr") && cmdValues.Count == 3)
                 {
                   erreur = false;
-                  if ((UnityEngine.Object) ActionsF.carteVirtuelle.secteurAff != (UnityEngine.Object) null && ActionsF.carteVirtuelle.isOpen() && !ActionsF.carteVirtuelle.locateMode)
+                  if (ActionsF.carteVirtuelle.secteurAff != null && ActionsF.carteVirtuelle.isOpen() && !ActionsF.carteVirtuelle.locateMode)
                     ActionsF.carteVirtuelle.printCRD();
                   else
                     GameScene.gProcedures.msg_pas_init_sansNom();
@@ -898,13 +898,13 @@ public class ActionsCommandes : ActionsF
                 else if (Territoire.isATerritoire(cutValeur0) && isNum1 && (valeur1 > 0 && valeur1 < 11) && cmdValues.Count == 3)
                 {
                   erreur = false;
-                  Debug.Log((object) ("is a tower " + cutValeur1));
+                  Debug.Log("is a tower " + cutValeur1);
                   ActionsF.carteVirtuelle.locstart(CRDManager.c(Territoire.getByName(cutValeur0), "tour" + cutValeur1));
                 }
                 else if (Territoire.isATerritoire(cutValeur0) && isNum1 && isNum2 && cmdValues.Count == 4)
                 {
                   erreur = false;
-                  Debug.Log((object) "is raw coordinates");
+                  Debug.Log("is raw coordinates");
                   ActionsF.carteVirtuelle.locstart(CRDManager.c(cutValeur0, valeur1, valeur2));
                 }
               }
@@ -952,7 +952,7 @@ public class ActionsCommandes : ActionsF
                     }
                     else
                     {
-                      Debug.Log((object) "PASOK1");
+                      Debug.Log("PASOK1");
                       GameScene.gProcedures.rvlp.msg_pas_init();
                     }
                   }
@@ -967,7 +967,7 @@ public class ActionsCommandes : ActionsF
                     }
                     else
                     {
-                      Debug.Log((object) "PASOK2");
+                      Debug.Log("PASOK2");
                       GameScene.gProcedures.rvlp.msg_pas_init();
                     }
                   }
@@ -1012,14 +1012,14 @@ public class ActionsCommandes : ActionsF
                     else if (cmdValues.Count == 3 && isNum1 && (valeur1 >= 1 && valeur1 <= 10))
                     {
                       erreur = false;
-                      Debug.Log((object) "is a tower");
+                      Debug.Log("is a tower");
                       ActionsF.transition.setVirtCRD_secteurTour(cutValeur0, cutValeur1);
                     }
                     else if (cmdValues.Count == 4 && isNum1 && isNum2)
                     {
-                      Debug.Log((object) "is raw coordinates");
+                      Debug.Log("is raw coordinates");
                       if (valeur1 < 1000 && valeur1 > -1000 && valeur2 < 1000 && valeur2 > -1000)
-                        ActionsF.transition.setVirtCRD_secteurXYZ(cutValeur0, (float) valeur1, 0.0f, valeur2);
+                        ActionsF.transition.setVirtCRD_secteurXYZ(cutValeur0, valeur1, 0.0f, valeur2);
                       else
                         MSG.aff2(MSG.getWord("ErreurCoord") + " " + MSG.getWord("valuesError"));
                     }
@@ -1063,18 +1063,18 @@ public class ActionsCommandes : ActionsF
 
   public static string RemoveWhitespace(string input)
   {
-    int length = 0;
-    int length1 = input.Length;
-    char[] chArray = new char[length1];
-    for (int index = 0; index < length1; ++index)
+    int longueur = 0;
+    int longueurEntree = input.Length;
+    char[] caracteres = new char[longueurEntree];
+    for (int index = 0; index < longueurEntree; ++index)
     {
       char c = input[index];
       if (!char.IsWhiteSpace(c))
       {
-        chArray[length] = c;
-        ++length;
+        caracteres[longueur] = c;
+        ++longueur;
       }
     }
-    return new string(chArray, 0, length);
+    return new string(caracteres, 0, longueur);
   }
 }

@@ -330,10 +330,6 @@ public class CombatScene : MonoBehaviour
 
             if (tourA <= 0 || verifAPSelection == true)
             {
-                if(ActionsF.carteVirtuelle.isVisible() && !VarG.debug)//carte visible
-                {
-                    
-                }
                 T_tourDeJeu.Stop();
                 tourEtape0();
             }
@@ -410,10 +406,6 @@ public class CombatScene : MonoBehaviour
             typeCombatSelection = 0;
             MSG.aff2(MSG.getWord("debutCombat") + " " + currentBattleGuide.nom);
 
-            if (ActionsF.carteVirtuelle.isVisible() && !VarG.debug)//carte visible
-            {
-
-            }
 
             currentBattleGuide.moveToDuel();
             tourA = 100;
@@ -629,7 +621,7 @@ public class CombatScene : MonoBehaviour
             //tout vehicule viser en targetAI
             if (!toggleForVeh && battleG_Attaquants == XanaBattleGuides && bg.lgType != LgTypes.Overv && isThereOverV_inBattle())
             {
-                int random = Mathf.FloorToInt(Random.Range(0, 100));
+                int random = Random.Range(0, 100);
                 if (tourA > VarG.chanceAtkVehicule.Count -1 || random > VarG.chanceAtkVehicule[tourA] )
                 {
                     foreach (BattleGuide b in AllBattleGuides)
@@ -644,13 +636,6 @@ public class CombatScene : MonoBehaviour
                 }
             }
 
-            if (!ciblageAmi)
-            {
-                if (ActionsF.carteVirtuelle.isVisible() && !VarG.debug)//carte visible
-                {
-
-                }
-            }
 
 
             //si on cible un allié
@@ -723,21 +708,21 @@ public class CombatScene : MonoBehaviour
 
         majModificateurs();
 
-        float substracter = 0f;
+        float degats = 0f;
         foreach (BattleGuide bg in battleG_Target)//on regarde quelle cible a defendu et on monte le bonus en consequence
         {
-            substracter = dmgBase * currentBattleGuide.ATT / bg.DEF;
+            degats = dmgBase * currentBattleGuide.ATT / bg.DEF;
 
             if (bg.ModeDefense)
             {
                 if (bg.nom == "aelita")
                 {
-                    substracter = 0;
+                    degats = 0;
                 }
                 else if (bg.nom == "odd")
                 {
-                    substracter /= 2;
-                    currentBattleGuide.PV -= Mathf.FloorToInt(substracter / 2);
+                    degats /= 2;
+                    currentBattleGuide.PV -= Mathf.FloorToInt(degats / 2);
                     if (currentBattleGuide.PV <= 0)
                     {
                         currentBattleGuide.PV = 1;
@@ -745,29 +730,29 @@ public class CombatScene : MonoBehaviour
                 }
                 else
                 {
-                    substracter /= 3;
+                    degats /= 3;
                 }
             }
             //valeurs exceptionnelles des persos
             if (bg.adnState == 1)
             {
-                substracter /= 1.5f;
+                degats /= 1.5f;
             }
-            if (substracter > 0 && bg.PV - substracter <= 5)
+            if (degats > 0 && bg.PV - degats <= 5)
             {
                 bg.PV = 0;
             }
-            if (substracter > 0 && bg.lgType == LgTypes.Overv)
+            if (degats > 0 && bg.lgType == LgTypes.Overv)
             {
                 bg.PV = 0;
             }
-            if (bg.PV - substracter <= 0)
+            if (bg.PV - degats <= 0)
             {
                 bg.PV = 0;
             }
             else
             {
-                bg.PV -= Mathf.FloorToInt(substracter);
+                bg.PV -= Mathf.FloorToInt(degats);
             }
 
             if (typeCombatSelection == 3 && currentBattleGuide.nom == "ulrich")
@@ -813,9 +798,6 @@ public class CombatScene : MonoBehaviour
         }
         currentBattleGuide.correspondanceAP_PV();
 
-        if (ActionsF.carteVirtuelle.isVisible())
-        {
-        }
 
 
         if (currentBattleGuide.nom == "clone_polymorphe")//txt correction

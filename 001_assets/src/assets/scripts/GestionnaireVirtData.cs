@@ -31,7 +31,7 @@ public class GestionnaireVirtData
 
 	public bool isComplete()
 	{
-		if ((bool)(Object)territoire)
+		if (territoire)
 		{
 			return true;
 		}

@@ -12,7 +12,7 @@ public class BarreTransfert
 
     public static LyokoGuerrier LGrecherche;
 
-    private static RectTransform gg;
+    private static RectTransform rectBarre;
 
     public static bool isMoving = false;
     public static bool moved = false;
@@ -23,7 +23,7 @@ public class BarreTransfert
     public static void initialisation()
     {
         graph = GameObject.Find("BarreTransfert").GetComponent<Barretransfgraph>();
-        gg = graph.GetComponent<RectTransform>();
+        rectBarre = graph.GetComponent<RectTransform>();
         cartes.Clear();
         cartes.AddMany( graph.cartetransf1, graph.cartetransf2, graph.cartetransf3, graph.cartetransf4, graph.cartetransf5 );
         foreach (CarteGraph c in cartes)
@@ -40,10 +40,10 @@ public class BarreTransfert
         graph.gameObject.SetActive(true);
         if (!direct)
         {
-            gg.DOAnchorPos(new Vector2(-1300, 0), 0f);
+            rectBarre.DOAnchorPos(new Vector2(-1300, 0), 0f);
 
             graph.GetComponent<CanvasGroup>().alpha = 0f;
-            gg.DOAnchorPos(new Vector2(0, 0), 1f).SetEase(Ease.InOutSine);
+            rectBarre.DOAnchorPos(new Vector2(0, 0), 1f).SetEase(Ease.InOutSine);
             graph.GetComponent<CanvasGroup>().DOFade(1f, 1f).SetEase(Ease.InOutSine);
 
         }
@@ -59,7 +59,7 @@ public class BarreTransfert
         isMoving = false;
         LGrecherche = null;
         lastCardIndexOnTop = 0;
-        gg.anchoredPosition = new Vector2(0, 0);
+        rectBarre.anchoredPosition = new Vector2(0, 0);
         graph.cadreTransf.SetActive(false);
         graph.btca.SetActive(false);
         foreach (CarteGraph c in cartes)
@@ -116,13 +116,13 @@ public class BarreTransfert
                     graph.cadreTransf.GetComponent<Animator>().Play("cadreTransfReverse", -1, 0f);
                 }
                 BanqueSonore.Instance.sourceBruitagesInterface.PlayOneShot(BanqueSonore.Instance.sonBarreTransfertSlideOut);
-                gg.DOAnchorPos(new Vector2(0, 0), 0.8f, true).OnComplete(() => verif()).SetEase(Ease.InOutSine);
+                rectBarre.DOAnchorPos(new Vector2(0, 0), 0.8f, true).OnComplete(() => verif()).SetEase(Ease.InOutSine);
 
             }
             else
             {
                 BanqueSonore.Instance.sourceBruitagesInterface.PlayOneShot(BanqueSonore.Instance.sonBarreTransfertSlideIn);
-                gg.DOAnchorPos(new Vector2(0, 200f), 0.9f, true).OnComplete(() => verif()).SetEase(Ease.InOutSine);
+                rectBarre.DOAnchorPos(new Vector2(0, 200f), 0.9f, true).OnComplete(() => verif()).SetEase(Ease.InOutSine);
             }
         }
     }
@@ -277,7 +277,6 @@ public static bool looping = false;
                 graph.cadreTransf.GetComponent<Animator>().Play("cadreTransfStart", -1, 0f);
                 graph.audioSource.PlayOneShot(BanqueSonore.Instance.sonTransfDebut);
                 graph.cadreTransf.GetComponent<Animator>().speed = 1f;
-                graph.cadreTransf.SetActive(true);
                 foreach (CarteGraph c in cartes)
                 {
                     c.anim.Play("carteGraph_distribute", -1, 1f);

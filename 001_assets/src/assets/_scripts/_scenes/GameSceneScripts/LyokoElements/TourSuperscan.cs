@@ -20,7 +20,7 @@ public class TourSuperscan : MonoBehaviour {
 	public Color32 blipColor;
 
 	void Start(){
-		rotater.speed = (float)0.5;
+		rotater.speed = 0.5f;
 		nX = FxNew.transform.localPosition.x;
 		nZ = FxNew.transform.localPosition.z;
 	}
