@@ -65,43 +65,43 @@ public class LevelPreference
 			}
 			return "on";
 		}
-		string empty = string.Empty;
+		string suffixe = string.Empty;
 		if (isFeminine)
 		{
-			empty = "_fem";
+			suffixe = "_fem";
 		}
 		if (hasNoneValue)
 		{
 			if (currentValue == 4)
 			{
-				return MSG.getWord("veryhigh" + empty);
+				return MSG.getWord("veryhigh" + suffixe);
 			}
 			if (currentValue == 3)
 			{
-				return MSG.getWord("high" + empty);
+				return MSG.getWord("high" + suffixe);
 			}
 			if (currentValue == 2)
 			{
-				return MSG.getWord("normal" + empty);
+				return MSG.getWord("normal" + suffixe);
 			}
 			if (currentValue == 1)
 			{
-				return MSG.getWord("low" + empty);
+				return MSG.getWord("low" + suffixe);
 			}
-			return MSG.getWord("aucun" + empty);
+			return MSG.getWord("aucun" + suffixe);
 		}
 		if (currentValue == 3)
 		{
-			return MSG.getWord("veryhigh" + empty);
+			return MSG.getWord("veryhigh" + suffixe);
 		}
 		if (currentValue == 2)
 		{
-			return MSG.getWord("high" + empty);
+			return MSG.getWord("high" + suffixe);
 		}
 		if (currentValue == 1)
 		{
-			return MSG.getWord("normal" + empty);
+			return MSG.getWord("normal" + suffixe);
 		}
-		return MSG.getWord("low" + empty);
+		return MSG.getWord("low" + suffixe);
 	}
 }

@@ -14,7 +14,7 @@ public class Lyoko3D : MonoBehaviour
 
 	public void maj()
 	{
-		carthage.SetActive(value: true);
+		carthage.SetActive(true);
 		montagne.SetActive(!VarG.montagne.getIndispo());
 		desert.SetActive(!VarG.desert.getIndispo());
 		foret.SetActive(!VarG.foret.getIndispo());

@@ -132,25 +132,25 @@ public class LyokoGuerrier
 		{
 			return MSG.getWord("state_inconscient");
 		}
-		string text = string.Empty;
-		string text2 = string.Empty;
+		string secondes = string.Empty;
+		string minutes = string.Empty;
 		if (conscienceSecondes < 10f)
 		{
-			text = "0" + Mathf.FloorToInt(conscienceSecondes);
+			secondes = "0" + Mathf.FloorToInt(conscienceSecondes);
 		}
 		else
 		{
-			text = Mathf.FloorToInt(conscienceSecondes).ToString();
+			secondes = Mathf.FloorToInt(conscienceSecondes).ToString();
 		}
 		if (conscienceMinutes < 10)
 		{
-			text2 = "0" + conscienceMinutes;
+			minutes = "0" + conscienceMinutes;
 		}
 		else
 		{
-			text2 = conscienceMinutes.ToString();
+			minutes = conscienceMinutes.ToString();
 		}
-		return MSG.getWord("blocInconscient") + "\n" + text2 + ":" + text;
+		return MSG.getWord("blocInconscient") + "\n" + minutes + ":" + secondes;
 	}
 
 	public void rendreInconscient(int minutes, float secondes)
@@ -465,17 +465,17 @@ public class LyokoGuerrier
 				}
 				else if (type == 2)
 				{
-					bool flag = false;
+					bool tourCorrectriceCopiee = false;
 					foreach (LyokoGuerrier item in liste)
 					{
 						if (item.get_ADN_state() == 2 && item != this && item.get_TourCorrectrice_ADN() != -1)
 						{
 							set_TourCorrectrice_ADN(item.get_TourCorrectrice_ADN());
-							flag = true;
+							tourCorrectriceCopiee = true;
 							break;
 						}
 					}
-					if (!flag)
+					if (!tourCorrectriceCopiee)
 					{
 						suite();
 					}
@@ -612,12 +612,11 @@ public class LyokoGuerrier
 			}
 			else
 			{
-				bool flag = false;
 				if (!Scanner.isThereBrancher_et_Libre() || VarG.scannliste.Count + VarG.devirtliste.Count >= 3)
 				{
 					setInFrontiere(withErrorMessage: true, "scannerFrontiere");
 				}
-				else if (!getGuide().territoire.materCodesObtenus && !flag)
+				else if (!getGuide().territoire.materCodesObtenus)
 				{
 					setInFrontiere(withErrorMessage: true, "materCodeFrontiere");
 				}
@@ -644,8 +643,8 @@ public class LyokoGuerrier
 
 	private void confirmDevirt(bool devirtManuelle = true)
 	{
-		int num = ActionsF.scanners.return_scannerlibre();
-		Scanner.getScanner(num).activer_devirt(nom);
+		int idScanner = ActionsF.scanners.return_scannerlibre();
+		Scanner.getScanner(idScanner).activer_devirt(nom);
 		VarG.devirtliste.Add(nom);
 		VarG.virtliste.Remove(nom);
 		VarG.frontiereliste.Remove(nom);
@@ -671,11 +670,11 @@ public class LyokoGuerrier
 	{
 		if (!isTransf() && !isInDevirt() && !isScann() && !isVirt())
 		{
-			int num = ActionsF.scanners.return_scannerlibre();
-			if (num != 99)
+			int idScanner = ActionsF.scanners.return_scannerlibre();
+			if (idScanner != 99)
 			{
 				VarG.transfertliste.AddMany(nom);
-				Scanner.getScanner(num).activer_transf(nom);
+				Scanner.getScanner(idScanner).activer_transf(nom);
 				MSG.aff2(MSG.getWord("saveTransf") + " " + nom);
 				return true;
 			}
@@ -687,11 +686,11 @@ public class LyokoGuerrier
 	public bool setInScanAsDebug()
 	{
 		bool result = false;
-		int num = ActionsF.scanners.return_scannerlibre();
-		if (num != 99)
+		int idScanner = ActionsF.scanners.return_scannerlibre();
+		if (idScanner != 99)
 		{
 			result = true;
-			Scanner.getScanner(num).activer_scann(nom);
+			Scanner.getScanner(idScanner).activer_scann(nom);
 		}
 		VarG.scannliste.AddMany(nom);
 		return result;
@@ -700,33 +699,33 @@ public class LyokoGuerrier
 	public bool setInScanAndCheck()
 	{
 		bool result = false;
-		int num = ActionsF.scanners.return_scannerlibre();
-		if (num != 99)
+		int idScanner = ActionsF.scanners.return_scannerlibre();
+		if (idScanner != 99)
 		{
 			result = true;
-			Scanner.getScanner(num).activer_scann(nom);
+			Scanner.getScanner(idScanner).activer_scann(nom);
 		}
 		return result;
 	}
 
 	public void scanner()
 	{
-		int num = 0;
+		int index = 0;
 		if (VarG.scannliste.Count > 0)
 		{
 			foreach (string item in VarG.scannliste)
 			{
 				if (item == string.Empty)
 				{
-					VarG.scannliste[num] = nom;
+					VarG.scannliste[index] = nom;
 					break;
 				}
-				if (num >= VarG.scannliste.Count - 1)
+				if (index >= VarG.scannliste.Count - 1)
 				{
 					VarG.scannliste.AddMany(nom);
 					break;
 				}
-				num++;
+				index++;
 			}
 		}
 		else
@@ -743,8 +742,8 @@ public class LyokoGuerrier
 				i = -1;
 			}
 		}
-		int num2 = ActionsF.scanners.return_scannerid(nom);
-		Scanner.getScanner(num2).activer_scann(nom);
+		int idScanner = ActionsF.scanners.return_scannerid(nom);
+		Scanner.getScanner(idScanner).activer_scann(nom);
 	}
 
 	public bool isReadyForTransporteur()

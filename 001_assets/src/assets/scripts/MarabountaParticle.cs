@@ -18,8 +18,5 @@ public class MarabountaParticle : MonoBehaviour
         {
             gameObject.transform.DOScaleY(2,0.001f);
         }
-        else if (type == 1)
-        {
-        }
     }
 }

@@ -148,10 +148,10 @@ public class MenuCom : MonoBehaviour
                             {
                                 if (acc.guideCible.AI.target != null && acc.guideCible.objectif.elementType == ElementTypes.LyokoGuide)
                                 {
-                                    LyokoGuide obj = (LyokoGuide)acc.guideCible.objectif;
-                                    if (obj.lgType == LgTypes.LyokoGuerrier)
+                                    LyokoGuide lgObjectif = (LyokoGuide)acc.guideCible.objectif;
+                                    if (lgObjectif.lgType == LgTypes.LyokoGuerrier)
                                     {
-                                        btnList[i].setName(obj.nomTraduit, true);
+                                        btnList[i].setName(lgObjectif.nomTraduit, true);
                                     }
                                     else
                                     {
@@ -167,10 +167,10 @@ public class MenuCom : MonoBehaviour
                             {
                                 if (acc.guideCible.AI.target != null && acc.guideCible.objectif.elementType == ElementTypes.LyokoGuide)
                                 {
-                                    LyokoGuide obj = (LyokoGuide)acc.guideCible.objectif;
-                                    if (obj.lgType == LgTypes.Monstre)
+                                    LyokoGuide lgObjectif = (LyokoGuide)acc.guideCible.objectif;
+                                    if (lgObjectif.lgType == LgTypes.Monstre)
                                     {
-                                        btnList[i].setName(obj.nomTraduit, true);
+                                        btnList[i].setName(lgObjectif.nomTraduit, true);
                                     }
                                     else
                                     {
@@ -186,10 +186,10 @@ public class MenuCom : MonoBehaviour
                             {
                                 if (acc.guideCible.AI.target != null && acc.guideCible.objectif.elementType == ElementTypes.LyokoGuide)
                                 {
-                                    LyokoGuide obj = (LyokoGuide)acc.guideCible.objectif;
-                                    if (obj.lgType == LgTypes.Overv)
+                                    LyokoGuide lgObjectif = (LyokoGuide)acc.guideCible.objectif;
+                                    if (lgObjectif.lgType == LgTypes.Overv)
                                     {
-                                        btnList[i].setName(obj.nomTraduit, true);
+                                        btnList[i].setName(lgObjectif.nomTraduit, true);
                                     }
                                     else
                                     {

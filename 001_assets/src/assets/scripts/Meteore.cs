@@ -8,7 +8,6 @@ public class Meteore
     public int departSeconde;
     public int comptereboursseconde;
     public int comptereboursminute;
-    private int pourcentageRestant;
 
     private int BASEdepartMinute;
     private int BASEdepartSeconde;
@@ -69,9 +68,6 @@ public class Meteore
 
     public void finir()
     {
-        if (cibleID == 1 && !ended)
-        {
-        }
 
         raz();
     }
@@ -106,8 +102,7 @@ public class Meteore
     }
     public int getPourcentageRestant()
     {
-        pourcentageRestant = (comptereboursminute * 60 + comptereboursseconde) * 100 / (departMinute * 60 + departSeconde);
-        return pourcentageRestant;
+        return (comptereboursminute * 60 + comptereboursseconde) * 100 / (departMinute * 60 + departSeconde);
     }
 
 

@@ -10,7 +10,7 @@ public class Territoire : MonoBehaviour {
 	//static
 	public static List<Territoire> liste = new List<Territoire>();
 
-	// var puplics
+	// var publics
 
 	public int Id = 0;
 	public string Nom = string.Empty;
@@ -195,8 +195,7 @@ public class Territoire : MonoBehaviour {
 
 	public Objectif getID_transporteurLimite()
 	{
-		Objectif res = null;
-		return res;
+		return null;
 	}
 
 	public bool getIndispo()

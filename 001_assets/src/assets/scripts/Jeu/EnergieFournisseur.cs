@@ -50,18 +50,18 @@ public class EnergieFournisseur
         }
     }
 
-    public void getBack(int a, string typeNeeder)
+    public void getBack(int a, string nomNeeder)
     {
         if (a > 0)
         {
-            Debug.Log("retour énergie pour " + VarG.campNames[camp] + " d'une valeur de " + a + typeNeeder + "camp");
+            Debug.Log("retour énergie pour " + VarG.campNames[camp] + " d'une valeur de " + a + nomNeeder + "camp");
 
             tauxACTUEL += a;
         }
 
         if (camp == 1)
         {
-            if (typeNeeder == "tour" || typeNeeder == "skidbladnir")
+            if (nomNeeder == "tour" || nomNeeder == "skidbladnir")
             {
 				ActionsF.energieTransfert.extraire();
             }
@@ -72,7 +72,7 @@ public class EnergieFournisseur
 
     public bool sendTo(EnergieNeeder eN, int a)
     {
-        bool impossible = false;
+        bool envoye = false;
         if (hasEnoughEnergie(a) && eN.typeNeeder != "climsc")
         {
 			if ((camp == 1 && eN.typeNeeder == "tour"))
@@ -81,33 +81,31 @@ public class EnergieFournisseur
 				{
                     if (camp == 1)
                         MSG.aff("agirTourImpoIsKo");
-					impossible = false;
+					envoye = false;
 				}
 				else
 				{
 					suite(eN, a);
-					impossible = true;
+					envoye = true;
 				}
 			}
 			else
 			{
 				suite(eN, a);
-				impossible = true;
+				envoye = true;
 			}
         }
         else
         {
             MSG.aff("pasAssezEnergie");
-            impossible = false;
+            envoye = false;
         }
 
-        return impossible;
+        return envoye;
     }
 
     void suite(EnergieNeeder eN, int a)
     {
-        int tempa = tauxACTUEL - a;
-        int tempint = tauxACTUEL - tempa;
         tauxACTUEL = tauxACTUEL - a;
 
         if (tauxACTUEL < 0 || tauxACTUEL > 9999)
@@ -115,7 +113,7 @@ public class EnergieFournisseur
             set(0);
         }
 
-        eN.recevoir(tempint, camp);
+        eN.recevoir(a, camp);
 
         if (camp == 1)
         {
@@ -136,7 +134,6 @@ public class EnergieFournisseur
             {
                 tauxACTUEL = tauxACTUEL - DepensesEnergetiques.climsc.bonus;
             }
-            if (eN.typeNeeder == "marabounta") { }
 
             if (tauxACTUEL < 0)
             {

@@ -57,17 +57,16 @@ public class EnergieNeeder
     {
         Debug.Log("rendreEnergie_parCamp//////" + getName());
 
-        int tempint = 0;
-        tempint = listeTAUX[idCamp];
+        int tauxRendu = listeTAUX[idCamp];
         listeTAUX[idCamp] = 0;
 
-        if (tempint != 0)
+        if (tauxRendu != 0)
         {
             if (typeNeeder == "tour" && listeTAUX[getCampMineur()] == 0)
             {
                 Tour.getByID(typeNeederTOURID).blipPriseDeControle = false;
             }
-            Camps.liste[idCamp].energieMANAGER.getBack(tempint, getName());
+            Camps.liste[idCamp].energieMANAGER.getBack(tauxRendu, getName());
         }
     }
 
@@ -75,13 +74,12 @@ public class EnergieNeeder
     {
         for (int i = 0; i < Camps.liste.Count; i++)
         {
-            int tempint = 0;
-            tempint = listeTAUX[i];
-            if (tempint > 0)
+            int tauxRendu = listeTAUX[i];
+            if (tauxRendu > 0)
             {
                 if (pourCampMineurs && pourCampMajeur)
                 {
-                    Camps.liste[i].energieMANAGER.getBack(tempint, getName());
+                    Camps.liste[i].energieMANAGER.getBack(tauxRendu, getName());
                     listeTAUX[i] = 0;
                     ActionsF.energieStat.majEnergieAff();
                 }
@@ -89,12 +87,12 @@ public class EnergieNeeder
                 {
                     if (pourCampMineurs && getCampMineur() == i && getCampMineur() != getCampDominant())
                     {
-                        Camps.liste[i].energieMANAGER.getBack(tempint, getName());
+                        Camps.liste[i].energieMANAGER.getBack(tauxRendu, getName());
                         listeTAUX[i] = 0;
                     }
                     if (pourCampMajeur && getCampDominant() == i)
                     {
-                        Camps.liste[i].energieMANAGER.getBack(tempint, getName());
+                        Camps.liste[i].energieMANAGER.getBack(tauxRendu, getName());
                         listeTAUX[i] = 0;
                     }
                     Debug.Log("retourGENERAL_energieNeeder" + getName() + " // xana" + listeTAUX[0] + "jeremie" + listeTAUX[1] + "neutre" + listeTAUX[3]);

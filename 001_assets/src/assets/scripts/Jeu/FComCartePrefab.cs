@@ -41,7 +41,7 @@ public class FComCartePrefab : FContentPrefab
 
     public CarteGraph addCG()
     {
-        carteanim = GameObject.Instantiate(GameScene.CGPrefab, new Vector3(0, 0, 0), Quaternion.identity) as CarteGraph;
+        carteanim = GameObject.Instantiate(GameScene.CGPrefab, new Vector3(0, 0, 0), Quaternion.identity);
         annexe.originalGameParent = this;
         carteanim.transform.SetParent(annexe.objectMove.transform);
         carteanim.transform.localPosition = new Vector2(0 ,0);

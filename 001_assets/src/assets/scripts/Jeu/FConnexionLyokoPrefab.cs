@@ -30,10 +30,6 @@ public class FConnexionLyokoPrefab : FContentPrefab
             {
                 carreaux.CompleteCarreau(ActionsF.connexionLyoko.index);
 
-                if (ActionsF.connexionLyoko.isVisible())
-                {
-
-                }
                 ActionsF.connexionLyoko.index++;
             }
             yield return new WaitForSeconds(0.5f);

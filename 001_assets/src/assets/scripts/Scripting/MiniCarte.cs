@@ -22,8 +22,8 @@ public class MiniCarte : MonoBehaviour {
 
         if (line && line.enabled == true)
         {
-            line.GetComponent<LineRenderer>().SetPosition(0, transform.position);
-            line.GetComponent<LineRenderer>().SetPosition(1, linkedPoint.transform.position);
+            line.SetPosition(0, transform.position);
+            line.SetPosition(1, linkedPoint.transform.position);
         }
 	}
 }

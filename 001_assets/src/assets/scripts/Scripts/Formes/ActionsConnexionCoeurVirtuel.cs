@@ -38,8 +38,6 @@ public class ActionsConnexionCoeurVirtuel : ActionsF {
 	}
 
 	public override void onOpenFinished () {
-		if (!fastCO) {
-		}
 
 		Camps.jeremie.energieMANAGER.sendTo (energieProfile, DepensesEnergetiques.connexionCarthage.maintien);
 	}
@@ -67,8 +65,6 @@ public class ActionsConnexionCoeurVirtuel : ActionsF {
 			if (superscan.IDUniv_tour_aff == 40) {
 				superscan.fermer ();
 			}
-		}
-		if (graph.texteScipio) {
 		}
 
 		GameScene.gProcedures.carthageAccess.terminer ();

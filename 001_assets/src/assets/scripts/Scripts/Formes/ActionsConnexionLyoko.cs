@@ -74,13 +74,6 @@ public class ActionsConnexionLyoko : ActionsF {
 		audioSourceFenetre.PlayOneShot (BanqueSonore.Instance.sonConnectLyoko);
 	}
 
-	void onComplete () {
-		if (etat == 1 || etat == 2) {
-			if (this.isVisible ()) {
-			}
-		}
-	}
-
 	public void connexionObligatoire_et_Directe () {
 		Camps.jeremie.energieMANAGER.sendTo(energieProfile, DepensesEnergetiques.connexionLyoko.maintien);
 		etatConnexion = true;

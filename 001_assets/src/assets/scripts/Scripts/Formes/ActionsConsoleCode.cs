@@ -25,9 +25,9 @@ public class ActionsConsoleCode : ActionsF {
 		});
 	}
 
-	public void configurer (ConfigConsoleType nnew = ConfigConsoleType.nothing) {
+	public void configurer (ConfigConsoleType nouvelleConfig = ConfigConsoleType.nothing) {
 		if (configConsole == ConfigConsoleType.nothing) {
-			configConsole = nnew;
+			configConsole = nouvelleConfig;
 			ouvrir();
 		} else {
 			MSG.aff ("configImpossible");

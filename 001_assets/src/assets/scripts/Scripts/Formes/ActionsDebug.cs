@@ -25,10 +25,9 @@ public class ActionsDebug : ActionsF
 
 	public override void updateTimers () {
 		if (etat == 1) {
-			string list = string.Empty;
-			string list2 = string.Empty;
+			string nomsGuides = string.Empty;
 			foreach (LyokoGuide LG in LyokoGuide.liste) {
-				list = list + " " + LG.nom;
+				nomsGuides = nomsGuides + " " + LG.nom;
 			}
 			graph.texte.text =
 						"\n transfliste: " + getListContent (VarG.transfertliste)
@@ -39,8 +38,8 @@ public class ActionsDebug : ActionsF
 						+ "\n selectionliste:" + getListContent (VarG.selectionliste)
 						+ "\n frontiereListe: " + getListContent (VarG.frontiereliste)
 						+ "\n perdusListe: " + getListContent (VarG.perdusliste)
-						+ "\n listguides: " + list
-						+ "\n energy: J,X,L,H: " + Camps.jeremie.energieMANAGER.tauxACTUEL + ", " + Camps.xana.energieMANAGER.tauxACTUEL + ", " + Camps.neutre.energieMANAGER.tauxACTUEL + ", " + Camps.hopper.energieMANAGER.tauxACTUEL + "\n" + list2;
+						+ "\n listguides: " + nomsGuides
+						+ "\n energy: J,X,L,H: " + Camps.jeremie.energieMANAGER.tauxACTUEL + ", " + Camps.xana.energieMANAGER.tauxACTUEL + ", " + Camps.neutre.energieMANAGER.tauxACTUEL + ", " + Camps.hopper.energieMANAGER.tauxACTUEL + "\n";
 		}
 	}
 	public string getListContent (List <string> liste) {
