@@ -49,8 +49,8 @@ public class ActionsSuperscan : ActionsF {
         graph.etatTour.fillAmount = 0;
         graph.etatTourCadre.fillAmount = 0;
         graph.tauxHP.text = string.Empty;
-        graph.numeroMONDE.GetComponent<Text>().text = "000";
-        graph.coordonnees.GetComponent<Text>().text = "0000-0000";
+        graph.numeroMONDE.text = "000";
+        graph.coordonnees.text = "0000-0000";
         graph.xanasigle.Effacer();
         RAZinfoTour();
 
@@ -206,17 +206,17 @@ public class ActionsSuperscan : ActionsF {
         return Camps.jeremie.energieMANAGER.hasEnoughEnergie(DepensesEnergetiques.autoSuperscann.maintien);
     }
 
-    public void afficherTour(int a = -1)
+    public void afficherTour(int idTour = -1)
     {
-        if (a != -1)
+        if (idTour != -1)
         {
-            if (!Tour.getByID(a).getIndispo())
+            if (!Tour.getByID(idTour).getIndispo())
             {
-                if (Tour.getByID(a).type_secteur >= 4)
+                if (Tour.getByID(idTour).type_secteur >= 4)
                 {
                     if (GameScene.gProcedures.carthageAccess.etat)
                     {
-                        IDUniv_tour_aff = a;
+                        IDUniv_tour_aff = idTour;
                     }
                     else
                     {
@@ -226,7 +226,7 @@ public class ActionsSuperscan : ActionsF {
                     }
                 }
                 else
-                    IDUniv_tour_aff = a;
+                    IDUniv_tour_aff = idTour;
             }
             else
             {
@@ -247,9 +247,9 @@ public class ActionsSuperscan : ActionsF {
     }
 
 
-    public void switcherTour(int a)
+    public void switcherTour(int idTour)
     {
-        Debug.Log("tentative de switch vers tour " + a);
+        Debug.Log("tentative de switch vers tour " + idTour);
         majInfosTimer.Stop();
         graph.territoire_monde.text = "0:00:";
         graph.numeroMONDE.text = "000";
@@ -261,7 +261,7 @@ public class ActionsSuperscan : ActionsF {
         graph.infoTourTXT.DOFade(0, 1f);
         graph.infoTourTXT.transform.DOLocalMoveY(posInfoTour.y - 30, 1f).OnComplete(RAZinfoTour);
 
-        IDUniv_tour_aff = a;
+        IDUniv_tour_aff = idTour;
         desaff();
         graph.recherche_en_cours = true;
     }
@@ -345,14 +345,14 @@ public class ActionsSuperscan : ActionsF {
         }
     }
 
-    public void confirmer(int bb)
+    public void confirmer(int idTour)
     {
 
         graph.animVoid = false;
         terminer_animchiffres();
         graph.recherche_en_cours = false;
         graph.Tour3D.contourCligne();
-        IDUniv_tour_aff = bb;//on le met a jour au cas ou ca a changé depuis la ronde des chiffres
+        IDUniv_tour_aff = idTour;//on le met a jour au cas ou ca a changé depuis la ronde des chiffres
         graph.Tour3D.setUpcomingColor(getCampDominant().towerColorSuperscan);
         graph.Tour3D.animActivation();
         graph.etatTourCadre.fillAmount = 0;
@@ -494,9 +494,9 @@ public class ActionsSuperscan : ActionsF {
         return false;
     }
 
-    public string translateOnOff(bool a)
+    public string translateOnOff(bool actif)
     {
-        if (a)
+        if (actif)
             return "on";
         else
             return "off";
@@ -541,13 +541,13 @@ public class ActionsSuperscan : ActionsF {
                     agg += " \nhopper : " + Tour.getByID(IDUniv_tour_aff).energieProfile.getTauxByName("hopper");
 
                 if (isRepairingDNA())
-                    agg += string.Concat(" \n", MSG.getWord("correctionADN") + " : ", translateOnOff(true), "\nprogression : ", getPourcentage().ToString());
+                    agg += " \n" + MSG.getWord("correctionADN") + " : " + translateOnOff(true) + "\nprogression : " + getPourcentage().ToString();
                 if (isDecryptJournal())
-                    agg += string.Concat("\ndecryptage : ", translateOnOff(true), "\nprogression : ", getPourcentage().ToString());
+                    agg += "\ndecryptage : " + translateOnOff(true) + "\nprogression : " + getPourcentage().ToString();
                 if (Tour.getByID(IDUniv_tour_aff).isActivatedBy("xana"))
-                    agg += string.Concat("\n", MSG.getWord("limitedAccess")+ " : ", translateOnOff(true));
+                    agg += "\n" + MSG.getWord("limitedAccess")+ " : " + translateOnOff(true);
                 if (Tour.getByID(IDUniv_tour_aff).passage)
-                    agg += string.Concat("\n", MSG.getWord("passage"), " : ", Territoire.getByID(Tour.getByID(IDUniv_tour_aff).getPassage().type_secteur).getNomTraduit(), " (", Tour.getByID(IDUniv_tour_aff).getPassage().ID_de_secteur, ")");
+                    agg += "\n" + MSG.getWord("passage") + " : " + Territoire.getByID(Tour.getByID(IDUniv_tour_aff).getPassage().type_secteur).getNomTraduit() + " (" + Tour.getByID(IDUniv_tour_aff).getPassage().ID_de_secteur + ")";
                 if (graph.infoTourTXT.text == string.Empty)
                 {
                     RAZinfoTour();
@@ -562,7 +562,7 @@ public class ActionsSuperscan : ActionsF {
                     graph.etatTour.fillAmount = Mathf.Max(graph.etatTour.fillAmount - 0.01f, hpTour);
                 if (graph.etatTour.fillAmount < hpTour)
                     graph.etatTour.fillAmount = Mathf.Min(graph.etatTour.fillAmount + 0.01f, hpTour);
-                graph.etatTourCadre.GetComponent<Image>().fillAmount = graph.etatTour.fillAmount;
+                graph.etatTourCadre.fillAmount = graph.etatTour.fillAmount;
                 graph.tauxHP.text = Mathf.FloorToInt(graph.etatTour.fillAmount * 100) + "%";
 
             }

@@ -354,9 +354,8 @@ public class Tour : LyokoElement
 					}		
 
 					if(LGList.Count >= 1) {
-						uint i = 0;
 						foreach (LyokoGuerrier L in LGList) {
-							int posLG = Mathf.FloorToInt(UnityEngine.Random.Range(0, 10));
+							int posLG = UnityEngine.Random.Range(0, 10);
 							if(posLG >= 4 && posLG <= 6) {
 								if(L.nom == "aelita") {
 									L.set_ADN_state(3, false);
@@ -388,7 +387,6 @@ public class Tour : LyokoElement
 								Camps.xana.defendreTour (L.get_TourCorrectrice_ADN ());
 							
 							}
-							i++;
 						}
      					
 					}
@@ -450,14 +448,12 @@ public class Tour : LyokoElement
 
 	public string getPassageNom()
 	{
-		string nomTerr = Territoire.getNom (getPassage ().type_secteur);
-
-		return nomTerr;
+		return Territoire.getNom (getPassage ().type_secteur);
 	}
 
-	public void subirDegats(int a)
+	public void subirDegats(int degats)
 	{
-		hp -= a;
+		hp -= degats;
 		if (hp <= 0) {
 			hp = 0;
 			desactiver ();
@@ -484,7 +480,7 @@ public class Tour : LyokoElement
 	{
 		Tour res = null;
 		foreach (Tour T in Tour.liste) {
-			if (T.ID_de_secteur == (long)IDDESECTEUR && Territoire.getNom (T.type_secteur) == territoireNAME) {
+			if (T.ID_de_secteur == IDDESECTEUR && Territoire.getNom (T.type_secteur) == territoireNAME) {
 				res = T;
 				break;
 			}
@@ -558,7 +554,7 @@ public class Tour : LyokoElement
 	{
 		energieProfile.raz ();
 		desactiver();
-		hp = 100;
+		hp = hpMax;
 		inhbiteursActifs = true;
 		stopperRegeneration();
 		indispo = false;
@@ -572,25 +568,25 @@ public class Tour : LyokoElement
 	{
 		territoirePassage = Territoire.getByID (type_secteur);
 		int idTerr = 0;
-		List<Territoire> liste = new List<Territoire> ();
+		List<Territoire> territoiresDispo = new List<Territoire> ();
 		foreach (Territoire t in VarG.MV_lyoko.listeTerritoires) {
 			if (t.getIndispo() == false && t != VarG.carthage) {
 				if(t == Territoire.getByID (type_secteur))
-					idTerr = liste.Count;
-				liste.AddMany (t);
+					idTerr = territoiresDispo.Count;
+				territoiresDispo.AddMany (t);
 			}
 		}
-		if (liste.Count > 1) {
+		if (territoiresDispo.Count > 1) {
 			if (ID_de_secteur == 0) {
 				//monter d'une position
-				if(liste.Count > idTerr + 1)
-					territoirePassage = liste [idTerr + 1];
+				if(territoiresDispo.Count > idTerr + 1)
+					territoirePassage = territoiresDispo [idTerr + 1];
 			}
 			else if (ID_de_secteur == 9) {
 				if(idTerr == 0)
-					territoirePassage = liste [liste.Count - 1];
+					territoirePassage = territoiresDispo [territoiresDispo.Count - 1];
 				else
-					territoirePassage = liste [idTerr - 1];
+					territoirePassage = territoiresDispo [idTerr - 1];
 			}
 		}
 

@@ -178,7 +178,7 @@ public class VarG : MonoBehaviour {
             // IMPORTANT
             langagesListe.AddMany(new string[] { "en", "fr", "it", "es", "pl" });
 
-            savePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "RalveVex/IFSCL" + numeroversion.ToString());
+            savePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "RalveVex/IFSCL" + numeroversion);
             screenshotPath = Path.Combine(savePath, "SCREENSHOTS");
             xmlPath = Path.Combine(savePath, "XML");
         }

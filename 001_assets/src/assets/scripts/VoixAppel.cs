@@ -33,7 +33,7 @@ public class VoixAppel {
             }
         }
         if (a.grade == 0) {
-            if (this.grade == 2 || this.grade == 2) {
+            if (this.grade == 2) {
                 isContre = true;
             }
         }

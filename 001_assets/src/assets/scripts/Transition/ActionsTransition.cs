@@ -123,25 +123,25 @@ public class ActionsTransition : ActionsF {
     public void updateCasesNoms() {
         int j = 0;
         int k = 0;
-        foreach (TransfCase ttt in graph.transfcases) {
+        foreach (TransfCase caseTransf in graph.transfcases) {
             if (j == 8) {
-                ttt.txtC.text = "virt";
+                caseTransf.txtC.text = "virt";
             }
             else if (j == 7) {
-                ttt.txtC.text = "chronovirt";
+                caseTransf.txtC.text = "chronovirt";
             }
             else if (j == 6) {
-                ttt.txtC.text = "devirt";
+                caseTransf.txtC.text = "devirt";
             }
             else if (j == 5) {
-                ttt.txtC.text = "sectors";
+                caseTransf.txtC.text = "sectors";
             }
             else {
-                ttt.txtC.text = string.Empty;
+                caseTransf.txtC.text = string.Empty;
                 
                 if (j < LyokoGuerrier.liste.Count) {
                     LyokoGuerrier lg = LyokoGuerrier.liste[j];
-                    ttt.illumineOff();
+                    caseTransf.illumineOff();
                     if (lg.isTransf() || lg.isScann() || lg.isVirt() || lg.isFront()) {
                         graph.transfcases[k].txtC.text = lg.nom;
                         if (lg.isScann()) {
@@ -156,11 +156,11 @@ public class ActionsTransition : ActionsF {
                         k++;
                     }
                     else {
-                        ttt.illumineOff();
+                        caseTransf.illumineOff();
                     }
                 }
                 else {
-                    ttt.illumineOff();
+                    caseTransf.illumineOff();
                 }
             }
             j++;
@@ -173,13 +173,13 @@ public class ActionsTransition : ActionsF {
         graph.icperso.Play("icPersoAnimOnScan");
     }
     
-    public void scannexecut(string nomperso2) {
+    public void scannexecut(string nomPerso) {
         if (GameScene.gProcedures.transition.etat) {
-            LyokoGuerrier lg = LyokoGuerrier.getByName(nomperso2);
+            LyokoGuerrier lg = LyokoGuerrier.getByName(nomPerso);
             if (!VarG.scannencours) {
                 int j = 0;
-                foreach (TransfCase caseeee in graph.transfcases) {
-                    if (caseeee.txtC.text == nomperso2) {
+                foreach (TransfCase caseTransf in graph.transfcases) {
+                    if (caseTransf.txtC.text == nomPerso) {
                         if (!lg.isScann() && !lg.isFront()) {
                             if (!lg.isVirt()) {
                                 casevirt(j, true);
@@ -198,11 +198,11 @@ public class ActionsTransition : ActionsF {
                                 updateCasesNoms();
                             }
                             else {
-                                MSG.aff2(nomperso2 + " " + MSG.getWord("Dejascanvirt"));
+                                MSG.aff2(nomPerso + " " + MSG.getWord("Dejascanvirt"));
                             }
                         }
                         else {
-                            MSG.aff2(nomperso2 + " " + MSG.getWord("deja") + " " + MSG.getWord("scanned"));
+                            MSG.aff2(nomPerso + " " + MSG.getWord("deja") + " " + MSG.getWord("scanned"));
                         }
 
                         break;
@@ -273,9 +273,9 @@ public class ActionsTransition : ActionsF {
 
     public void endAnimVirt() {
 
-        if (etat == 1) {
+        if (etat == Etat.animzoom2) {
 
-            bool isInConscient = false;
+            bool cibleConsciente = false;
             bool isNoVirt = false;
             if (GameScene.gVirtData.tour != null) {
                 GameScene.gVirtData.territoire = Territoire.getByID(GameScene.gVirtData.tour.type_secteur);
@@ -314,9 +314,9 @@ public class ActionsTransition : ActionsF {
                 
                 if (GameScene.gVirtData.territoire != VarG.carthage) {
                     if (GameScene.gVirtData.lg != null && GameScene.gVirtData.lg.isVirt() && !GameScene.gVirtData.lg.isInconscient() && !GameScene.gVirtData.lg.controleXana && !GameScene.gVirtData.lg.getGuide().paralysie) {
-                        isInConscient = true;
+                        cibleConsciente = true;
                     }
-                    if (!isInConscient) {
+                    if (!cibleConsciente) {
                         foreach (Tour tourSect in GameScene.gVirtData.territoire.listeTours) {
                             if (tourSect.isActivatedBy("xana") && tourSect.isInNoVirt(GameScene.LguideTesteurVirt.transform)) {
                                 isNoVirt = true;
@@ -400,23 +400,23 @@ public class ActionsTransition : ActionsF {
         GameScene.gVirtData.lg = null;
         GameScene.gVirtData.overv = null;
         GameScene.gVirtData.tour = null;
-        bool erreur = true;
+        bool positionValide = true;
 
         int iter;
         for (iter = 0; iter < 1000; iter++) {
-            erreur = true;
-            GameScene.gVirtData.coordonneesX = Mathf.FloorToInt(Random.Range(-400, 400));
+            positionValide = true;
+            GameScene.gVirtData.coordonneesX = Random.Range(-400, 400);
             GameScene.gVirtData.coordonneesY = 0;
-            GameScene.gVirtData.coordonneesZ = Mathf.FloorToInt(Random.Range(-250, 250));
+            GameScene.gVirtData.coordonneesZ = Random.Range(-250, 250);
             setTesteurVirt();
 
             foreach (Tour tourSect in s.listeTours) {
                 if (tourSect.isActivatedBy("xana") && tourSect.isInNoVirt(GameScene.LguideTesteurVirt.transform)) {
-                    erreur = false;
+                    positionValide = false;
                     break;
                 }
             }
-            if (erreur) {
+            if (positionValide) {
                 Debug.Log("randomVirt found after " + iter + " attempts");
                 break;
             }
@@ -553,8 +553,8 @@ public class ActionsTransition : ActionsF {
         else{GameScene.gProcedures.transition.msg_pas_init();}
     }
 
-    public void devirt_ajout(string n, bool devirtCodeTerre = false) {
-        ActionsF.transition.devirtWaitEndConfirm(n);
+    public void devirt_ajout(string nom, bool devirtCodeTerre = false) {
+        ActionsF.transition.devirtWaitEndConfirm(nom);
 
     }
 
@@ -582,7 +582,6 @@ public class ActionsTransition : ActionsF {
             else {
                 graph.camListe[i].GetComponent<UnityEngine.UI.Image>().sprite = SpriteSheet.getByName(GameScene.camScanPortraits_sp, "sps_scanPortraits_void");
                 graph.camListe[i].GetComponent<Animator>().Play("scanCamAlphaAnim", -1, 1.0f);
-                graph.camListe[i].GetComponent<UnityEngine.UI.Image>().sprite = SpriteSheet.getByName(GameScene.camScanPortraits_sp, "sps_scanPortraits_void");
             }
 
 
@@ -649,15 +648,12 @@ public class ActionsTransition : ActionsF {
 
     }
 
-    private void choixSecteurVirt(string a) {
-        if (Territoire.isATerritoire(a)) {
-            GameScene.gVirtData.territoire = Territoire.getByName(a);
+    private void choixSecteurVirt(string nomSecteur) {
+        if (Territoire.isATerritoire(nomSecteur)) {
+            GameScene.gVirtData.territoire = Territoire.getByName(nomSecteur);
             
-            for (int i = 0; i < Territoire.liste.Count; i++) {
-                
-            }
             audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonConfirmSector);
-            MSG.aff2(MSG.getWord("territoire") + " " + a + " " + MSG.getWord("selected"));
+            MSG.aff2(MSG.getWord("territoire") + " " + nomSecteur + " " + MSG.getWord("selected"));
         }
         else {
             MSG.aff2(MSG.getWord("territoire") + " " + MSG.getWord("indispo"));
@@ -665,29 +661,29 @@ public class ActionsTransition : ActionsF {
         }
     }
 
-    private void choixTourVirt(string a) {
-        int aFull;
+    private void choixTourVirt(string numeroTour) {
+        int numero;
 
-        bool b = int.TryParse(a, out aFull);
+        bool estNombre = int.TryParse(numeroTour, out numero);
 
-        if (a == null || a == string.Empty || (b && aFull > 0 && aFull <= GameScene.gVirtData.territoire.listeTours.Count)) {
+        if (numeroTour == null || numeroTour == string.Empty || (estNombre && numero > 0 && numero <= GameScene.gVirtData.territoire.listeTours.Count)) {
             if (GameScene.gVirtData.territoire == VarG.carthage) {
-                if (a == string.Empty || a == null) {
+                if (numeroTour == string.Empty || numeroTour == null) {
                     GameScene.gVirtData.tour = null;
                 }
                 else {
                     MSG.aff("carthageVirtLimit");
                     GameScene.gVirtData.tour = Tour.getByID(40);
-                    MSG.aff2(MSG.getWord("tour") + " " + a + " " + MSG.getWord("selected"));
+                    MSG.aff2(MSG.getWord("tour") + " " + numeroTour + " " + MSG.getWord("selected"));
                 }
             }
-            else if (a == string.Empty) {
+            else if (numeroTour == string.Empty) {
                 GameScene.gVirtData.tour = null;
             }
             else {
-                GameScene.gVirtData.tour = GameScene.gVirtData.territoire.listeTours[int.Parse(a) - 1];
+                GameScene.gVirtData.tour = GameScene.gVirtData.territoire.listeTours[int.Parse(numeroTour) - 1];
                 audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonConfirmSector);
-                MSG.aff2(MSG.getWord("tour") + " " + a + " " + MSG.getWord("selected"));
+                MSG.aff2(MSG.getWord("tour") + " " + numeroTour + " " + MSG.getWord("selected"));
             }
         }
         else {
@@ -779,20 +775,20 @@ public class ActionsTransition : ActionsF {
         }
     }
 
-    public void casevirt(int r = 0, bool boutonouauto = false) {
+    public void casevirt(int numeroCase = 0, bool boutonouauto = false) {
         if(! VarG.scannencours) {
-            caseAffichee = r;
+            caseAffichee = numeroCase;
             UpdateTextesCases();
 
             string pastLG = nomLG_choisi;
             nomLG_choisi = string.Empty;
 
-            if (r == 7) {
+            if (numeroCase == 7) {
                 graph.tableauxJauges.StopCoroutine("AnimationTableaux");
                 graph.baseAnim.CrossFade("transReduceChrono", 0.8f);
             }
-            else if (LyokoGuerrier.isLyokoGuerrier(graph.transfcases[r].txtC.text)) {
-                LyokoGuerrier lg = LyokoGuerrier.getByName(graph.transfcases[r].txtC.text);
+            else if (LyokoGuerrier.isLyokoGuerrier(graph.transfcases[numeroCase].txtC.text)) {
+                LyokoGuerrier lg = LyokoGuerrier.getByName(graph.transfcases[numeroCase].txtC.text);
                 if (lg.isFront()) {
                     graph.baseAnim.CrossFade("transReduceFrontiere", 0.8f);
                     if (lg.frontiereProfil.effacementActif) {
@@ -835,7 +831,7 @@ public class ActionsTransition : ActionsF {
             graph.casetextebas.speed = 1.5f;
             graph.casetextevirt.speed = 1.5f;
 
-            if (r == 5) {
+            if (numeroCase == 5) {
                 foreach (GameObject cam in graph.camSectorListe) {
                     cam.SetActive(true);
                 }
@@ -846,7 +842,7 @@ public class ActionsTransition : ActionsF {
                 }
             }
 
-            if (r == 5 || r == 7 || r == 8) {
+            if (numeroCase == 5 || numeroCase == 7 || numeroCase == 8) {
                 ActionsF.carteScannTrans.minimiser(false);
             }
             else {
@@ -854,7 +850,7 @@ public class ActionsTransition : ActionsF {
                 ActionsF.carteScannTrans.affToScann();
             }
 
-            if (r == 5 || r == 6 || r == 7 || r == 8) {
+            if (numeroCase == 5 || numeroCase == 6 || numeroCase == 7 || numeroCase == 8) {
                 graph.choiceLG.gameObject.SetActive(false);
                 graph.casetextebas.enabled = true;
 
@@ -881,10 +877,10 @@ public class ActionsTransition : ActionsF {
                 graph.aiguilles.Play("aiguillesOn", -1, 0.0f);
                 graph.barrecharggauche.CrossFade("ChargeGaucheTransApparition", 0.2f);
 
-                if (r != 7) {
+                if (numeroCase != 7) {
                     graph.virtFond.gameObject.SetActive(true);
                     graph.virtFond.carreauxSept.relatedAudioSource = audioSourceFenetre;
-                    if (r == 5) {
+                    if (numeroCase == 5) {
                         graph.separatedSectorElements.SetActive(true);
                         graph.virtFond.terreTourneBleu.gameObject.SetActive(false);
                         graph.virtFond.carthageMiniBleu.SetActive(true);
@@ -909,7 +905,7 @@ public class ActionsTransition : ActionsF {
                         graph.virtFond.barretteVerteSector.gameObject.SetActive(false);
                     }
 
-                    if (r == 6) {
+                    if (numeroCase == 6) {
                         graph.virtFond.GetComponent<Animator>().Play("virtFondLyokoEarthReverse_anm", -1, 1.0f);
                         graph.virtFond.terreTourneBlanche.Play("terreTourneWhiteAnimReverse");
                         graph.virtFond.terreTourneBleu.Play("animTerreBleuReverse");
@@ -929,7 +925,7 @@ public class ActionsTransition : ActionsF {
                         }
                     }
 
-                    if (r == 8) {
+                    if (numeroCase == 8) {
                         graph.virtFond.GetComponent<Animator>().Play("virtFondEarthLyokoReverse_anm", -1, 1.0f);
                         graph.virtFond.terreTourneBlanche.Play("terreTourneWhiteAnim");
                         graph.virtFond.terreTourneBleu.Play("animTerreBleu");
@@ -952,7 +948,7 @@ public class ActionsTransition : ActionsF {
                 graph.tableauxBleus.gameObject.SetActive(true);
                 graph.tableauxBleus.GetComponent<Animator>().Play("desactivTableauBleu", -1, 1.0f);
 
-                string nomchoisi = graph.transfcases[r].txtC.text;
+                string nomchoisi = graph.transfcases[numeroCase].txtC.text;
                 nomLG_choisi = nomchoisi;
 
                 if (LyokoGuerrier.isLyokoGuerrier(nomchoisi)) {
@@ -1049,8 +1045,8 @@ public class ActionsTransition : ActionsF {
                                 MSG.aff2(MSG.getWord("selection") + " : " + nomchoisi + " (" + MSG.getWord("virtV") + ")");
                             }
 
-                            int g = LyokoGuide.identifierGuide(lg.nom);
-                            ActionsF.carteScannTrans.majCaracs(LyokoGuide.getByID(g).PV, LyokoGuide.getByID(g).AP, LyokoGuide.getByID(g).ModeDefense);
+                            int idGuide = LyokoGuide.identifierGuide(lg.nom);
+                            ActionsF.carteScannTrans.majCaracs(LyokoGuide.getByID(idGuide).PV, LyokoGuide.getByID(idGuide).AP, LyokoGuide.getByID(idGuide).ModeDefense);
                         }
                         if (lg.isFront()) {
                             graph.choiceLG.transLG_anim.Play("TransLG_scanIdle");

@@ -129,13 +129,13 @@ public class Fenetre : MonoBehaviour{
         audioSourceFenetre = GetComponent<AudioSource>();
         content.audioSources.Add(audioSourceFenetre);
         //mute all sounds
-        foreach(AudioSource a in content.audioSources){
-            a.mute = true;
+        foreach(AudioSource source in content.audioSources){
+            source.mute = true;
         }
     }
 
-    public static GameObject getByID(int zz){
-        return liste[zz];
+    public static GameObject getByID(int id){
+        return liste[id];
     }
     public void MAJtaillefenetre(){
         followMAJ();
@@ -179,14 +179,14 @@ public class Fenetre : MonoBehaviour{
                 txtf.GetComponent<Text>().text = nf ;
             }
         }else if(actionLink is ActionsComCarte){
-            ActionsComCarte aa = (actionLink as ActionsComCarte);
-            txtf.GetComponent<Text>().text = nf + " "+aa.nom;
+            ActionsComCarte comCarte = (actionLink as ActionsComCarte);
+            txtf.GetComponent<Text>().text = nf + " "+comCarte.nom;
         }else{
             txtf.GetComponent<Text>().text = string.Empty+nf;
         }
     }
     public void reduireTaille(bool manual=true){
-        if(actionLink is ActionsCarteScann && !tailleReduite && actionLink.etat == 1){
+        if(actionLink is ActionsCarteScann && !tailleReduite && actionLink.etat == Etat.animzoom2){
                 ActionsCarteScann cartescan = actionLink as ActionsCarteScann;
             if(cartescan.isTransitionCard){
                 if(!manual){ //on autorise pendant le rangement auto
@@ -199,31 +199,31 @@ public class Fenetre : MonoBehaviour{
             }else{
                 MSG.aff("redimensionneIndispo");
             }
-        }else if(!minimized && !tailleReduite && actionLink.etat == 1){ //si je ne suis pas déjà minimisé
+        }else if(!minimized && !tailleReduite && actionLink.etat == Etat.animzoom2){ //si je ne suis pas déjà minimisé
             suiteReductionTaille();
         }else{
             MSG.aff("redimensionneIndispo");
         }
     }
     private void suiteReductionTaille(){
-        facteurReduction = (float)0.75;
+        facteurReduction = 0.75f;
         if(actionLink is ActionsCarteVirtuelle){
-            facteurReduction = (float)0.55;
+            facteurReduction = 0.55f;
         }
-        content.gameObject.transform.GetComponent<RectTransform>().transform.DOScale(facteurReduction, (float)0.5).SetEase(Ease.OutExpo);
+        content.gameObject.transform.GetComponent<RectTransform>().transform.DOScale(facteurReduction, 0.5f).SetEase(Ease.OutExpo);
         ombreB.transform.GetComponent<RectTransform>().DOSizeDelta(
         new Vector2((openLargeur+(facteurOmbreX))*facteurReduction,(openHauteur+(facteurOmbreY))*facteurReduction),
-        (float)0.5
+        0.5f
         ).SetEase(Ease.OutExpo);
         if(!minimized){ //on uilise openHauteur pour un exécution rapide
             GetComponent<RectTransform>().DOSizeDelta(
             new Vector2(openLargeur*facteurReduction,openHauteur*facteurReduction),
-            (float)0.5
+            0.5f
             ).SetEase(Ease.OutExpo);
         }else{
             GetComponent<RectTransform>().DOSizeDelta(
             new Vector2(openLargeur*facteurReduction,0),
-            (float)0.5
+            0.5f
             ).SetEase(Ease.OutExpo);
         }
         tailleReduite = true;
@@ -236,7 +236,7 @@ public class Fenetre : MonoBehaviour{
         }
     }
     public void agrandirTaille(bool manual=true){
-        if(actionLink is ActionsCarteScann && tailleReduite && actionLink.etat == 1){
+        if(actionLink is ActionsCarteScann && tailleReduite && actionLink.etat == Etat.animzoom2){
                 ActionsCarteScann cartescan = actionLink as ActionsCarteScann;
             if(cartescan.isTransitionCard){
                 if(!manual){ //on autorise pendant le rangement auto
@@ -249,29 +249,29 @@ public class Fenetre : MonoBehaviour{
             }else{
                 MSG.aff("redimensionneIndispo");
             }
-        }else if(!minimized && tailleReduite && actionLink.etat == 1){ //si je ne suis pas déjà minimisé
+        }else if(!minimized && tailleReduite && actionLink.etat == Etat.animzoom2){ //si je ne suis pas déjà minimisé
             suiteAgrandirTaille();
         }else{
             MSG.aff("redimensionneIndispo");
         }
     }
     private void suiteAgrandirTaille(){
-        facteurReduction = (float)1;
-		content.gameObject.transform.GetComponent<RectTransform>().transform.DOScale(facteurReduction, (float)0.5)
+        facteurReduction = 1f;
+		content.gameObject.transform.GetComponent<RectTransform>().transform.DOScale(facteurReduction, 0.5f)
         .SetEase(Ease.OutExpo);
         ombreB.transform.GetComponent<RectTransform>().DOSizeDelta(
         new Vector2((openLargeur+(facteurOmbreX))*facteurReduction,(openHauteur+(facteurOmbreY))*facteurReduction),
-        (float)0.5
+        0.5f
         ).SetEase(Ease.OutExpo);
         if(!minimized){
             GetComponent<RectTransform>().DOSizeDelta(
             new Vector2(openLargeur*facteurReduction,openHauteur*facteurReduction),
-            (float)0.5
+            0.5f
             ).SetEase(Ease.OutExpo);
         }else{
             GetComponent<RectTransform>().DOSizeDelta(
             new Vector2(openLargeur*facteurReduction,0),
-            (float)0.5
+            0.5f
             ).SetEase(Ease.OutExpo);
         }
         tailleReduite = false;
@@ -297,8 +297,8 @@ public class Fenetre : MonoBehaviour{
 				 MSG.aff("reducImpo");
 			}else{
                 //mute all sounds
-                foreach(AudioSource a in content.audioSources){
-                    a.mute = true;
+                foreach(AudioSource source in content.audioSources){
+                    source.mute = true;
                 }
                 suiteMinimisation();
 			}
@@ -309,7 +309,7 @@ public class Fenetre : MonoBehaviour{
         if(actionLink is ActionsCarteScann){
             ActionsCarteScann CS = actionLink as ActionsCarteScann;
             if(CS.isTransitionCard){
-                float speed = (float)0.5;
+                float speed = 0.5f;
                 if(direct){speed = 0;}
                 if(minimized){
                     ActionsF.carteScannTrans.fGameObject.transform.DOLocalMove(new Vector3(412*facteurReduction,-124*facteurReduction,0),speed).SetEase(Ease.OutExpo);
@@ -317,25 +317,25 @@ public class Fenetre : MonoBehaviour{
                     ActionsF.carteScannTrans.fGameObject.transform.DOLocalMove(new Vector3(500*facteurReduction,-124*facteurReduction,0),speed).SetEase(Ease.OutExpo);
                 }
                 if(tailleReduite){
-                    ActionsF.carteScannTrans.graph.sbbarre.transform.DOScaleY((float)0.65,speed).SetEase(Ease.OutExpo);
+                    ActionsF.carteScannTrans.graph.sbbarre.transform.DOScaleY(0.65f,speed).SetEase(Ease.OutExpo);
                 }else{
-                    ActionsF.carteScannTrans.graph.sbbarre.transform.DOScaleY((float)1,speed).SetEase(Ease.OutExpo);
+                    ActionsF.carteScannTrans.graph.sbbarre.transform.DOScaleY(1f,speed).SetEase(Ease.OutExpo);
                 }
             }
         }
 
         //spécial actionXanaTerr
         if(actionLink is ActionsXanaTerrestre){
-            float speed = (float)0.5;
+            float speed = 0.5f;
             if(tailleReduite){
-                ActionsF.xanaTerrestre.graph.sbbarre.transform.DOScaleY((float)0.65,speed).SetEase(Ease.OutExpo);
+                ActionsF.xanaTerrestre.graph.sbbarre.transform.DOScaleY(0.65f,speed).SetEase(Ease.OutExpo);
             }else{
-                ActionsF.xanaTerrestre.graph.sbbarre.transform.DOScaleY((float)1,speed).SetEase(Ease.OutExpo);
+                ActionsF.xanaTerrestre.graph.sbbarre.transform.DOScaleY(1f,speed).SetEase(Ease.OutExpo);
             }
         }
     }
     public void suiteMinimisation(){
-        if(actionLink.etat == 1 && !minimized){
+        if(actionLink.etat == Etat.animzoom2 && !minimized){
             minimized = true;
             GetComponent<RectTransform>().transform.localScale = new Vector3(1, 1, 1);
             GetComponent<RectTransform>().sizeDelta = new Vector3(openLargeur*facteurReduction,0,1);
@@ -357,10 +357,10 @@ public class Fenetre : MonoBehaviour{
 
             //spécial actionCom
             if(actionLink is ActionsComCarte){
-                ActionsComCarte ff = actionLink as ActionsComCarte;
-                ff.graph.annexe.gameObject.SetActive(false);
+                ActionsComCarte comCarte = actionLink as ActionsComCarte;
+                comCarte.graph.annexe.gameObject.SetActive(false);
                 if(ActionsComCarte.lockGlobal){
-                    foreach(ActionsComCarte a in ActionsComCarte.ordreCartesLOCK){a.graph.enabled = false;}//on peut plus appuyer sur les cartes
+                    foreach(ActionsComCarte carte in ActionsComCarte.ordreCartesLOCK){carte.graph.enabled = false;}//on peut plus appuyer sur les cartes
                 }
             }else if(actionLink is ActionsTelephone){
                 //on teste si le téléphone sonne ou tonalité
@@ -374,11 +374,11 @@ public class Fenetre : MonoBehaviour{
     
     public void maximiser(bool manual=true){
         //mute all sounds
-        foreach(AudioSource a in content.audioSources){
-            a.mute = false;
+        foreach(AudioSource source in content.audioSources){
+            source.mute = false;
         }
         Debug.Log("tentative d'agrandissement de la fenetre" + nf);
-		if (actionLink.etat == 1 && minimized) {
+		if (actionLink.etat == Etat.animzoom2 && minimized) {
 			if (actionLink is ActionsCarteScann && manual) { //lorsque c'est du manual, on interdit l'agrandissement
 				 MSG.aff("agrandImpo");
 			} else {
@@ -415,9 +415,9 @@ public class Fenetre : MonoBehaviour{
 
         //spécial actionCom
         if(actionLink is ActionsComCarte){
-            ActionsComCarte ff = actionLink as ActionsComCarte;
-            ff.graph.annexe.gameObject.SetActive(true);
-            ff.graph.annexe.anim.Play("annexeCarteOpen");
+            ActionsComCarte comCarte = actionLink as ActionsComCarte;
+            comCarte.graph.annexe.gameObject.SetActive(true);
+            comCarte.graph.annexe.anim.Play("annexeCarteOpen");
         }else if(actionLink is ActionsTelephone){
             //spécial actionsTelephone
             //on teste si le téléphone sonne ou tonalité
@@ -447,8 +447,8 @@ public class Fenetre : MonoBehaviour{
 
     public uint calculMinimized(){
         uint compteurMinimized = 0;
-        foreach(GameObject a in Fenetre.liste){
-            if(a.GetComponent<Fenetre>().minimized){compteurMinimized++;}
+        foreach(GameObject fenetre in Fenetre.liste){
+            if(fenetre.GetComponent<Fenetre>().minimized){compteurMinimized++;}
         }
         return compteurMinimized;
     }
@@ -475,11 +475,11 @@ public class Fenetre : MonoBehaviour{
         if(actionLink is ActionsRvlp || actionLink is ActionsCarteScann || actionLink is ActionsReboot || actionLink is ActionsScannerIndiv || actionLink is ActionsXanaTerrestre){
             MSG.aff("fermetureIndispo");
         }else if(actionLink is ActionsOvervehicule){
-            Overvehicule oo = Overvehicule.getByName(nf);
-            if(!oo.canMaterialize){
+            Overvehicule vehicule = Overvehicule.getByName(nf);
+            if(!vehicule.canMaterialize){
                 fermer();
-            }else if(oo.isMater() && !oo.dematerialisation_en_cours){
-                oo.dematerialiser(false);
+            }else if(vehicule.isMater() && !vehicule.dematerialisation_en_cours){
+                vehicule.dematerialiser(false);
             }else{
                 MSG.aff("fermetureIndispo");
             }
@@ -491,13 +491,13 @@ public class Fenetre : MonoBehaviour{
     }
     //BIG BOUTON HAUT RESTAURER "alphaPriorité"
     public void bbd_btn01(){
-		int ZZ = transform.GetSiblingIndex();
-		transform.SetSiblingIndex(ZZ + 1);
+		int index = transform.GetSiblingIndex();
+		transform.SetSiblingIndex(index + 1);
     }
     //BIG BOUTON HAUT AGRANDIR "changepriorité"
     public void bbd_btn02(){
-		int ZZ = transform.GetSiblingIndex();
-		transform.SetSiblingIndex(ZZ - 1);
+		int index = transform.GetSiblingIndex();
+		transform.SetSiblingIndex(index - 1);
         print("click");
     }
     public void pushFront(){
@@ -509,26 +509,26 @@ public class Fenetre : MonoBehaviour{
                 BarreTransfert.graph.pushFront();
             }
 
-            if(ActionsF.cadenas.etat != 0){ //si on a pushé une fenetre, la fenêtre cadenas doit repasser devant !!
+            if(ActionsF.cadenas.etat != Etat.ferme){ //si on a pushé une fenetre, la fenêtre cadenas doit repasser devant !!
                 ActionsF.cadenas.pushFront();
             }
         }
     }
-    public void setSiblingTo(int a){
-        transform.SetSiblingIndex(a);
+    public void setSiblingTo(int index){
+        transform.SetSiblingIndex(index);
     }
     //grande zone
     public void startDragging(){
         pushFront();
         if(!minimized){
             if(actionLink is ActionsTransition){ //pass first
-                    int ZZ = transform.GetSiblingIndex();
-                    ActionsF.carteScannTrans.setSiblingTo(ZZ++);
+                    int index = transform.GetSiblingIndex();
+                    ActionsF.carteScannTrans.setSiblingTo(index++);
                     checkStopDrag(true);
             }else if(actionLink is ActionsComCarte && ActionsComCarte.lockGlobal){ //comme les cartes sont collées, on doit tout drag
-                ActionsComCarte comCurrrent = actionLink as ActionsComCarte;
-                if(comCurrrent.numero!=ActionsComCarte.mainFenetre){ //on met ici la fenetre de référence en view afin qu'elle soit au dessus de toutes les fenetres flottantes !!!
-                    ActionsComCarte.organiserFenetres(comCurrrent.numero,false);
+                ActionsComCarte comCurrent = actionLink as ActionsComCarte;
+                if(comCurrent.numero!=ActionsComCarte.mainFenetre){ //on met ici la fenetre de référence en view afin qu'elle soit au dessus de toutes les fenetres flottantes !!!
+                    ActionsComCarte.organiserFenetres(comCurrent.numero,false);
                 }
             }else{
                 checkStopDrag(true); //ok
@@ -548,8 +548,7 @@ public class Fenetre : MonoBehaviour{
 
     //cette méthode permet de savooir si on a une fenetre précise (comme duplicata) dans les fenetres interdites
     public bool fenetresInterdites(int numF){
-        bool ret = false;
-        return ret;
+        return false;
     }
     //méthoddes principales qui amène l'ouverture d'une fenetre
     public void ouvrir(bool withErrorMessage=false){
@@ -559,8 +558,8 @@ public class Fenetre : MonoBehaviour{
             }
         }else{
             //unmute all sound
-            foreach(AudioSource a in content.audioSources){
-                a.mute = false;
+            foreach(AudioSource source in content.audioSources){
+                source.mute = false;
             }
 
             //spécial carte transiiton
@@ -661,8 +660,8 @@ public class Fenetre : MonoBehaviour{
             }
         }
         GetComponent<RectTransform>().transform.localScale = new Vector3(0, 0.5f, 1);
-        GetComponent<RectTransform>().transform.DOScaleX(1, (float)0.3).SetEase(Ease.InOutExpo);
-        GetComponent<RectTransform>().transform.DOScaleY(1, (float)0.7).SetEase(Ease.InOutExpo);
+        GetComponent<RectTransform>().transform.DOScaleX(1, 0.3f).SetEase(Ease.InOutExpo);
+        GetComponent<RectTransform>().transform.DOScaleY(1, 0.7f).SetEase(Ease.InOutExpo);
         StartCoroutine("SomeCoroutineX");
     }
     public IEnumerator SomeCoroutineX(){
@@ -670,12 +669,12 @@ public class Fenetre : MonoBehaviour{
         for(int zz=0; zz <= 7;){
             if(!VarG.modePause){
                 Color newColorSur = surbrillance.GetComponent<Image>().color;
-                newColorSur.a = UnityEngine.Random.Range((float)0.1f, (float)1);
+                newColorSur.a = UnityEngine.Random.Range(0.1f, 1f);
                 surbrillance.GetComponent<Image>().color = newColorSur;
                 zz++;
             }
             
-            yield return new WaitForSeconds((float)0.06f);
+            yield return new WaitForSeconds(0.06f);
         }
         StopCoroutine("SomeCoroutineX");
         surbrillance.SetActive(false);
@@ -717,20 +716,20 @@ public class Fenetre : MonoBehaviour{
     public IEnumerator SomeCoroutine(){
         yield return myTween.WaitForCompletion();
         actionLink.onOpenFinished();
-        myTween = surbrillanceInterne.GetComponent<Image>().DOFade(0, (float)0.4);
+        myTween = surbrillanceInterne.GetComponent<Image>().DOFade(0, 0.4f);
         yield return myTween.WaitForCompletion();
         surbrillanceInterne.SetActive(false);
         if(nf=="coeur virtuel"){
             deactivateFollowMAJ = false;
         }
-        actionLink.etat = 1; //indique que la fenetre à bien finie de s'ouvrir
+        actionLink.etat = Etat.animzoom2; //indique que la fenetre à bien finie de s'ouvrir
         StopCoroutine("SomeCoroutine");
     }
 
     //méthode de fermeture tous types
     public void fermer(){
         Debug.Log("tentative de fermeture de la fenetre" + nf);
-        if(actionLink.etat != 0 && actionLink.etat != 3){ //c'est que la fenetre n'est pas actuellement en train de se fermer pr ex:
+        if(actionLink.etat != Etat.ferme && actionLink.etat != 3){ //c'est que la fenetre n'est pas actuellement en train de se fermer pr ex:
             actionLink.etat = 3; //pour mémo
             if(minimized){ //cad minimized n'empêche pas la fermeture, c'est juste visuel
                 suite();
@@ -745,8 +744,8 @@ public class Fenetre : MonoBehaviour{
     }
     private void suite(){
         if(actionLink is ActionsComCarte && ActionsComCarte.lockGlobal){
-            ActionsComCarte stem = actionLink as ActionsComCarte;
-            if(stem.numero != ActionsComCarte.mainFenetre){
+            ActionsComCarte comCarte = actionLink as ActionsComCarte;
+            if(comCarte.numero != ActionsComCarte.mainFenetre){
                 ActionsComCarte.organiserFenetres(ActionsComCarte.mainFenetre,false); //on réorganise le tout
             }
         }
@@ -760,14 +759,14 @@ public class Fenetre : MonoBehaviour{
         if(!minimized){
             GetComponent<RectTransform>().DOSizeDelta(
             new Vector2(openLargeur*facteurReduction,0),
-            (float)0.5
+            0.5f
             ).SetEase(Ease.InOutExpo);
             ombreB.transform.GetComponent<RectTransform>().DOSizeDelta(
             new Vector2((openLargeur+(facteurOmbreX))*facteurReduction,facteurOmbreY*facteurReduction),
-            (float)0.5
+            0.5f
             ).SetEase(Ease.InOutExpo);
             
-            content.gameObject.transform.GetComponent<RectTransform>().transform.DOScaleY(0, (float)0.5).
+            content.gameObject.transform.GetComponent<RectTransform>().transform.DOScaleY(0, 0.5f).
             OnComplete(surbrillance_Fermeture).SetEase(Ease.InOutExpo);
         }else{
             surbrillance_Fermeture();
@@ -787,10 +786,10 @@ public class Fenetre : MonoBehaviour{
     }
     public void suppression(bool supprDirecte=false){
         //mute all sounds
-        foreach(AudioSource a in content.audioSources){
-            a.mute = true;
+        foreach(AudioSource source in content.audioSources){
+            source.mute = true;
         }
-        if(actionLink.etat!= 0){ //indique que la fenetre n'est pas déjà fermée, et donc ne pas la resupprimer dans le cas de la sorite du while
+        if(actionLink.etat!= Etat.ferme){ //indique que la fenetre n'est pas déjà fermée, et donc ne pas la resupprimer dans le cas de la sorite du while
             if(supprDirecte){
                 actionLink.onCloseStarted();
             }
@@ -810,7 +809,7 @@ public class Fenetre : MonoBehaviour{
             }
             minimized = false;
             listeFminimized.Remove(this);
-            actionLink.etat = 0;
+            actionLink.etat = Etat.ferme;
         }
     }
 }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 public class Entree : MonoBehaviour {
     public static List<Entree> liste = new List<Entree>();
     public Entree() {
-        liste.AddMany(new Entree[]{ this });
+        liste.AddMany(this);
     }
     public void checkVisible() {
     }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 public class HitLabyrinthe : MonoBehaviour {
     public static List<HitLabyrinthe> liste = new List<HitLabyrinthe>();
     public HitLabyrinthe() {
-        liste.AddMany(new HitLabyrinthe[]{ this });
+        liste.AddMany(this);
     }
 
     public void checkVisible() {

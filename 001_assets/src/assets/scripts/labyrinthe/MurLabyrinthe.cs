@@ -6,7 +6,7 @@ public class MurLabyrinthe : MonoBehaviour {
     public Animator anim;
     public static List<MurLabyrinthe> liste = new List<MurLabyrinthe>();
     public MurLabyrinthe() {
-        liste.AddMany(new MurLabyrinthe[]{ this });
+        liste.AddMany(this);
     }
     public void ouvrir() {
         anim.Play("murLabyrintheOpen");

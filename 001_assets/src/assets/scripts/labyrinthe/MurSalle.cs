@@ -7,7 +7,7 @@ public class MurSalle : MonoBehaviour {
     public static List<MurSalle> liste = new List<MurSalle>();
     public bool isOpen = false;
     public MurSalle() {
-        liste.AddMany(new MurSalle[] { this });
+        liste.AddMany(this);
     }
     public void ouvrir() {
         this.StartSafeCoroutine(tick());

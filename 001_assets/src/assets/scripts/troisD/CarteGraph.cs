@@ -139,13 +139,13 @@ public class CarteGraph : MonoBehaviour {
             AP.sprite = SpriteSheet.getByName(GameScene.carteJeuAPPV_sp, "AP_PV_AnimBitmap_" + APP);
         }
     }
-    public void polymorpher(string a) {
+    public void polymorpher(string nom) {
         Debug.Log("EFFET POLYMORPHE SUR CARTEGRAPH");
-        polyName = a;
+        polyName = nom;
         effetPolymorphe.Call();
     }
-    public void modeBackFace(bool a) {
-        backFace.SetActive(a);
+    public void modeBackFace(bool actif) {
+        backFace.SetActive(actif);
     }
     public void changerIMG() {
         carteJeuVisuel.GetComponent<Image>().sprite = SpriteSheet.getByName(GameScene.carteJeuVisuel_sp, "clone_polymorphe_" + LyokoGuerrier.getByName(polyName).getCostumeName());
@@ -156,7 +156,7 @@ public class CarteGraph : MonoBehaviour {
         } else {
             modificateur.gameObject.SetActive(true);
             modificateurNameTXT.text = LyokoGuerrier.get_ADN_stateName(modifieurID);
-            modificateur.GetComponent<Image>().color = (Color)modificateur.GetNColor(modifieurID);
+            modificateur.GetComponent<Image>().color = modificateur.GetNColor(modifieurID);
         }
     }
 }
