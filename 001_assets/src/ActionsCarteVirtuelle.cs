@@ -12,14 +12,12 @@ public class ActionsCarteVirtuelle : ActionsF
     public Territoire secteurAff;
 
 
-
     public Camera cam;
 
     public MiniCarteTour camMiniCarteTour;
     public MiniCarteCrd camMiniCarteCrd;
 
     public bool dezoomCompletActif;
-
 
     public Camera camStrategic;
     private Camera camPanorama;

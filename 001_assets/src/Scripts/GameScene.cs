@@ -489,7 +489,6 @@ public class GameScene : MonoBehaviour
             VarG.MV_lyoko.recreer(true);
 
 
-
         RefLyokoLife.initialisation();
         SpectreDeTour.initialisation();
         GaugeVirtualObject.initialisation();
@@ -551,7 +550,6 @@ public class GameScene : MonoBehaviour
 
         ActionsF.commandes.execution(true);
 
-
         MSG.aff2(MSG.getWord("initTerminer"));
 
         initEnd = true;
@@ -561,7 +559,6 @@ public class GameScene : MonoBehaviour
         {
             Camps.xana.activerTourRandom(99, false, true);
         }
-
 
         if (VarG.debug)
         {
@@ -707,7 +704,6 @@ public class GameScene : MonoBehaviour
         Instance.mainCam.GetComponent<Animator>().enabled = true;
         Instance.mainCam.GetComponent<Animator>().Play("CamRebootAnm", -1, 0f);
     }
-
 
 
 }

@@ -21,7 +21,6 @@ public class Camps
 
 	public int tauxEnergieInitial;
 
-
 	public void init(int tauxEnergieInitiale, int idEnergieFournisseur, string newName, Color32 setColor, Color32 setColorSPS)
 	{
 		nom = newName;

@@ -406,7 +406,6 @@ public class CombatScene : MonoBehaviour
             typeCombatSelection = 0;
             MSG.aff2(MSG.getWord("debutCombat") + " " + currentBattleGuide.nom);
 
-
             currentBattleGuide.moveToDuel();
             tourA = 100;
             
@@ -637,7 +636,6 @@ public class CombatScene : MonoBehaviour
             }
 
 
-
             //si on cible un allié
             if (ciblageAmi)//cibler un allié
             {
@@ -797,7 +795,6 @@ public class CombatScene : MonoBehaviour
             currentBattleGuide.AP -= VarG.difficultyAtk[VarG.difficultyLEVEL].parametres[typeCombatSelection];
         }
         currentBattleGuide.correspondanceAP_PV();
-
 
 
         if (currentBattleGuide.nom == "clone_polymorphe")//txt correction

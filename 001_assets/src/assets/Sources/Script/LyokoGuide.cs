@@ -1246,7 +1246,6 @@ public class LyokoGuide : LyokoElement
         
         passagerUpdateApparence();
 
-
         if(lgType == LgTypes.LyokoGuerrier && LyokoGuerrier.getByName(nom).controleXana){
             SetApparence("purple_"+1, "purple", "purple", "symbole_"+nom);
         }else if(camp == 0 ){

@@ -18,7 +18,6 @@ public class ActionsCadenas : ActionsF
 		bloquage = false;
 	}
 	
-	
 	public override void onOpenStarted()
 	{
 		graph.mainAnm.Play ("cadenasAnm", -1, 0);
