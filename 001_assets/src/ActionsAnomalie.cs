@@ -35,7 +35,7 @@ public class ActionsAnomalie : ActionsF
         {
             for (int i = 0; i < ActionsAnomalie.liste.Count; i++)
             {
-                if (ActionsAnomalie.liste[i].etat == 0u)
+                if (ActionsAnomalie.liste[i].etat == Etat.ferme)
                 {
                     ActionsAnomalie.liste[i].ouvrir();
                     if (rapport == "erreurCrdVirt")

@@ -177,7 +177,7 @@ public class ActionsCarteScann : ActionsF
     {
         foreach (ActionsCarteScann carte in ActionsCarteScann.listeDevirt)
         {
-            if (carte.etat == 0u)
+            if (carte.etat == Etat.ferme)
             {
                 carte.execution(true);
                 carte.scannedWhenOpen = true;

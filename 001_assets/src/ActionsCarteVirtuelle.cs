@@ -194,7 +194,7 @@ public class ActionsCarteVirtuelle : ActionsF
 
     public override void updateTimers()
     {
-        if (etat == 1 && secteurAff != null)
+        if (etat == Etat.animzoom2 && secteurAff != null)
         {
             foreach (Tour t in secteurAff.listeTours)
             {

@@ -33,7 +33,7 @@ public class ActionsCarthageElementZoom : ActionsF
 
     public override void execution(bool withErrorMessage = true)
     {
-        if (etat == 0)
+        if (etat == Etat.ferme)
         {
             if (GameScene.gProcedures.carthageAccess.etat)
             {
@@ -56,7 +56,7 @@ public class ActionsCarthageElementZoom : ActionsF
         Debug.Log("affCoeur");
         GameScene.gProcedures.tunnel.stopper();
 
-        if (etat == 0)
+        if (etat == Etat.ferme)
         {
             execution();
         }
@@ -70,7 +70,7 @@ public class ActionsCarthageElementZoom : ActionsF
     }
     public void tunnel_execution()
     {
-        if (etat == 0)
+        if (etat == Etat.ferme)
         {
             execution();
         }
@@ -111,14 +111,14 @@ public class ActionsCarthageElementZoom : ActionsF
 
     public void afficherTimerClef()
     {
-        if (etat == 0)
+        if (etat == Etat.ferme)
         {
             execution();
         }
     }
     public void updateTimerClef()
     {
-        if (etat == 0)
+        if (etat == Etat.ferme)
         {
             execution();
         }

@@ -40,7 +40,7 @@ public class ActionsClonageLG : ActionsF
     }
     public void switchMove()
     {
-        if (ActionsF.clonageLG.etat != 0)
+        if (ActionsF.clonageLG.etat != Etat.ferme)
         {
             if (cloneAelita_etat == 2)
             {

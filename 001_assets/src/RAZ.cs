@@ -15,7 +15,7 @@ public class RAZ : MonoBehaviour
             }
         }
         VarG.scannliste.Clear();VarG.transfertliste.Clear();
-        if (ActionsF.transition.etat != 0) { ActionsF.transition.updateCasesNoms(); }
+        if (ActionsF.transition.etat != Etat.ferme) { ActionsF.transition.updateCasesNoms(); }
         if (!withoutMessages) { MSG.aff2(MSG.getWord("razScanSave")); }
         if (!withoutMessages) { MSG.aff2(MSG.getWord("razScanProgress")); }
     }
@@ -29,7 +29,7 @@ public class RAZ : MonoBehaviour
             }
         }
         VarG.devirtliste.Clear();
-        if (ActionsF.transition.etat != 0) { ActionsF.transition.updateCasesNoms(); }
+        if (ActionsF.transition.etat != Etat.ferme) { ActionsF.transition.updateCasesNoms(); }
     }
     public static void virt(bool onlyLyokoGuerrier = false, bool fromRVLP = false)
 	{

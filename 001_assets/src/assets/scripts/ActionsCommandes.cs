@@ -62,7 +62,7 @@ public class ActionsCommandes : ActionsF
 
   public void affEnergie()
   {
-    if (this.etat == 0U)
+    if (this.etat == Etat.ferme)
       return;
     this.graph.energie.GetComponent<Text>().text = MSG.getWord("energieRestante") + " : " + Camps.jeremie.energieMANAGER.tauxACTUEL;
   }
@@ -135,7 +135,7 @@ public class ActionsCommandes : ActionsF
       if (Input.GetKeyDown(KeyCode.F12))
         Camps.jeremie.activerTour(0, true);
     }
-    if (this.etat == 1U)
+    if (this.etat == Etat.animzoom2)
     {
       if (this.dernieresCommandes.Count >= 1)
       {
@@ -173,7 +173,7 @@ public class ActionsCommandes : ActionsF
 
   public void callEnter()
   {
-    if (ActionsF.cadenas.bloquage || GameScene.focusOn != ActionsF.commandes || (VarG.modePause || this.etat != 1U))
+    if (ActionsF.cadenas.bloquage || GameScene.focusOn != ActionsF.commandes || (VarG.modePause || this.etat != Etat.animzoom2))
       return;
     string cmd = this.graph.commandes.text;
     this.audioSourceFenetre.PlayOneShot(BanqueSonore.Instance.sonEnter);
@@ -383,7 +383,7 @@ public class ActionsCommandes : ActionsF
             break;
           case "territoire":
           case "sector":
-            if (ActionsF.transition.etat == 1U)
+            if (ActionsF.transition.etat == Etat.animzoom2)
             {
               ActionsF.transition.casevirt(5, false);
               break;
@@ -391,7 +391,7 @@ public class ActionsCommandes : ActionsF
             GameScene.gProcedures.transition.msg_pas_init();
             break;
           case "virt":
-            if (ActionsF.transition.etat == 1U)
+            if (ActionsF.transition.etat == Etat.animzoom2)
             {
               ActionsF.transition.casevirt(8, false);
               break;
@@ -402,7 +402,7 @@ public class ActionsCommandes : ActionsF
           case "odd.devirt":
           case "ulrich.devirt":
           case "yumi.devirt":
-            if (ActionsF.transition.etat == 1U)
+            if (ActionsF.transition.etat == Etat.animzoom2)
             {
               LyokoGuerrier.getByName(cmd.Substring(0, cmd.Length - 7)).setInDevirt(fromFrontiere: false, useCodeEarth: false, devirtManuelle: true);
               break;
@@ -412,7 +412,7 @@ public class ActionsCommandes : ActionsF
           case "devirt":
             if (MissionGestion.ID != 4)
             {
-              if (ActionsF.transition.etat == 1U)
+              if (ActionsF.transition.etat == Etat.animzoom2)
               {
                 ActionsF.transition.casevirt(6, false);
                 break;
@@ -433,7 +433,7 @@ public class ActionsCommandes : ActionsF
               MSG.aff("indispoCond");
               break;
             }
-            if (ActionsF.transition.etat == 1U)
+            if (ActionsF.transition.etat == Etat.animzoom2)
             {
               ActionsF.transition.casevirt(6, false);
               ActionsF.transition.terminer_devirt();
@@ -504,7 +504,7 @@ public class ActionsCommandes : ActionsF
             GameScene.gProcedures.msg_pas_init_sansNom();
             break;
           case "kadikeon":
-            if (ActionsF.kadikeon.etat == 1U)
+            if (ActionsF.kadikeon.etat == Etat.animzoom2)
             {
               ActionsF.kadikeon.fermer();
               break;
@@ -773,7 +773,7 @@ public class ActionsCommandes : ActionsF
               else if (cutValeur0 == string.Empty)
               {
                 erreur = false;
-                if (ActionsF.superscan.etat == 0U)
+                if (ActionsF.superscan.etat == Etat.ferme)
                   ActionsF.superscan.afficherTour(-1);
                 else
                   ActionsF.superscan.fermer();
@@ -911,13 +911,13 @@ public class ActionsCommandes : ActionsF
               if (nomCmd == "rvlp" || nomCmd == "rttp")
               {
                 erreur = false;
-                if (ActionsF.rvlp.etat == 0U)
+                if (ActionsF.rvlp.etat == Etat.ferme)
                 {
                   if (cmdValues.Count == 1)
                   {
                     if (ActionsF.rvlp.etape == 0 || ActionsF.consoleCode.configConsole != ConfigConsoleType.rvlp)
                     {
-                      if (ActionsF.consoleCode.etat == 0U)
+                      if (ActionsF.consoleCode.etat == Etat.ferme)
                         ActionsF.consoleCode.configurer(ConfigConsoleType.rvlp);
                       else
                         GameScene.gProcedures.rvlp.msg_deja_init();
@@ -938,7 +938,7 @@ public class ActionsCommandes : ActionsF
                   }
                   if (cmdValues.Count == 2 && isNum0)
                   {
-                    if (ActionsF.consoleCode.etat == 1U && (ActionsF.rvlp.etape == 1 || ActionsF.rvlp.etape == 2))
+                    if (ActionsF.consoleCode.etat == Etat.animzoom2 && (ActionsF.rvlp.etape == 1 || ActionsF.rvlp.etape == 2))
                     {
                       if (valeur0 >= 5 && valeur0 <= 99)
                       {
@@ -958,7 +958,7 @@ public class ActionsCommandes : ActionsF
                   }
                   if (cmdValues.Count == 2 && cutValeur0 == "exe")
                   {
-                    if (ActionsF.consoleCode.etat == 1U && ActionsF.rvlp.etape == 2)
+                    if (ActionsF.consoleCode.etat == Etat.animzoom2 && ActionsF.rvlp.etape == 2)
                     {
                       if (ActionsF.rvlp.hasMinimumSec())
                         ActionsF.consoleCode.part3();
@@ -981,7 +981,7 @@ public class ActionsCommandes : ActionsF
                 if (Territoire.isATerritoire(cutValeur0) && cutValeur1 == string.Empty && cutValeur2 == string.Empty)
                 {
                   erreur = false;
-                  if (ActionsF.transition.etat == 1U)
+                  if (ActionsF.transition.etat == Etat.animzoom2)
                   {
                     if (Territoire.getByName(cutValeur0).getIndispo())
                     {
@@ -1001,7 +1001,7 @@ public class ActionsCommandes : ActionsF
               if (nomCmd == "virt" && cutValeur0 != string.Empty)
               {
                 erreur = false;
-                if (ActionsF.transition.etat == 1U)
+                if (ActionsF.transition.etat == Etat.animzoom2)
                 {
                   if (cutValeur1 != string.Empty && Territoire.isATerritoire(cutValeur0) && (cmdValues.Count >= 3 && cmdValues.Count <= 4))
                   {

@@ -50,18 +50,18 @@ public class EnergieFournisseur
         }
     }
 
-    public void getBack(int a, string nomNeeder)
+    public void getBack(int a, string typeNeeder)
     {
         if (a > 0)
         {
-            Debug.Log("retour énergie pour " + VarG.campNames[camp] + " d'une valeur de " + a + nomNeeder + "camp");
+            Debug.Log("retour énergie pour " + VarG.campNames[camp] + " d'une valeur de " + a + typeNeeder + "camp");
 
             tauxACTUEL += a;
         }
 
         if (camp == 1)
         {
-            if (nomNeeder == "tour" || nomNeeder == "skidbladnir")
+            if (typeNeeder == "tour" || typeNeeder == "skidbladnir")
             {
 				ActionsF.energieTransfert.extraire();
             }

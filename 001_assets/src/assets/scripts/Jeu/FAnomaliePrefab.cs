@@ -33,7 +33,7 @@ public class FAnomaliePrefab : FContentPrefab {
     public IEnumerator AutoClose()
     {
         yield return new WaitForSeconds(2.5f);
-        if (ActionsF.GetByID(numF).etat == 1)
+        if (ActionsF.GetByID(numF).etat == Etat.animzoom2)
         {
             ActionsF.GetByID(numF).fermer();
         }

@@ -73,7 +73,7 @@ public class ActionsConnexionCoeurVirtuel : ActionsF {
 	}
 
 	public void execution () {
-		if (etat == 0) {
+		if (etat == Etat.ferme) {
 			if (askForEnergie ()) {
 				ouvrir ();
 			} else {

@@ -115,7 +115,7 @@ public class ActionsConnexionLyoko : ActionsF {
 					if (BarreTransfert.moved) {
 						BarreTransfert.deplacementbarretransf ();
 					}
-					if (connexionLyoko.etat == 1) {
+					if (connexionLyoko.etat == Etat.animzoom2) {
 						audioSourceFenetre.PlayOneShot (BanqueSonore.Instance.sonDeconnectLyoko);
 					}
 					ActionsF.closeByLyokoDeconnexion ();

@@ -123,7 +123,7 @@ public class ActionsConsoleCode : ActionsF {
 		} else if (configConsole == ConfigConsoleType.inhib) {
 			textToAdd += "Tower localization - ID TOWER sector : " + (inhibiteurs.tour_ID_de_secteur + 1);
 
-			if (inhibiteurs.etat != 1) {
+			if (inhibiteurs.etat != Etat.animzoom2) {
 				inhibiteurs.execution (true);
 			} else {
 				inhibiteurs.toutBloquer ();

@@ -36,7 +36,7 @@ public class ActionsCryptoSmasher : ActionsF
 
 	public void configurer (int a) {
 		if (a == 1) {
-			if (ActionsF.satControl.etat == 1) {
+			if (ActionsF.satControl.etat == Etat.animzoom2) {
 				if (!ActionsF.satControl.debloquage) {
 					if (askForEnergie ()) {
 						Camps.jeremie.energieMANAGER.sendTo(energieProfile, DepensesEnergetiques.cryptoSmasher.maintien);

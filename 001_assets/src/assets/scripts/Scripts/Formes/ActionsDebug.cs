@@ -24,7 +24,7 @@ public class ActionsDebug : ActionsF
 	static int oldTime = 0;
 
 	public override void updateTimers () {
-		if (etat == 1) {
+		if (etat == Etat.animzoom2) {
 			string nomsGuides = string.Empty;
 			foreach (LyokoGuide LG in LyokoGuide.liste) {
 				nomsGuides = nomsGuides + " " + LG.nom;

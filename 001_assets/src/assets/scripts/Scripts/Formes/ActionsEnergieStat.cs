@@ -79,7 +79,7 @@ public class ActionsEnergieStat : ActionsF {
 	}
 
 	public void majEnergieAff () {
-		if (etat != 0) {
+		if (etat != Etat.ferme) {
 			float tauxCalcule = 100 * (float)Camps.jeremie.energieMANAGER.tauxACTUEL / (float)Camps.jeremie.tauxEnergieInitial;
 			int tauxReel = Mathf.FloorToInt (tauxCalcule);
 			if (tauxReel < 0) {

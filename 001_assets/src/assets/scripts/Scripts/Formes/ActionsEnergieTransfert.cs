@@ -52,7 +52,7 @@ public class ActionsEnergieTransfert : ActionsF
 	}
 
 	public void cibler (LyokoElement e) {
-		if (etat != 0) {
+		if (etat != Etat.ferme) {
 			graph.mainAnm.speed = 1;
 			graph.mainAnm.Play ("EnergieTransferBaseAnm", -1, 0);
 			audioSourceFenetre.PlayOneShot (BanqueSonore.Instance.sonEnergyTransfertZoom);
