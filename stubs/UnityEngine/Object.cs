@@ -29,8 +29,8 @@ namespace UnityEngine
         public override int GetHashCode() { return instanceId; }
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
-        public static Object Instantiate(Object original) { return Cloner.Clone(original, null, null, null); }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Cloner.Clone(original, null, position, rotation); }
+        public static Object Instantiate(Object original) { return Cloner.Clone(original, null, null); }
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Cloner.Clone(original, position, rotation); }
 
         public static void Destroy(Object obj)
         {

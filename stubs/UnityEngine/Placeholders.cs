@@ -192,7 +192,7 @@ namespace UnityEngine
 
     internal static class Cloner
     {
-        internal static Object Clone(Object original, Transform parent, Vector3? position, Quaternion? rotation)
+        internal static Object Clone(Object original, Vector3? position, Quaternion? rotation)
         {
             GameObject source = original as GameObject ?? (original as Component)?.gameObject;
             if (source == null) throw new NotSupportedException("Instantiate of " + original);
@@ -205,7 +205,6 @@ namespace UnityEngine
                 copy.name = source.name + "(Clone)";
                 foreach (var pair in map.ToArray())
                     if (pair.Key is Component from) CopyFields(from, (Component)pair.Value, map);
-                if (parent != null) copy.transformRef.SetParent(parent, false);
                 if (position.HasValue) copy.transformRef.position = position.Value;
                 if (rotation.HasValue) copy.transformRef.rotation = rotation.Value;
             }
